@@ -1,0 +1,10 @@
+/*
+ * Platform hook that lets shared code close the running application.
+ */
+namespace PipeTracer.Interfaces
+{
+    public interface ICloseApplication
+    {
+        void CloseApplication();
+    }
+}

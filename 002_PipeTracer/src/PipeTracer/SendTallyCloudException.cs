@@ -1,0 +1,12 @@
+using System;
+
+namespace PipeTracer
+{
+    public class SendTallyCloudException : Exception
+    {
+        public SendTallyCloudException()
+        {
+
+        }
+    }
+}

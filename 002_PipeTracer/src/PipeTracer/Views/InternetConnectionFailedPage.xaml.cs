@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace PipeTracer.Views
+{
+    public partial class InternetConnectionFailedPage : ContentPage
+    {
+        public InternetConnectionFailedPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

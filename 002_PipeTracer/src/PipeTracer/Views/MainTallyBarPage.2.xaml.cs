@@ -1,0 +1,10 @@
+namespace PipeTracer.Views
+{
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MainTallyBarPage : ContentView
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+
+namespace PipeTracer.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MainTallyBarPage : ContentView
+    {
+        public MainTallyBarPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Rg.Plugins.Popup.Pages;
+
+namespace PipeTracer.Views.Popups
+{
+    public partial class BluetoothAddressRequestPage : PopupPage
+    {
+        public BluetoothAddressRequestPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Popups
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ConectionErrorPage : PopupPage
+    {
+        public ConectionErrorPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

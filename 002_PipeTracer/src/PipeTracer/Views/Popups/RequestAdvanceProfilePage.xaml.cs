@@ -1,0 +1,16 @@
+using Rg.Plugins.Popup.Pages;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Popups
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class RequestAdvanceProfilePage : PopupPage
+    {
+        public RequestAdvanceProfilePage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using PipeTracer.Globalization;
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Popups
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SendWellViewReminderPage : PopupPage
+    {
+        public SendWellViewReminderPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Rg.Plugins.Popup.Pages;
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Popups
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SingleTextEnterPage : PopupPage
+    {
+        public SingleTextEnterPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Settings
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PrintSetupPage : ContentPage
+    {
+        public PrintSetupPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

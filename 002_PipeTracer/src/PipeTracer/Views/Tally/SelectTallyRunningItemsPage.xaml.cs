@@ -1,0 +1,15 @@
+using Xamarin.Forms.Xaml;
+
+namespace PipeTracer.Views.Tally
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+
+    public partial class SelectTallyRunningItemsPage 
+    {
+        public SelectTallyRunningItemsPage()
+        {
+            InitializeComponent();
+
+        }
+    }
+}

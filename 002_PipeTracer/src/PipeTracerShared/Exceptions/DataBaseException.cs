@@ -1,0 +1,9 @@
+using System;
+
+namespace PipeTracerShared.Exceptions
+{
+	public class DataBaseException : Exception
+	{
+		public DataBaseException(string message) : base(message) { }
+	}
+}

@@ -1,0 +1,7 @@
+namespace PipeTracerShared.Model
+{
+	public class OutSystemUser
+	{
+		public string FirebaseUserUID { get; set; }
+	}
+}

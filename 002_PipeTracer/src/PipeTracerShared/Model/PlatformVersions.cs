@@ -1,0 +1,10 @@
+namespace PipeTracerShared.Model
+{
+    using Newtonsoft.Json;
+
+    public class PlatformVersions
+    {
+        [JsonProperty("platforms")]
+        public PlatformVersion[] platforms;
+    }
+}
