@@ -13,7 +13,7 @@ namespace Com.Zebra.Sdk.Comm.Internal
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.zebra.sdk.comm.internal']/class[@name='BluetoothConnectionReestablisher']"
 	[global::Android.Runtime.Register ("com/zebra/sdk/comm/internal/BluetoothConnectionReestablisher", DoNotGenerateAcw=true)]
-	public class BluetoothConnectionReestablisher : global::Com.Zebra.Sdk.Comm.Internal.ConnectionReestablisherBase, global::Com.Zebra.Sdk.Comm.Internal.IConnectionReestablisher {
+	public class BluetoothConnectionReestablisher : global::Com.Zebra.Sdk.Comm.Internal.ConnectionReestablisherBase, global::Com.Zebra.Sdk.Comm.IConnectionReestablisher {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.comm.internal']/class[@name='BluetoothConnectionReestablisher']/method[@name='reestablishConnection' and count(parameter)=1 and parameter[1][@type='com.zebra.sdk.printer.PrinterReconnectionHandler']]"
 		[Register ("reestablishConnection", "(Lcom/zebra/sdk/printer/PrinterReconnectionHandler;)V", "GetReestablishConnection_Lcom_zebra_sdk_printer_PrinterReconnectionHandler_Handler")]

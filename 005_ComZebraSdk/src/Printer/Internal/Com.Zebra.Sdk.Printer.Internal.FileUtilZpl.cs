@@ -107,7 +107,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		/// </summary>
 		static IntPtr n_GetStorageInfo (IntPtr jnienv, IntPtr native__this)
 		{
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfo);
+			return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfo);
 		}
 #pragma warning restore 0169
 
@@ -116,7 +116,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		/// managed subclass can override it, and Java then reaches the override through
 		/// GetGetStorageInfoHandler.
 		/// </summary>
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo> StorageInfo {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo> StorageInfo {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='getStorageInfo' and count(parameter)=0]"
 			[Register ("getStorageInfo", "()Ljava/util/List;", "GetGetStorageInfoHandler")]
 			get {
@@ -125,7 +125,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 					// TransferLocalRef lets the returned wrapper own the result's local reference,
 					// so nothing here deletes it.
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -142,7 +142,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 
 		static IntPtr n_GetStorageInfoViaJsonChannel (IntPtr jnienv, IntPtr native__this)
 		{
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfoViaJsonChannel);
+			return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfoViaJsonChannel);
 		}
 #pragma warning restore 0169
 
@@ -150,14 +150,14 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		/// Follows the StorageInfo pattern exactly, but calls getStorageInfoViaJsonChannel. The two
 		/// differ only in which Java method runs.
 		/// </summary>
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo> StorageInfoViaJsonChannel {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo> StorageInfoViaJsonChannel {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='getStorageInfoViaJsonChannel' and count(parameter)=0]"
 			[Register ("getStorageInfoViaJsonChannel", "()Ljava/util/List;", "GetGetStorageInfoViaJsonChannelHandler")]
 			get {
 				const string __id = "getStorageInfoViaJsonChannel.()Ljava/util/List;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -174,7 +174,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 
 		static IntPtr n_GetStorageInfoViaSgd (IntPtr jnienv, IntPtr native__this)
 		{
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfoViaSgd);
+			return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).StorageInfoViaSgd);
 		}
 #pragma warning restore 0169
 
@@ -182,14 +182,14 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		/// Same pattern again, dispatching to getStorageInfoViaSgd and reached from Java through
 		/// GetGetStorageInfoViaSgdHandler.
 		/// </summary>
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo> StorageInfoViaSgd {
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo> StorageInfoViaSgd {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='getStorageInfoViaSgd' and count(parameter)=0]"
 			[Register ("getStorageInfoViaSgd", "()Ljava/util/List;", "GetGetStorageInfoViaSgdHandler")]
 			get {
 				const string __id = "getStorageInfoViaSgd.()Ljava/util/List;";
 				try {
 					var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-					return JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+					return JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -291,20 +291,20 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		{
 			// Java-to-managed entry for an override of the no-argument RetrieveObjectsProperties;
 			// its list comes back to Java as a new local reference.
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).RetrieveObjectsProperties ());
+			return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.ToLocalJniHandle (global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).RetrieveObjectsProperties ());
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='retrieveObjectsProperties' and count(parameter)=0]"
 		[Register ("retrieveObjectsProperties", "()Ljava/util/List;", "GetRetrieveObjectsPropertiesHandler")]
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties> RetrieveObjectsProperties ()
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties> RetrieveObjectsProperties ()
 		{
 			// Overrides the FileUtilA member and forwards to the Java retrieveObjectsProperties
 			// method that takes no arguments.
 			const string __id = "retrieveObjectsProperties.()Ljava/util/List;";
 			try {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
@@ -327,29 +327,29 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 			global::Com.Zebra.Sdk.Printer.Internal.FileUtilZpl __this = global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Both collections are wrapped without taking ownership, since native_p0 and native_p1
 			// still belong to the Java caller.
-			global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo> p0 = JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo> p0 = JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The Java Set arrives as an ICollection of DriveType, matching the managed parameter
 			// type of the override.
-			global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.Internal.DriveType> p1 = JavaSet<global::Com.Zebra.Sdk.Printer.Internal.DriveType>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties (p0, p1));
+			global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.DriveType> p1 = JavaSet<global::Com.Zebra.Sdk.Printer.DriveType>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
+			return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties (p0, p1));
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='retrieveObjectsProperties' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;com.zebra.sdk.printer.internal.StorageInfo&gt;'] and parameter[2][@type='java.util.Set&lt;com.zebra.sdk.printer.internal.DriveType&gt;']]"
 		[Register ("retrieveObjectsProperties", "(Ljava/util/List;Ljava/util/Set;)Ljava/util/List;", "GetRetrieveObjectsProperties_Ljava_util_List_Ljava_util_Set_Handler")]
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties> RetrieveObjectsProperties (global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>? p0, global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.Internal.DriveType>? p1)
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties> RetrieveObjectsProperties (global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo>? p0, global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.DriveType>? p1)
 		{
 			// p0 becomes a Java List and p1 a Java Set, each as a local reference. This matches
 			// the List and Set types in the signature held by __id.
-			IntPtr native_p0 = JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.ToLocalJniHandle (p0);
-			IntPtr native_p1 = JavaSet<global::Com.Zebra.Sdk.Printer.Internal.DriveType>.ToLocalJniHandle (p1);
+			IntPtr native_p0 = JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JavaSet<global::Com.Zebra.Sdk.Printer.DriveType>.ToLocalJniHandle (p1);
 			const string __id = "retrieveObjectsProperties.(Ljava/util/List;Ljava/util/Set;)Ljava/util/List;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_p0);
 				__args [1] = new JniArgumentValue (native_p1);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Frees both argument references even when the call throws, so repeated calls do
 				// not fill the JNI local reference table. The KeepAlive calls then hold p0 and p1
@@ -377,27 +377,27 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		static IntPtr n_RetrieveObjectsPropertiesWithCrc32_Ljava_util_List_Ljava_util_Set_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
 			global::Com.Zebra.Sdk.Printer.Internal.FileUtilZpl __this = global::Java.Lang.Object.GetObject<Com.Zebra.Sdk.Printer.Internal.FileUtilZpl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo> p0 = JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.Internal.DriveType> p1 = JavaSet<global::Com.Zebra.Sdk.Printer.Internal.DriveType>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
-			return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsPropertiesWithCrc32 (p0, p1));
+			global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo> p0 = JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.DriveType> p1 = JavaSet<global::Com.Zebra.Sdk.Printer.DriveType>.FromJniHandle (native_p1, JniHandleOwnership.DoNotTransfer);
+			return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsPropertiesWithCrc32 (p0, p1));
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FileUtilZpl']/method[@name='retrieveObjectsPropertiesWithCrc32' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;com.zebra.sdk.printer.internal.StorageInfo&gt;'] and parameter[2][@type='java.util.Set&lt;com.zebra.sdk.printer.internal.DriveType&gt;']]"
 		[Register ("retrieveObjectsPropertiesWithCrc32", "(Ljava/util/List;Ljava/util/Set;)Ljava/util/List;", "GetRetrieveObjectsPropertiesWithCrc32_Ljava_util_List_Ljava_util_Set_Handler")]
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties> RetrieveObjectsPropertiesWithCrc32 (global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>? p0, global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.Internal.DriveType>? p1)
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties> RetrieveObjectsPropertiesWithCrc32 (global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo>? p0, global::System.Collections.Generic.ICollection<global::Com.Zebra.Sdk.Printer.DriveType>? p1)
 		{
 			// Argument handling mirrors RetrieveObjectsProperties(p0, p1). The only difference is
 			// which Java method __id names: the one whose name carries Crc32.
-			IntPtr native_p0 = JavaList<global::Com.Zebra.Sdk.Printer.Internal.StorageInfo>.ToLocalJniHandle (p0);
-			IntPtr native_p1 = JavaSet<global::Com.Zebra.Sdk.Printer.Internal.DriveType>.ToLocalJniHandle (p1);
+			IntPtr native_p0 = JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (p0);
+			IntPtr native_p1 = JavaSet<global::Com.Zebra.Sdk.Printer.DriveType>.ToLocalJniHandle (p1);
 			const string __id = "retrieveObjectsPropertiesWithCrc32.(Ljava/util/List;Ljava/util/Set;)Ljava/util/List;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_p0);
 				__args [1] = new JniArgumentValue (native_p1);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-				return JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Frees these argument references in finally, and keeps p0 and p1 alive until the
 				// Java call has returned.

@@ -57,7 +57,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		{
 			// TransferLocalRef hands the returned local reference to the managed list wrapper,
 			// which then owns it.
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.FromJniHandle (_members.InstanceMethods.InvokeAbstractObjectMethod ("retrieveObjectsProperties.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.FromJniHandle (_members.InstanceMethods.InvokeAbstractObjectMethod ("retrieveObjectsProperties.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		[DebuggerBrowsable (DebuggerBrowsableState.Never)]

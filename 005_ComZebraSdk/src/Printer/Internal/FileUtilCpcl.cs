@@ -168,15 +168,15 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 			global::Com.Zebra.Sdk.Printer.Internal.FileUtilCpcl __this = global::Java.Lang.Object.GetObject<global::Com.Zebra.Sdk.Printer.Internal.FileUtilCpcl> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// Converts the managed list returned by the override into a Java list reference for
 			// the Java caller.
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties ());
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties ());
 		}
 
 		[global::Android.Runtime.Register ("retrieveObjectsProperties", "()Ljava/util/List;", "GetRetrieveObjectsPropertiesHandler")]
-		public override unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties> RetrieveObjectsProperties ()
+		public override unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties> RetrieveObjectsProperties ()
 		{
 			// Wraps the Java list returned by the call as a managed IList, and the wrapper takes
 			// over the local reference.
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.FromJniHandle (_members.InstanceMethods.InvokeVirtualObjectMethod ("retrieveObjectsProperties.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.FromJniHandle (_members.InstanceMethods.InvokeVirtualObjectMethod ("retrieveObjectsProperties.()Ljava/util/List;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/zebra/sdk/printer/internal/FileUtilCpcl", typeof (FileUtilCpcl));

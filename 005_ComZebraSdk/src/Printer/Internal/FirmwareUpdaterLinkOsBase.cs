@@ -14,7 +14,7 @@ using Java.Interop;
 namespace Com.Zebra.Sdk.Printer.Internal {
   // Metadata.xml XPath class reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='FirmwareUpdaterLinkOsBase']"
   [global::Android.Runtime.Register("com/zebra/sdk/printer/internal/FirmwareUpdaterLinkOsBase", DoNotGenerateAcw=true)]
-  public class FirmwareUpdaterLinkOsBase : global::Java.Lang.Object, global::Com.Zebra.Sdk.Printer.Internal.IFirmwareUpdaterLinkOs {
+  public class FirmwareUpdaterLinkOsBase : global::Java.Lang.Object, global::Com.Zebra.Sdk.Printer.IFirmwareUpdaterLinkOs {
     /// <summary>
     /// JNI class handle shared by every instance, borrowed from _members rather than created here,
     /// so callers must not delete it.

@@ -15,7 +15,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='ProfileUtilLinkOsImpl']"
 	[global::Android.Runtime.Register ("com/zebra/sdk/printer/internal/ProfileUtilLinkOsImpl", DoNotGenerateAcw=true)]
-	public class ProfileUtilLinkOsImpl : global::Java.Lang.Object, global::Com.Zebra.Sdk.Printer.Internal.IProfileUtil {
+	public class ProfileUtilLinkOsImpl : global::Java.Lang.Object, global::Com.Zebra.Sdk.Printer.IProfileUtil {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.zebra.sdk.printer.internal']/class[@name='ProfileUtilLinkOsImpl']/field[@name='drivePrefix']"
 		[Register ("drivePrefix")]
 		protected string DrivePrefix {

@@ -117,7 +117,7 @@ namespace Com.Zebra.Sdk.Util.Internal {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/zebra/sdk/util/internal/CertificateSigningRequestInfo", typeof (CertificateSigningRequestInfo));
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.zebra.sdk.util.internal']/class[@name='CertificateSigningRequestInfo']/constructor[@name='CertificateSigningRequestInfo' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public CertificateSigningRequestInfo () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CertificateSigningRequestInfo () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a Java object is already attached, as when the runtime
 			// builds this peer for an object Java created; creating another one here would leave

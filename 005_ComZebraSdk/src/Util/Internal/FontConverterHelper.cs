@@ -90,7 +90,8 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			// Java's InputStream parameter receives a local reference to an adapter over p0; a
 			// null stream becomes a null Java argument.
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0));
+			IntPtr native_p0 = (p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0);
+			__args [0] = new global::Java.Interop.JniArgumentValue (native_p0);
 			try {
 				// The Java long is returned unchanged; any reading the Java side does advances p0
 				// through the adapter.
@@ -99,7 +100,7 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			} finally {
 				// The adapter's local reference is freed even when the call throws, and KeepAlive
 				// keeps p0 from being collected before Java has finished with it.
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [0].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 				global::System.GC.KeepAlive (p0);
 			}
 		}
@@ -108,8 +109,10 @@ namespace Com.Zebra.Sdk.Util.Internal {
 		public static unsafe global::System.IO.Stream GetFontHeader (global::System.IO.Stream p0, string p1, char p2)
 		{
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [3];
-			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0));
-			__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1));
+			IntPtr native_p0 = (p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0);
+			__args [0] = new global::Java.Interop.JniArgumentValue (native_p0);
+			IntPtr native_p1 = (p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 			// The char crosses as a single UTF-16 code unit, which is the JNI char type.
 			__args [2] = new global::Java.Interop.JniArgumentValue (p2);
 			try {
@@ -118,8 +121,8 @@ namespace Com.Zebra.Sdk.Util.Internal {
 				// ownership of the local reference, so the caller reads it like any other Stream.
 				return global::Android.Runtime.InputStreamInvoker.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [0].Handle);
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [1].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 				global::System.GC.KeepAlive (p0);
 			}
 		}
@@ -131,13 +134,14 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			// Here the first value is a plain 64-bit number rather than a stream, so C# picks this
 			// overload for an integer argument, and only the string reference needs freeing.
 			__args [0] = new global::Java.Interop.JniArgumentValue (p0);
-			__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1));
+			IntPtr native_p1 = (p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 			__args [2] = new global::Java.Interop.JniArgumentValue (p2);
 			try {
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("getFontHeader.(JLjava/lang/String;C)Ljava/io/InputStream;", __args);
 				return global::Android.Runtime.InputStreamInvoker.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [1].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 			}
 		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zebra.sdk.util.internal']/class[@name='FontConverterHelper']/method[@name='saveFontAsPrinterFont' and count(parameter)=4 and parameter[1][@type='java.io.InputStream'] and parameter[2][@type='java.io.OutputStream'] and parameter[3][@type='java.lang.String'] and parameter[4][@type='java.lang.String']]"
@@ -145,21 +149,25 @@ namespace Com.Zebra.Sdk.Util.Internal {
 		public static unsafe void SaveFontAsPrinterFont (global::System.IO.Stream p0, global::System.IO.Stream p1, string p2, string p3)
 		{
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [4];
-			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0));
+			IntPtr native_p0 = (p0 == null) ? IntPtr.Zero : global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (p0);
+			__args [0] = new global::Java.Interop.JniArgumentValue (native_p0);
 			// The output stream is wrapped the other way round: bytes that Java writes go through
 			// the adapter into p1.
-			__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : global::Android.Runtime.OutputStreamAdapter.ToLocalJniHandle (p1));
-			__args [2] = new global::Java.Interop.JniArgumentValue ((p2 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p2));
-			__args [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p3));
+			IntPtr native_p1 = (p1 == null) ? IntPtr.Zero : global::Android.Runtime.OutputStreamAdapter.ToLocalJniHandle (p1);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
+			IntPtr native_p2 = (p2 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p2);
+			__args [2] = new global::Java.Interop.JniArgumentValue (native_p2);
+			IntPtr native_p3 = (p3 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p3);
+			__args [3] = new global::Java.Interop.JniArgumentValue (native_p3);
 			try {
 				_members.StaticMethods.InvokeVoidMethod ("saveFontAsPrinterFont.(Ljava/io/InputStream;Ljava/io/OutputStream;Ljava/lang/String;Ljava/lang/String;)V", __args);
 			} finally {
 				// All four references are freed in order even if the Java call throws, and both
 				// streams stay reachable until then.
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [0].Handle);
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [1].Handle);
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [2].Handle);
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [3].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p2);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p3);
 				global::System.GC.KeepAlive (p0);
 				global::System.GC.KeepAlive (p1);
 			}

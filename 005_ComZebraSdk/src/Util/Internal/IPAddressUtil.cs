@@ -71,7 +71,8 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
 			// A null string is passed as a null Java reference; what the check answers for it is
 			// decided by the Java method.
-			__args [0] = new global::Java.Interop.JniArgumentValue ((p0 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p0));
+			IntPtr native_p0 = (p0 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p0);
+			__args [0] = new global::Java.Interop.JniArgumentValue (native_p0);
 			try {
 				// The Java boolean comes back as a C# bool, and the rule for validity lives
 				// entirely on the Java side.
@@ -79,7 +80,7 @@ namespace Com.Zebra.Sdk.Util.Internal {
 				return __rm;
 			} finally {
 				// Frees the temporary Java string even if the check throws.
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [0].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 	}

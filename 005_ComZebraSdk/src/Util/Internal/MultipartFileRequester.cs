@@ -61,7 +61,8 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			// reference, so it is not deleted below.
 			__args [0] = new global::Java.Interop.JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 			// The string is the only new local reference here, and the finally frees it.
-			__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1));
+			IntPtr native_p1 = (p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 			try {
 				// The same argument array goes to both calls: Start creates the Java object,
 				// SetHandle binds it to this wrapper, and Finish runs the Java constructor with
@@ -70,7 +71,7 @@ namespace Com.Zebra.Sdk.Util.Internal {
 				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Lcom/zebra/sdk/comm/Connection;Ljava/lang/String;)V", this, __args);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [1].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 				// KeepAlive keeps the connection wrapper, and with it the borrowed handle, valid
 				// until the Java constructor has returned.
 				global::System.GC.KeepAlive (p0);
@@ -87,13 +88,14 @@ namespace Com.Zebra.Sdk.Util.Internal {
 			// The same rules as the constructor apply: p0 must be a Java.Lang.Object, and null is
 			// passed as a null Java reference.
 			__args [0] = new global::Java.Interop.JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
-			__args [1] = new global::Java.Interop.JniArgumentValue ((p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1));
+			IntPtr native_p1 = (p1 == null) ? IntPtr.Zero : global::Android.Runtime.JNIEnv.NewString (p1);
+			__args [1] = new global::Java.Interop.JniArgumentValue (native_p1);
 			try {
 				// A Java exception from send surfaces as a managed exception, and the finally
 				// still frees the string and keeps p0 reachable until then.
 				_members.StaticMethods.InvokeVoidMethod ("send.(Lcom/zebra/sdk/comm/Connection;Ljava/lang/String;)V", __args);
 			} finally {
-				global::Android.Runtime.JNIEnv.DeleteLocalRef (__args [1].Handle);
+				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_p1);
 				global::System.GC.KeepAlive (p0);
 			}
 		}

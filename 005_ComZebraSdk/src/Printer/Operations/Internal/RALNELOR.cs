@@ -137,7 +137,7 @@ namespace Com.Zebra.Sdk.Printer.Operations.Internal {
 		static IntPtr n_Execute (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Zebra.Sdk.Printer.Operations.Internal.StorageInfoGrabber __this = global::Java.Lang.Object.GetObject<global::Com.Zebra.Sdk.Printer.Operations.Internal.StorageInfoGrabber> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Operations.StorageInfo>.ToLocalJniHandle (__this.Execute ());
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.ToLocalJniHandle (__this.Execute ());
 		}
 
 #pragma warning disable 0169
@@ -147,14 +147,14 @@ namespace Com.Zebra.Sdk.Printer.Operations.Internal {
 		/// </summary>
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Reflection support using JniPeerMembers is preserved by linker analysis, and extended by preserveJniMarshalMethods"), global::System.Diagnostics.CodeAnalysis.SuppressMessage ("AOT", "IL3050:RequiresDynamicCode", Justification = "Reflection support using JniPeerMembers is preserved by linker analysis, and extended by preserveJniMarshalMethods")]
 		[global::Android.Runtime.Register ("execute", "()Ljava/util/List;", "GetExecuteHandler")]
-		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Operations.StorageInfo>? Execute ()
+		public virtual unsafe global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.StorageInfo>? Execute ()
 		{
 			const string __id = "execute.()Ljava/util/List;";
 
 			var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 			// TransferLocalRef gives the returned local reference to the JavaList wrapper, so the
 			// wrapper releases it instead of leaving it to pile up in the JNI frame.
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Operations.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.StorageInfo>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 		}
 #pragma warning restore 0169
 	}
@@ -420,7 +420,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		/// reference.
 		/// </summary>
 		[global::Android.Runtime.Register ("retrieveObjectsProperties", "()Ljava/util/List;", "GetRetrieveObjectsPropertiesHandler")]
-		public abstract global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>? RetrieveObjectsProperties ();
+		public abstract global::System.Collections.Generic.IList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>? RetrieveObjectsProperties ();
 #pragma warning restore 0169
 
 		/// <summary>
@@ -808,7 +808,7 @@ namespace Com.Zebra.Sdk.Printer.Internal {
 		static IntPtr n_RetrieveObjectsProperties (IntPtr jnienv, IntPtr native__this)
 		{
 			global::Com.Zebra.Sdk.Printer.Internal.FileUtilA __this = global::Java.Lang.Object.GetObject<global::Com.Zebra.Sdk.Printer.Internal.FileUtilA> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.Internal.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties ());
+			return global::Android.Runtime.JavaList<global::Com.Zebra.Sdk.Printer.PrinterObjectProperties>.ToLocalJniHandle (__this.RetrieveObjectsProperties ());
 		}
 
 	}

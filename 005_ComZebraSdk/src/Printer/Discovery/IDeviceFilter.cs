@@ -1,0 +1,71 @@
+/*
+ * Binds the Java interface of the filter of the Bluetooth devices a discovery reports, and its invoker.
+ */
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Zebra.Sdk.Printer.Discovery {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.zebra.sdk.printer.discovery']/interface[@name='DeviceFilter']"
+	[Register ("com/zebra/sdk/printer/discovery/DeviceFilter", "", "Com.Zebra.Sdk.Printer.Discovery.IDeviceFilterInvoker")]
+	public partial interface IDeviceFilter : IJavaObject, IJavaPeerable {
+	}
+
+	[global::Android.Runtime.Register ("com/zebra/sdk/printer/discovery/DeviceFilter", DoNotGenerateAcw=true)]
+	internal partial class IDeviceFilterInvoker : global::Java.Lang.Object, IDeviceFilter {
+		static readonly JniPeerMembers _members_com_zebra_sdk_printer_discovery_DeviceFilter = new XAPeerMembers ("com/zebra/sdk/printer/discovery/DeviceFilter", typeof (IDeviceFilterInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members_com_zebra_sdk_printer_discovery_DeviceFilter.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members_com_zebra_sdk_printer_discovery_DeviceFilter; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override global::System.Type ThresholdType {
+			get { return _members_com_zebra_sdk_printer_discovery_DeviceFilter.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static IDeviceFilter GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IDeviceFilter> (handle, transfer);
+		}
+
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (string.Format ("Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle), "com.zebra.sdk.printer.discovery.DeviceFilter"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IDeviceFilterInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+	}
+}
