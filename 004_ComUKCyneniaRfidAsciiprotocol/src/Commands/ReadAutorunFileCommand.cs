@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Commands
 {
@@ -40,7 +41,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Commands
 		protected ReadAutorunFileCommand (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "()V", "")]
-		public ReadAutorunFileCommand () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ReadAutorunFileCommand () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

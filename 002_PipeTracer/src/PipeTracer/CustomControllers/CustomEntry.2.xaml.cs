@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.CustomControllers
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CustomEntry : ContentView
     {
         public CustomEntry()

@@ -1,4 +1,3 @@
-using PipeTracer.Extensions;
 using Xamarin.Forms;
 
 namespace PipeTracer.Effects

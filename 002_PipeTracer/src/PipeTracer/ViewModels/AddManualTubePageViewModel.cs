@@ -276,7 +276,7 @@ namespace PipeTracer.ViewModels
             };
 
             await Task.Delay(100);
-            await _navigationService.NavigateAsync(nameof(Views.GenericList2Page), navigationParams);
+            await _navigationService.NavigateAsync(nameof(Views.Popups.GenericList2Page), navigationParams);
         }
 
         private async Task SearchConnection()
@@ -297,7 +297,7 @@ namespace PipeTracer.ViewModels
                 {"HasSerchBar", true}
             };
 
-            await _navigationService.NavigateAsync(nameof(Views.GenericList2Page), navigationParams);
+            await _navigationService.NavigateAsync(nameof(Views.Popups.GenericList2Page), navigationParams);
         }
 
         private bool ValidateInput()

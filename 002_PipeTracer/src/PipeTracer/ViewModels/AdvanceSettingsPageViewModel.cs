@@ -1,6 +1,6 @@
 namespace PipeTracer.ViewModels
 {
-    using App;
+    using static App;
     using Firebase.Auth;
     using PipeTracer.Globalization;
     using PipeTracer.Interfaces;

@@ -1,7 +1,6 @@
 using PipeTracer.Globalization;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracer.Interfaces;
-using PipeTracer.Local;
 using PipeTracerShared.Local;
 using PipeTracerShared.Model;
 using PipeTracerShared.Services;
@@ -16,6 +15,7 @@ using System.Threading.Tasks;
 using PipeTracerShared.Utilities;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using Xamarin.Forms.Internals;
 using PipeTracerShared.Model.DataBase;
 using FileSystem = PipeTracerShared.Local.FileSystem;
@@ -383,7 +383,7 @@ namespace PipeTracer.ViewModels
                         var tmStmp = DateTime.Now;
                         var tallyName = new TallyPipeOverview().Name;
                         tally = new TallyPipeOverview(tallyId, tallyName, tmStmp, 1, tmStmp,
-                                                    Tally.MIN_USER_SEQUENTIAL, pocalId, 0, String.Empty);
+                                                    Tally.MIN_USER_SEQUENTIAL, pocalId, 0, String.Empty, false);
                         AddedTubesToTallyPipeDisplay(urcs, tally, tmStmp);
                         bool done = Tallys.AddNewTally(tally) && tally.ApplyChanges(false);
                         if (!done)
@@ -412,7 +412,7 @@ namespace PipeTracer.ViewModels
                 var unique = urcs[i].Replace("\r", "");
                 Code code = Code.CreateCode(tally.Id, unique, 0, String.Empty, 0, String.Empty, 0);
                 var tube = new Tube(tally.Id, Guid.NewGuid().ToString(), DateTime.Now,
-                                           Latitude, Longitude, ++sequential, string.Empty, string.Empty, code, checked_: false);
+                                           Latitude, Longitude, ++sequential, string.Empty, string.Empty, code);
                 await tally.AddTube(tube);
             }
         }

@@ -1,11 +1,8 @@
-using PipeTracer.Constants;
 using PipeTracer.CustomControllers;
-using PipeTracer.Services;
 using PipeTracer.Utilities;
 using Newtonsoft.Json;
 using PipeTracer.Views.Yard_Operations.Baptizer;
 using PipeTracer.ViewModels;
-using PipeTracerShared.Constants;
 using PipeTracerShared.Model;
 using Prism;
 using Prism.Ioc;

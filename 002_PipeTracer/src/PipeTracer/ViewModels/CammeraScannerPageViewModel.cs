@@ -4,7 +4,6 @@ using ZXing.Net.Mobile.Forms;
 using Prism.Common;
 using Prism.Navigation;
 using PipeTracer.Interfaces;
-using PipeTracer.Models.Dtos;
 using RedCorners.Forms;
 using Xamarin.Forms;
 

@@ -425,7 +425,7 @@ namespace PipeTracer.ViewModels
             parameters.Add("RequestCode", 0);
             parameters.Add("TitleModal", LenguageResource.LabelSelecDevice);
 
-            await _navigationService.NavigateAsync(nameof(Views.GenericList2Page), parameters);
+            await _navigationService.NavigateAsync(nameof(Views.Popups.GenericList2Page), parameters);
         }
         
        

@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using PipeTracer.Helpers.Validators.Rules;
 using PipeTracer.Interfaces;
-using PipeTracer.Services;
 using PipeTracerShared.Services;
 using Newtonsoft.Json;
 using PipeTracer.Globalization;

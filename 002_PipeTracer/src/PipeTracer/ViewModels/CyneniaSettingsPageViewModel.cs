@@ -1,7 +1,6 @@
 using System;
 using PipeTracer.Globalization;
 using PipeTracer.Interfaces;
-using PipeTracer.Services;
 using PipeTracerShared.CYNENIA;
 using PipeTracerShared.Utilities;
 using Prism.Commands;
@@ -9,7 +8,6 @@ using Prism.Navigation;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using BelreTo.Controls.CustomDialogs.Extensions;
 using BelreTo.Controls.CustomDialogs.Services;
 using Xamarin.Forms;
 

@@ -6,7 +6,6 @@ using PipeTracer.Helpers.Validators.Rules;
 using PipeTracer.Interfaces;
 using PipeTracer.Views;
 using PipeTracerShared.Enums;
-using PipeTracerShared.Extensions;
 using PipeTracerShared.Model;
 using System;
 using System.Linq;

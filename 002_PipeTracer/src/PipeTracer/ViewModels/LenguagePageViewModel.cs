@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
-using static App;
+using static PipeTracer.App;
 
 namespace PipeTracer.ViewModels
 {

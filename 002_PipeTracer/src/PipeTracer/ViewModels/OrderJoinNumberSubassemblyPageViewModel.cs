@@ -126,7 +126,7 @@ namespace PipeTracer.ViewModels
         private void SetHeadersForRnlength()
         {
             var tubeEmpty = new Tube(string.Empty, string.Empty, DateTime.Now, 0, 0, -1, "", "", Code.CreateCode(string.Empty, string.Empty,0, string.Empty,0,string.Empty, 0), false);
-            var headerLengthCodefield = tubeEmpty.GetLengthHeaderCodefield();
+            var headerLengthCodefield = tubeEmpty.GetLengthHeaderCodefield(false);
             HeaderRnLenght = headerLengthCodefield == null ? string.Empty : headerLengthCodefield.GetFormattedHeaderName();
         }
 

@@ -2,7 +2,7 @@ using System;
 using PipeTracer.Interfaces;
 using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.ReaJet;
-using PipeTracerShared.ReaJet.TelegramConfig;
+using Font = PipeTracerShared.ReaJet.TelegramConfig.Font;
 using PipeTracerShared.Utilities;
 using Prism.Commands;
 using Prism.Navigation;
@@ -12,7 +12,6 @@ using Xamarin.Forms;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracer.Globalization;
 using PipeTracerShared.Printers;
-using PipeTracerShared.Helpers;
 
 namespace PipeTracer.ViewModels
 {

@@ -14,7 +14,6 @@ using PipeTracerShared.Model.Cloud;
 using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Utilities;
 using Xamarin.Forms;
-using static PipeTracer.Utilities.Util;
 using BelreTo.Controls.CustomDialogs.Services;
 using static PipeTracer.Globalization.LenguageResource;
 using PipeTracerShared.Services;
@@ -371,7 +370,7 @@ namespace PipeTracer.ViewModels
             };
 
             DependencyService.Register<ICognex>();
-            if (DependencyService.Get <ICognex>().CognexIsReady() == CameraResult.Available)
+            if (DependencyService.Get <ICognex>().CognexIsReady() == 0)
                 await _navigationService.NavigateAsync("CameraCognexPage", parameters);
             else
                 await _navigationService.NavigateAsync("CammeraScannerPage", parameters);

@@ -9,6 +9,7 @@ using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Printers;
 using Prism.Navigation;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using PipeTracerShared.Enums;
 using PipeTracer.Globalization;
 using PipeTracerShared.EBS;

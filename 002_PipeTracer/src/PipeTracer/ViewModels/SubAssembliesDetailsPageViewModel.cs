@@ -6,9 +6,9 @@ using System.Linq;
 using PipeTracer.Interfaces;
 using PipeTracerShared.Services;
 using PipeTracerShared.Model;
-using PipeTracer.CustomControls.Popups;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracer.Views;
+using PipeTracer.Views.Popups;
 using PipeTracerShared.Utilities;
 using PipeTracer.Globalization;
 using Xamarin.CommunityToolkit.Extensions;
@@ -160,7 +160,7 @@ namespace PipeTracer.ViewModels
 
         public async void OpenEditLength(string newLength = "")
         {
-            if (Settings.GetInt("CONNECTION_SETTINGS") != (int)InternetAccess.OnlyCloud || Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
+            if (Settings.GetInt("CONNECTION_SETTINGS") != (int)PipeTracerShared.Enums.TypeConnection.Cloud || Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
             {
                 await _dialogService.ShowOkDialogAsync(
                    LenguageResource.TitleAttention,

@@ -1,23 +1,15 @@
 using PipeTracer.Globalization;
-using PipeTracer.ViewModels.Interfaces;
 using PipeTracer.Views;
-using Essential.Interfaces;
+using PipeTracer.Views.Popups;
+using PipeTracer.Views.Yard_Operations.Baptizer;
 using Prism.AppModel;
 using Prism.Navigation;
 using PipeTracerShared.Enums;
-using PipeTracerShared.Extensions;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.TallyInTubes;
-using PipeTracerShared.Model.TallyMarkingTubes;
-using PipeTracerShared.Model.TallyOutTubes;
-using PipeTracerShared.Model.Webservices.Requests.TallyUpload;
-using PipeTracerShared.Model.Webservices.Requests.V1.MassiveUploadTallies;
-using PipeTracerShared.Model.Webservices.Responses;
 using PipeTracerShared.Printers;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
-using PipeTracerShared.Xml;
 using RedCorners.Forms;
 using RedCorners.Models;
 using System;
@@ -29,19 +21,10 @@ using System.Timers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using PipeTracer.Controls;
-using Formula = PipeTracerShared.Model.Formula;
-using PipeTracerShared.Model.Webservices.Responses.BaptizerSAP;
 using WSClient = PipeTracerShared.Services.WSClient;
 using SecureHttpConstants = SecureHttpShared.SecureHttpConstants;
 using PipeTracerShared.Model.BaptizerSAP;
-using PipeTracerShared.Model.Webservices.Requests.V1.BaptizerSAP;
-using PipeTracerShared.Model.GlobalValues;
-using PipeTracer.Controls.PopUps;
-using Prism.Events;
 using Prism.Plugin.Popups;
-using PipeTracerShared.Model.Webservices.Responses.MassiveTallyUpload;
-using PipeTracer.ViewModels.MassiveUpload;
 
 namespace PipeTracer.ViewModels
 {

@@ -5,28 +5,21 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using PipeTracer.Utilities;
-using PipeTracer.Services;
 using PipeTracerShared.Utilities;
 using Xamarin.Forms;
 using PipeTracerShared;
-using PipeTracerShared.Http;
 using PipeTracerShared.Model;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Printers;
-using PipeTracerShared.Printers.Natural;
 using Prism.Navigation;
 using PipeTracer.Globalization;
 using Prism.AppModel;
-using PipeTracerShared.Printers.SquirrelBaptizer;
 using ZXing.Net.Mobile.Forms;
 using Xamarin.Essentials;
 using System.Net.Http;
-using PipeTracerShared.Speaker;
 using Prism.Services;
-using PipeTracer.Utils;
 using Application = Xamarin.Forms.Application;
 using Plugin.FirebaseCrashlytics;
-using PipeTracerShared.Http.HttpObjects;
 using PipeTracer.Views;
 
 #if __IOS__ || __ANDROID__
@@ -37,7 +30,9 @@ namespace PipeTracer.ViewModels
 {
     public partial class TallyPageViewModel: ViewModelBase, IApplicationLifecycleAware, IZebraStatusListener, IDestructible
 	{
+#if REPEATED_MEMBER // built once: the full TubesList property in TallyPageViewModel.cs
 		public TubeGroup TubesList { get; set; }
+#endif
 		private async Task<bool> HasCorrectDataset()
 		{
 			foreach (Tube tube in TubesList)

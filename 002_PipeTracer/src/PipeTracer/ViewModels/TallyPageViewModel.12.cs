@@ -8,7 +8,6 @@ using Humanizer;
 using PipeTracerShared.Model;
 using PipeTracer.Globalization;
 using PipeTracerShared.Utilities;
-using PipeTracerShared.Helpers;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Interfaces;

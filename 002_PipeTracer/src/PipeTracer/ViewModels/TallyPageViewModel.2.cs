@@ -3,7 +3,7 @@ using PipeTracer.Interfaces;
 using PipeTracer.ViewModels.Popups;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.TallyRunning;
+using static PipeTracerShared.Model.TallyRunning;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Utilities;
 using Prism.AppModel;
@@ -146,7 +146,7 @@ namespace PipeTracer.ViewModels
                     }
                     else
                     {
-                        await AddRepairAndRethreadingTube(tubes, true);
+                        await AddRepairAndRethreadingTube(true, tubes);
                     }
                 }
                 catch (Exception e)
@@ -186,7 +186,7 @@ namespace PipeTracer.ViewModels
                     }
                     else
                     {
-                        await AddRepairAndRethreadingTube(tubes, true);
+                        await AddRepairAndRethreadingTube(true, tubes);
                     }
                 }
                 catch (Exception e)
@@ -280,6 +280,7 @@ namespace PipeTracer.ViewModels
             }
         }
 
+#if REPEATED_MEMBER // built once: the current AddRepairAndRethreadingTube(bool, List<Tube>) in TallyPageViewModel.12.cs
         private async Task AddRepairAndRethreadingTube(List<Tube> tubes, bool isManualScan)
         {
             await ProcessTubes(false, false, tubes, null, isManualScan);
@@ -320,13 +321,14 @@ namespace PipeTracer.ViewModels
 
             }
         }
+#endif
 
         private bool IsThirdPartyYard()
         {
             if (Tally is TallyOut)
             {
                 bool thirdPartyYard;
-                var strThirdPartyYard = ((TallyOut)Tally).ContextData.Where(u => u.Name.Equals("Third Party Yard")).FirstOrDefault()?.Value;
+                var strThirdPartyYard = ((TallyOut)Tally).ContextData.Where(u => u.Name.Equals("Third Party Yard")).FirstOrDefault().Value;
                 Boolean.TryParse(strThirdPartyYard, out thirdPartyYard);
 
                 if (thirdPartyYard)
@@ -349,6 +351,7 @@ namespace PipeTracer.ViewModels
             return false;
         }
 
+#if REPEATED_MEMBER // built once: the fuller AddManualTubeToTally in TallyPageViewModel.11.cs
         private async Task AddManualTubeToTally(List<Tube> tubes)
         {
             var hasSubAssembly = tubes.Any(t => t.IsSubAssembly);
@@ -361,6 +364,7 @@ namespace PipeTracer.ViewModels
 
             await BuildSubAssembly(tubes);
         }
+#endif
 
         public async Task<bool> CheckJointSkip()
         {

@@ -6,16 +6,12 @@ using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json;
 using Prism.AppModel;
-using PipeTracer.Excel;
 using PipeTracerShared.Model;
-using PipeTracer.Views.Partials;
-using PipeTracer.Controls;
 using PipeTracerShared.Local;
 using System.IO.Compression;
 using Rg.Plugins.Popup.Services;
 using ZXing.Net.Mobile.Forms;
 using ZXing.Common;
-using PipeTracerShared.Sync;
 using PipeTracerShared.Utilities;
 using Xamarin.Forms.Internals;
 using PipeTracerShared.Services;
@@ -26,8 +22,6 @@ using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Enums;
 using PipeTracer.Interfaces;
 using System.Text.Json;
-using PipeTracerShared.SignalRCommunication;
-using PipeTracerShared.Model.Network;
 using Xamarin.Forms;
 using Device = Xamarin.Forms.Device;
 using PipeTracer.Globalization;
@@ -444,7 +438,7 @@ namespace PipeTracer.ViewModels
                 List<Tube> tubes = await Tally.LoadTubes(Tally.GetTubes());
 
                 // Refresh sub-assemblies and then remove all sub-assembly tags before continuing:
-                var isSubaRefreshed = await RefreshSubAssemblies(tubes, refreshEnabled: true);
+                var isSubaRefreshed = await RefreshSubAssemblies(tubes, modifyDB: true);
 
                 // Load tube reference only once
                 if (ReferenceTube == null)

@@ -1,11 +1,9 @@
 using IntelliAbb.Xamarin.Controls;
 using PipeTracer;
-using PipeTracer.Constants;
 using PipeTracer.Globalization;
 using PipeTracer.Helpers;
 using PipeTracer.Interfaces;
 using PipeTracer.Views;
-using PipeTracerShared.Helpers;
 using PipeTracerShared.Model;
 using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Printers.Zebra;

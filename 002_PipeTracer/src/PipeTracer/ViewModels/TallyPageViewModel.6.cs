@@ -6,7 +6,6 @@ using Humanizer;
 using Newtonsoft.Json;
 using PipeTracer.Globalization;
 using PipeTracer.Interfaces;
-using PipeTracer.Services;
 using PipeTracer.Utilities;
 using PipeTracer.Views;
 using PipeTracerShared.Model;
@@ -15,7 +14,6 @@ using PipeTracerShared.Utilities;
 using Prism.AppModel;
 using Prism.Common;
 using Prism.Navigation;
-using BelreTo.Controls.CustomDialogs.Dialogs;
 using BelreTo.Controls.CustomDialogs.Services;
 using Rg.Plugins.Popup.Services;
 using PipeTracerShared.Services;
@@ -25,9 +23,7 @@ using Xamarin.Forms.Internals;
 using EssentialsVoid = System.Threading.Tasks.Task;
 using Plugin.FirebaseCrashlytics;
 using static PipeTracer.ViewModels.TubeDetailPageViewModel;
-using PipeTracer.Model;
 using ICognex = PipeTracer.Interfaces.ICognex;
-using PipeTracer.Model.ValueConverters;
 
 namespace PipeTracer.ViewModels
 {

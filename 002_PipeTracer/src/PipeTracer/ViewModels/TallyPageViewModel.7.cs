@@ -3,15 +3,13 @@ using PipeTracer.ViewModels;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
 using PipeTracerShared.Model.DataBase;
-using PipeTracerShared.Model.TallyRunning;
+using static PipeTracerShared.Model.TallyRunning;
 using PipeTracerShared.Printers;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using Prism.Navigation;
 using SecureHttpShared;
-using SecureHttpShared.Response;
-using SecureHttpShared.SecureHttpRequest;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -23,13 +21,11 @@ using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using BelreTo.Controls.CustomDialogs.Progress;
 using BelreTo.Controls.CustomDialogs.Services;
 using ZXing;
 using ZXing.Net.Mobile.Forms;
 using static PipeTracerShared.Services.FirebaseLogger;
 using Plugin.FirebaseCrashlytics;
-using Essential.Interfaces.RfidDevices.RFIDReaderService;
 using PipeTracerShared.DpmReader;
 using static PipeTracerShared.DpmReader.DpmHandler;
 
@@ -37,7 +33,7 @@ namespace PipeTracer.ViewModels
 {
     public partial class TallyPageViewModel : ViewModelBase
     {
-        public Task<bool> HandleReadResult(string result, bool markRepeated, bool markLastRead, List<string> massiveResult = null)
+        public Task<bool> HandleReadResult(string result, bool markRepeated = true, bool markLastRead = true, List<string> massiveResult = null)
         {
             if (string.IsNullOrEmpty(result))
             {
@@ -57,7 +53,7 @@ namespace PipeTracer.ViewModels
 
                     if (IsRepairAndRethreading())
                     {
-                        await AddRepairAndRethreadingTube(tubes, false);
+                        await AddRepairAndRethreadingTube(false, tubes);
                         return await Task.FromResult(false);
                     }
 
@@ -130,7 +126,7 @@ namespace PipeTracer.ViewModels
                     {
                         await PlayOkSound(true);
 
-	                    if (Utilities.Settings.GetString("DUPLICATE_TUBE_ALERT") == "1")
+	                    if (PipeTracerShared.Utilities.Settings.GetString("DUPLICATE_TUBE_ALERT") == "1")
 	                    {
 		                    await _dialogService.ShowErrorDialogAsync(
 			                    LenguageResource.TitleAttention,
@@ -172,6 +168,7 @@ namespace PipeTracer.ViewModels
             });
         }
 
+#if REPEATED_MEMBER // built once: the current ProcessReadResult in TallyPageViewModel.12.cs
         async Task<List<Tube>> ProcessReadResult(string dataset, List<string> massiveResult = null)
         {
             List<Tube> tubes = null;
@@ -191,6 +188,7 @@ namespace PipeTracer.ViewModels
 
             return tubes;
         }
+#endif
 
         async Task ProcessTubes(bool markRepeated, bool markLastRead, List<Tube> tubes, Tube headerSubassembly = null, bool nonManualScan = false)
         {
@@ -447,7 +445,7 @@ namespace PipeTracer.ViewModels
 
             // ### VALIDACION CREADA PARA IMPRIMIR EN LA VENTANA DE TOTALS DE LA PERDIA DE DATOS (CARACTERES) AL ESCRIBIR DECIMALES EN LOS CONTEXT DATAS
 
-            if (Utilities.Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1)
+            if (PipeTracerShared.Utilities.Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1)
             { // ### if the app is using commas to put decimals (SAP technology) it must be like this commas
                 this.ContextData.TotalNomWeigth = Totals.Weight.ToString().Replace(".", ",");
                 this.ContextData.TotalRnOvLength = this.ContextData.IsRnLengthPrimaryType
@@ -474,7 +472,7 @@ namespace PipeTracer.ViewModels
                 }
                 else
                 {
-                    if (Utilities.Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1)
+                    if (PipeTracerShared.Utilities.Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1)
                     { // Create this validation for the same problem relation to the front
                         this.ContextData.TotalSubAssemblyOvLength = Totals.SubAssemblyOverallLength.ToString().Replace(".", ",");
                     }
@@ -642,7 +640,7 @@ namespace PipeTracer.ViewModels
                 ZebraScannerSubscribeForEvents();
             }
 
-            if (AlrinorState != AlrinorDeviceState.Disconnected)
+            if (AlrinorState != AlrinorStates.Disconected)
             {
                 AlrinorSuscribeForEvents?.Invoke(this, EventArgs.Empty);
                 ChangeAlrinorListenerContext?.Invoke(this, AlrinorListener.TallyPage);

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using Xamarin.Forms.Internals;
 using System.Collections.ObjectModel;
 using PipeTracerShared.EBS;

@@ -787,7 +787,7 @@ namespace PipeTracer.ViewModels
                     await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.LabelErrorEditNonUrcComponent);
                 return;
             }
-            if ((Settings.GetInt("CONNECTION_SETTINGS") != (int)ConnectionsManager.ConnectionSetting.AutomaticConnection) ||
+            if ((Settings.GetInt("CONNECTION_SETTINGS") != (int)TypeConnection.Cloud) ||
                 Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
                 await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, LenguageResource.LabelActiveInternetAndCloud);

@@ -193,7 +193,7 @@ namespace PipeTracer.ViewModels
         {
             if (((App)Xamarin.Forms.Application.Current).Properties.ContainsKey("ThemeSelected"))
             {
-                var themeSelected = ((App)Xamarin.Forms.Application.Current).Properties["ThemeSelected"].Equals(App.Theme.Light.ToString()) ? App.Theme.Light : App.Theme.Drak;
+                var themeSelected = ((App)Xamarin.Forms.Application.Current).Properties["ThemeSelected"].Equals(App.Theme.Light.ToString()) ? App.Theme.Light : App.Theme.Dark;
                 StyleManager?.SetAppTheme(themeSelected);
             }
         }
@@ -427,7 +427,7 @@ namespace PipeTracer.ViewModels
 
                 codes.ToList().ForEach(code =>
                 {
-                    tube = new Tube(TallyPageViewModel.Tally?.Id, code, currentDate, Latitude, Longitude);
+                    tube = new Tube(TallyPageViewModel.Tally?.Id, code, currentDate, Latitude, Longitude, -1);
                     tube.CreateCode();
                     tubes.Add(tube);
                 });

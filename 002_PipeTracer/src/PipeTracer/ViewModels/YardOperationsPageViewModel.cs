@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using PipeTracer.Globalization;
 using PipeTracer.Helpers.Validators.Rules;
 using PipeTracer.Interfaces;
-using PipeTracer.Services.ModalServices.Models;
 using PipeTracer.Utilities;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Model;

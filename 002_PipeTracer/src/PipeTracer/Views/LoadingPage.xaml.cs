@@ -1,4 +1,3 @@
-using Prism.Events;
 using PipeTracer.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,9 +1,5 @@
-using PipeTracer.Constants;
-using PipeTracer.Extensions;
 using PipeTracer.Helpers;
-using PipeTracer.Resources;
 using PipeTracer.ViewModels;
-using PipeTracer.WS;
 using Plugin.Segmented.Event;
 using RedCorners.Essential.Repository;
 using System;

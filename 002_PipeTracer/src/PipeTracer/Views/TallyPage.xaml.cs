@@ -202,7 +202,7 @@ namespace PipeTracer.Views
 
             if (viewModel.AutoAdjust)
             {
-                if (Settings.GetInt("CONNECTION_SETTINGS") != 2)
+                if (PipeTracerShared.Utilities.Settings.GetInt("CONNECTION_SETTINGS") != 2)
                 {
                     AutoBtn_Off();
                     Task.Run(async () =>

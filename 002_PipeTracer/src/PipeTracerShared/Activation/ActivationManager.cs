@@ -68,7 +68,7 @@ namespace PipeTracerShared.Activation
 
         public static void ResetActivation()
         {
-            Settings.Put("CURRENT_ACTIVATION_TYPE", ActivationType.None.ToString());
+            Settings.Put("CURRENT_ACTIVATION_TYPE", ((int)ActivationType.None).ToString());
             Settings.Put("DISCLAIMER_ACCEPTED", string.Empty);
             AppActivationFactory.GetAppActivation(ActivationType.Legacy).ResetActivation();
             AppActivationFactory.GetAppActivation(ActivationType.SelfServicePortal).ResetActivation();

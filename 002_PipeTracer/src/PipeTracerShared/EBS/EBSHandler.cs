@@ -132,7 +132,7 @@ namespace PipeTracerShared.EBS
 				content.Headers.ContentDisposition = CreateContentDispositionHeader(name: "txtFile", fileName: ebsFile.FileName);
 				form.Add(content);
 
-				using (var client = new HttpClient())
+				using (var client = new System.Net.Http.HttpClient())
 				{
 					var response = await client.PostAsync(url, form);
 

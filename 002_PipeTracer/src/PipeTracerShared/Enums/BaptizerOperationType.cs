@@ -1,11 +1,12 @@
 /*
- * Two operation kinds numbered 1 and 2, so the default value zero matches neither.
+ * Operation kinds numbered from 1, so the default value zero matches none.
  */
 namespace PipeTracerShared.Enums
 {
     public enum BaptizerOperationType
     {
         MaterialTransformation = 1,
-        RepairAndRethreading = 2
+        RepairAndRethreading = 2,
+        Testing = 3
     }
 }

@@ -114,7 +114,7 @@ namespace PipeTracerShared.Local
 		public List<ManagedFile> GetMergedPTFiles()
 		{
 			var managedFiles = GetPipeTracerFiles();
-			if (managedFiles.Any())
+			if (!managedFiles.Any())
 				return managedFiles;
 
 			var localFiles = GetLocalFiles();

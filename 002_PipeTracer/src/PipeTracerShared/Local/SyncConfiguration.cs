@@ -9,8 +9,8 @@ namespace PipeTracerShared.Local
 
 		public static void RestoreSyncConfiguration(ref int connectionStatus) => Settings.Put("CONNECTION_SETTINGS", connectionStatus.ToString());
 
-		public static void DisableSyncConfiguration() => Settings.Put("CONNECTION_SETTINGS", TypeConnection.None.ToString());
+		public static void DisableSyncConfiguration() => Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.None).ToString());
 
-		public static void EnableSyncConfiguration() => Settings.Put("CONNECTION_SETTINGS", TypeConnection.Cloud.ToString());
+		public static void EnableSyncConfiguration() => Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Cloud).ToString());
 	}
 }

@@ -13,7 +13,7 @@ using PipeTracerShared.Utilities;
 
 namespace PipeTracerShared.Model
 {
-    public class Code : INotifyPropertyChanged
+    public partial class Code : INotifyPropertyChanged
     {
         public static int VERSION_LENGTH = 3;
         private const int URC_11_DIGITS_LENGTH = 11;

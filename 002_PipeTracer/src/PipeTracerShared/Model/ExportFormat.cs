@@ -287,7 +287,7 @@ namespace PipeTracerShared.Model
             // Lista de los campos que se obtienen de la tabla TubeCode o TubeCloudConfiguration
             List<FormatDetail> fieldsTubeCodeOrCloudConfigurationData = new List<FormatDetail>();
             SeparateFieldsByType(formatFields, fieldsTallyData, fieldsTubeData, fieldsTubeCodeOrCloudConfigurationData);
-            var tubesToExport = Format.SortDescending
+            IEnumerable<Tube> tubesToExport = Format.SortDescending
                 ? tubes.Where(x => !x.IsStandHeader).OrderByDescending(x => x.Sequential)
                 : tubes.Where(x => !x.IsStandHeader).OrderBy(x => x.Sequential);
             var listSequenceValue = Format.SortDescending

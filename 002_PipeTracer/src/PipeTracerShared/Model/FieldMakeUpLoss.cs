@@ -17,7 +17,7 @@ namespace PipeTracerShared.Model
 
 			var applyPattern = 0.0;
 			if (double.TryParse(value, NumberStyles.Float, CultureInfo.GetCultureInfo("en-US"), out applyPattern) &&
-              Settings.GetInt("UNITS_SYSTEM") == (int)UnitSystem.US &&
+              Settings.GetInt("UNITS_SYSTEM") == (int)Model.UnitSystem.US &&
               !Settings.GetBool("MIX_UNITS_SYSTEM"))
           	{
 				value = applyPattern.ToString("00.000");

@@ -50,7 +50,7 @@ namespace PipeTracerShared.Model
             {
                 var selectedPrinter = Settings.GetInt("SELECTED_PRINTER");
                 if (selectedPrinter.Equals(0)) selectedPrinter = DEFAULT;
-                return _printingDevices.Find(item => item.Id.Equals(selectedPrinter));
+                return _printingDevices.Find(item => item.Id.Equals(selectedPrinter.ToString()));
             }
             set
             {

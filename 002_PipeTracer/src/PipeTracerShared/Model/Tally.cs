@@ -18,7 +18,7 @@ using BelreTo.Controls.CustomDialogs.Services;
 
 namespace PipeTracerShared.Model
 {
-    public class Tally : IComparable<Tally>, INotifyPropertyChanged
+    public partial class Tally : IComparable<Tally>, INotifyPropertyChanged
     {
         private const string URC_CODE_SUBASSEMBLY = "014";
         public static readonly int MIN_USER_SEQUENTIAL = 1;
@@ -1047,7 +1047,7 @@ namespace PipeTracerShared.Model
                 throw new TallyNameException("You must enter a name to archive the tally");
             }
 
-            if (DbAdapter.Instance.TallyNameExists(Name, this.Id))
+            if (DbAdapter.Instance.TallyNameExists(this.Id, Name))
             {
                 throw new TallyNameException("Tally name already exists");
             }

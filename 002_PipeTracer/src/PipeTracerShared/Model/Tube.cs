@@ -15,7 +15,7 @@ using Application = Xamarin.Forms.Application;
 
 namespace PipeTracerShared.Model
 {
-    public class Tube : INotifyPropertyChanged
+    public partial class Tube : INotifyPropertyChanged
     {
         #region Properties
         private FieldLength _overallLengthInDataset;

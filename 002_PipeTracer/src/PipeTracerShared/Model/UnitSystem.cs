@@ -10,6 +10,7 @@ namespace PipeTracerShared.Model
         public const int KgsPounds = 3;
         public const int KgsMtsPpf = 4;
         public const int NM = 5;
+        public const int US = UnitsSystems.IMPERIAL;
 
         public int Id { get; set; }
 

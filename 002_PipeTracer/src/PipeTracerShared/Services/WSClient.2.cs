@@ -38,7 +38,7 @@ namespace PipeTracerShared.Services
                     {
                         string jsonResponse = exportFormatDetail.Data.ExcelFormat;
                         var exportFormat = JsonConvert
-                            .DeserializeObject<List<ExportFormat>>(jsonResponse).FirstOrDefault();
+                            .DeserializeObject<List<Model.Cloud.Excel.ExportFormat>>(jsonResponse).FirstOrDefault();
                         exportFormat.Description = exportFormat.Description == null
                             ? exportFormat.FormatName
                             : exportFormat.Description;

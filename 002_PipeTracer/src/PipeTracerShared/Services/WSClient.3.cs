@@ -3,8 +3,6 @@ using System.Text;
 using System.Net;
 using Newtonsoft.Json;
 
-using PipeTracerShared.ServiceModel;
-using PipeTracerShared.ServiceModel.Token;
 using PipeTracerShared.Utilities;
 using PipeTracerShared.Model;
 using System.Collections.Generic;
@@ -15,7 +13,6 @@ using System.Linq;
 using System.IO;
 using Xamarin.Essentials;
 using PipeTracerShared.Model.Cloud;
-using PipeTracerShared.Model.Cloud_TDP;
 using PipeTracerShared.Model.Cloud.IWC;
 using PipeTracerShared.Model.Token;
 using System.Threading.Tasks;

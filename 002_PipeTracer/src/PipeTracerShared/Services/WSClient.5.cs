@@ -1,25 +1,20 @@
 using System;
 using System.Net;
 using System.Xml;
-using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using PipeTracerShared.Model;
 using System.Data;
 using PipeTracerShared.Utilities;
-using IntelliabbTubularXamarin.Utilities;
 using Xamarin.Essentials;
 using System.Collections.Generic;
-using PipeTracerShared.Model.SoapRequest;
 using PipeTracerShared.Model.SoapResponse;
 using System.Threading;
 using System.Threading.Tasks;
 using PipeTracerShared.Model.Cloud;
 using Newtonsoft.Json;
 
-using PipeTracer.Models.Cloud;
 using Plugin.DeviceInfo;
 using PipeTracerShared.Model.Cloud.IWC;
-using PipeTracerShared.Model.SoapRequest.Tally;
 using PipeTracerShared.Model.Token;
 using System.Linq;
 using PipeTracerShared.Model.Cloud.TallyRequest;
@@ -66,7 +61,7 @@ namespace PipeTracerShared.Services
                             ViewURC = new ViewURC(){
                                 URC = urc,
                                 Dataset = dataset,
-                                AdditionalData = new List<AdditionalData>(),
+                                AdditionalData = new List<Model.Cloud.AdditionalData>(),
                                 EventDataList = new List<EventDataList>()
                             }
                         }
@@ -102,7 +97,7 @@ namespace PipeTracerShared.Services
 
                     foreach (var t in accesories.OrderBy(t => t.Sequential))
                     {
-                        baptismRequest.ViewURCList.FirstOrDefault().ViewURC.AdditionalData.Add(new AdditionalData()
+                        baptismRequest.ViewURCList.FirstOrDefault().ViewURC.AdditionalData.Add(new Model.Cloud.AdditionalData()
                         {
                             AdditionalDataName = "Dataset",
                             AdditionalDataUM = t.Sequential.ToString(),
@@ -111,7 +106,7 @@ namespace PipeTracerShared.Services
 
                         if (!string.IsNullOrEmpty(t.ComponentDescription))
                         {
-                            baptismRequest.ViewURCList.FirstOrDefault().ViewURC.AdditionalData.Add(new AdditionalData()
+                            baptismRequest.ViewURCList.FirstOrDefault().ViewURC.AdditionalData.Add(new Model.Cloud.AdditionalData()
                             {
                                 AdditionalDataName = "ComponentDescription",
                                 AdditionalDataUM = t.Sequential.ToString(),
@@ -199,7 +194,7 @@ namespace PipeTracerShared.Services
             }
         }
 
-        private static void SaveAuthWellViewInfo(AuthResponse authInfo)
+        private static void SaveAuthWellViewInfo(Model.Auth.AuthResponse authInfo)
         {
             Settings.Put("IdToken", authInfo.IdToken);
             Settings.Put("AccessToken", authInfo.AccessToken);

@@ -15,7 +15,7 @@ namespace PipeTracerShared.Services
 {
 	public partial class WSClient : HttpClient
 	{
-		public async Task SyncDataLabels()
+		public static async Task SyncDataLabels()
 		{
 			
 				ViewData viewData = null;

@@ -26,7 +26,6 @@ using PipeTracerShared.Model.Cloud;
 using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Model.Firebase;
 using PipeTracerShared.Model.Token;
-using PipeTracerShared.Tracker;
 using PipeTracerShared.Utilities;
 using PipeTracerShared.Zebra;
 using Plugin.DeviceInfo;
@@ -42,7 +41,7 @@ namespace PipeTracerShared.Services
     /// Although the class derives from HttpClient, every member shown here is static and sends
     /// requests through Client or HttpWebRequest, never through an instance of this class.
     /// </summary>
-    public class WSClient: HttpClient
+    public partial class WSClient: HttpClient
     {
         #region Constants GeneralService
 
@@ -112,7 +111,7 @@ namespace PipeTracerShared.Services
         {
             get
             {
-                if (Device.RuntimePlatform == "Android")
+                if (Xamarin.Forms.Device.RuntimePlatform == "Android")
                     return "android";
                 else
                     return "ios";
@@ -448,7 +447,7 @@ namespace PipeTracerShared.Services
                         EventDataList = new List<EventDataList>(),
                         URC = urc,
                         Operation = "Replace",
-                        AdditionalData = new List<AdditionalData>(),
+                        AdditionalData = new List<Model.Cloud.AdditionalData>(),
                         CreatedByApp = "PipeTracer",
                         CreatedByGroupID = FirebaseUser.CurrentUser.GROUP_ASSIGNED,
                         CreatedByUser = FirebaseUser.CurrentUser.EMAIL,
@@ -574,9 +573,9 @@ namespace PipeTracerShared.Services
                         });
                     }
 
-                    // This replaces the empty list from the initializer with the caller's list. A
+                    // This replaces the empty list from the initializer with a copy of the caller's list. A
                     // null argument is serialized as null.
-                    request.AdditionalData = additionalData;
+                    request.AdditionalData = additionalData?.Select(a => new Model.Cloud.AdditionalData { AdditionalDataName = a.additionalDataName, AdditionalDataUM = a.additionalDataUM, AdditionalDataValue = a.additionalDataValue }).ToList();
                     string json = JsonConvert.SerializeObject(request);
 
                     // The whole request body, including user email and device Id, is written to
@@ -1023,12 +1022,5 @@ namespace PipeTracerShared.Services
                 });
             });
         }
-
-        public static Task SyncDataLabels()
-        {
-            return Task.Run(async () =>
-            {
-            });
-        }    
     }
 }

@@ -5,14 +5,10 @@ using Xamarin.Forms;
 using PipeTracerShared.Utilities;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.Interfaces;
 using PipeTracer.Globalization;
-using PipeTracerShared.Service;
 using PipeTracer.Views;
 using Prism;
 using Prism.AppModel;
-using PipeTracerShared.Model.Filters;
-using PipeTracer.Utilities.Singleton;
 
 namespace PipeTracer.ViewModels.Popups
 {

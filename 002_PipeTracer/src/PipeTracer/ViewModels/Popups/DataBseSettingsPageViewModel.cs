@@ -1,17 +1,15 @@
 using PipeTracer.Globalization;
 using PipeTracer.Interfaces;
 using PipeTracerShared.Utilities;
-using Prism.Events;
 using Prism.Navigation;
 using System;
 using System.Text;
 using BelreTo.Controls.CustomDialogs.Services;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using PipeTracer.Utilities;
-using PipeTracer.ViewModels.Elements;
 using FFImageLoading.Forms;
 using PipeTracerShared.Model;
-using PipeTracerShared.Service;
 
 namespace PipeTracer.ViewModels.Popups
 {

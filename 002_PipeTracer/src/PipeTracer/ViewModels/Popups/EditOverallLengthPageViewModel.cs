@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Humanizer;
 using Newtonsoft.Json;
-using PipeTracer.Services;
+using PipeTracer.Interfaces;
 using PipeTracer.Utilities;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
@@ -14,9 +14,9 @@ using PipeTracerShared.Utilities;
 using Prism.Navigation;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using BelreTo.Controls.CustomDialogs.Services;
 using Localization = PipeTracer.Globalization.LenguageResource;
-using GeneralAppService = PipeTracerShared.Services.GeneralAppService;
 
 namespace PipeTracer.ViewModels.Popups
 {

@@ -1,6 +1,5 @@
 using Prism.Navigation;
 using Prism.Services;
-using PipeTracer.Extensions;
 using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using PipeTracer.Views;
@@ -18,7 +17,6 @@ using Prism.Ioc;
 using PipeTracer.Interfaces;
 using System.Threading;
 using PipeTracerShared.Model;
-using PipeTracerShared.Models;
 using PipeTracerShared.Model.Cloud;
 using PipeTracer.Globalization;
 using PipeTracerShared.Model.DataBase;

@@ -9,7 +9,6 @@ using PipeTracer.Interfaces;
 using Prism;
 using Prism.Navigation;
 using Prism.Services;
-using PipeTracerShared.Constants;
 using PipeTracerShared.Model.Cloud;
 using PipeTracerShared.Utilities;
 using PipeTracer.ViewModels;

@@ -10,7 +10,6 @@ using Xamarin.Essentials;
 using Firebase.Auth;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracer.Globalization;
-using PipeTracerShared.Models.Firebase;
 using PipeTracerShared.Services;
 using Newtonsoft.Json.Linq;
 using Xamarin.Forms;
@@ -24,6 +23,7 @@ namespace PipeTracer.ViewModels.Popups
         public IStyleManager _styleManager;
         FirebaseAuthProvider AuthProvider;
 
+        public Command ExitCommand { get; }
         Command _confirmCommand;
         public Command ConfirmCommand
         {
@@ -43,6 +43,7 @@ namespace PipeTracer.ViewModels.Popups
             _navigationService = navigationService;
             _dialogService = dialogService;
             ConfirmCommand = new Command(Confirm);
+            ExitCommand = new Command(Confirm);
             this.AuthProvider = new FirebaseAuthProvider(new FirebaseConfig(Settings.GetString("FIREBASE_API_KEY")));
         }
 

@@ -7,7 +7,6 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using BelreTo.Controls.CustomDialogs.Services;
 using PipeTracerShared.Local;
-using BelreTo.Controls.CustomDialogs.Extensions;
 
 namespace PipeTracer.ViewModels.Popups
 {

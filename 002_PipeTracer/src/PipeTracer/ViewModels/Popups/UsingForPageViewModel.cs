@@ -14,7 +14,6 @@ using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using PipeTracerShared.Services.Responses.SelfServicePortal;
 using BelreTo.Controls.CustomDialogs.Services;
-using BelreTo.Controls.CustomDialogs.Extensions;
 using System;
 
 namespace PipeTracer.ViewModels.Popups
@@ -183,7 +182,7 @@ namespace PipeTracer.ViewModels.Popups
 
                         await login.getProfileInfo(maUser);
                         User firebaseInfo = await AuthProvider.GetUserAsync(tokken);
-                        SSPUpdateUserResponse userInfo = await WSClient.PostOutSystemUser(login.PrepareUserProfile(maUser, UsingFor.Value, firebaseInfo.LocalId, migratedGroup, migratedProfile), firebaseInfo.LocalId, firebaseInfo.Email);
+                        await WSClient.PostOutSystemUser(login.PrepareUserProfile(maUser, UsingFor.Value, firebaseInfo.LocalId, migratedGroup, migratedProfile), firebaseInfo.LocalId, firebaseInfo.Email);
                         await SecureStorage.SetAsync("quadebexEmail", firebaseInfo.Email);
                         
                         await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, "Account succesfully created.");
@@ -193,7 +192,7 @@ namespace PipeTracer.ViewModels.Popups
                     else
                     {
                         User firebaseInfo = await AuthProvider.GetUserAsync(azureToken);
-                        SSPUpdateUserResponse userInfo = await WSClient.PostOutSystemUser(login.PrepareUserProfile(maUser, UsingFor.Value, firebaseInfo.LocalId, migratedGroup, migratedProfile), firebaseInfo.LocalId, firebaseInfo.Email);
+                        await WSClient.PostOutSystemUser(login.PrepareUserProfile(maUser, UsingFor.Value, firebaseInfo.LocalId, migratedGroup, migratedProfile), firebaseInfo.LocalId, firebaseInfo.Email);
                         await SecureStorage.SetAsync("quadebexEmail", firebaseInfo.Email);
                         await login.LogIn(firebaseInfo.Email, Settings.GetString("QUADEBEX_USER_PASSWORD"));
                     }

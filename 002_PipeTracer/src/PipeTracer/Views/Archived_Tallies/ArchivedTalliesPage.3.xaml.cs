@@ -6,9 +6,11 @@ using Xamarin.Forms.Xaml;
 namespace PipeTracer.Views.Archived_Tallies {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ArchivedTalliesPage : ContentPage {
+#if REPEATED_MEMBER // built once: the constructor in ArchivedTalliesPage.xaml.cs
         public ArchivedTalliesPage() {
             InitializeComponent();
         }
+#endif
 
         private sealed partial class TallyCellTemplate {
             private const string RegularFont = "RobotoCondensed-Regular";

@@ -107,7 +107,7 @@ namespace PipeTracer.Views.Archived_Tallies
             ArchiveTalliesList.SeparatorVisibility = SeparatorVisibility.None;
             ArchiveTalliesList.SetDynamicResource(BackgroundColorProperty, "PrimaryColor");
             var tallyTemplate = new DataTemplate();
-            var templateLoader = new TallyTemplateLoader
+            var templateLoader = new TallyCellTemplate
             {
                 ParentValues = new object[] { tallyTemplate, ArchiveTalliesList, contentLayout, rootLayout, contentView, this },
                 Root = this

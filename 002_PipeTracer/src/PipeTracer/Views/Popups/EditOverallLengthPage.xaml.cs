@@ -1,6 +1,3 @@
-using PipeTracer.Extensions;
-using PipeTracerShared.Extensions;
-using PipeTracerShared.Localization;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
 using Rg.Plugins.Popup.Extensions;
@@ -69,7 +66,7 @@ namespace PipeTracer.Views.Popups
             if ((sender as Entry).Text == null) return;
 
             Entry entry = sender as Entry;
-            int excelVersion = Settings.GetInt("EXCEL_DECIMAL_SEPARATOR");
+            int excelVersion = PipeTracerShared.Utilities.Settings.GetInt("EXCEL_DECIMAL_SEPARATOR");
 
             if (excelVersion == 1)
             {
@@ -91,7 +88,7 @@ namespace PipeTracer.Views.Popups
 
         void SetMakeUpLossMaxLength()
         {
-            if (PipeTracerShared.Model.UnitsSystems.Instance.Current == PipeTracerShared.Model.UnitsSystems.Instance.Get(1) || Settings.GetString("MIX_UNITS_SYSTEM") == "True")
+            if (PipeTracerShared.Model.UnitsSystems.Instance.Current == PipeTracerShared.Model.UnitsSystems.Instance.Get(1) || PipeTracerShared.Utilities.Settings.GetString("MIX_UNITS_SYSTEM") == "True")
             {
                 MakeUpLossField.MaxLength = 3;
                 MakeUpLossTopField.MaxLength = 3;

@@ -1,4 +1,3 @@
-using PipeTracer.ViewModel.Application.Popups;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 

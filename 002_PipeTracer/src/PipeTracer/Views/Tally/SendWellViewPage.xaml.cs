@@ -1,7 +1,6 @@
 using System;
 using PipeTracer.CustomControllers;
 using PipeTracer.Globalization;
-using PipeTracer.Views.Popup;
 using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;
 using Xamarin.CommunityToolkit.UI.Views;

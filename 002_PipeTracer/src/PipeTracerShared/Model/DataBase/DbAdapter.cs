@@ -715,7 +715,7 @@ public class DbAdapter
     /// a field id new to format F1 updates 0 rows, so the INSERT adds it with the same seven
     /// values.
     /// </summary>
-    public bool UpdateFormatField(ExportFormat exportFormat, Field field)
+    public bool UpdateFormatField(Cloud.Excel.ExportFormat exportFormat, Field field)
     {
         string query = @"UPDATE format_details SET name = @name, ""order"" = @order, visible = @visible, custom_operation = @customOperation, is_numeric = @isNumeric WHERE id = @fieldId AND format_id = @formatId";
 
@@ -739,7 +739,7 @@ public class DbAdapter
     /// format id, and only then inserting the export_formats row. If 'default' has no details or
     /// the copy fails, the export format row is never written and the method returns false.
     /// </summary>
-    private bool AddExportFormat(ExportFormat exportFormat)
+    private bool AddExportFormat(Cloud.Excel.ExportFormat exportFormat)
     {
         // An INSERT without a column list relies on format_details having exactly these columns in
         // this order. The select swaps in the new format id and keeps everything else from the
@@ -777,7 +777,7 @@ public class DbAdapter
     /// Only the 'default' format is edited in place. Any other FormatId goes through
     /// AddExportFormat, which builds the format anew from the 'default' details.
     /// </summary>
-    public bool UpdateExportFormat(ExportFormat exportFormat)
+    public bool UpdateExportFormat(Cloud.Excel.ExportFormat exportFormat)
     {
         if (exportFormat.FormatId.Equals("default"))
         {
@@ -2165,18 +2165,18 @@ public class DbAdapter
         {
             // Component rows with an empty subassembly_id skip this branch and fall through to the
             // manual or scanned mapping.
-            if (!string.IsNullOrEmpty(reader.GetString(reader.GetOrdinal("subassembly_id"))) )
+            if (!IsNullOrAbsent(reader, "subassembly_id") && !string.IsNullOrEmpty(reader.GetString(reader.GetOrdinal("subassembly_id"))) )
             {
                 return new Tube(
                 reader.GetString(reader.GetOrdinal("codified_code")), 
                 reader.GetString(reader.GetOrdinal("tally_id")), 
                 DateTime.Parse(reader.GetString(reader.GetOrdinal("tmstmp"))), 
                 reader.GetInt32(reader.GetOrdinal("sequential")), 
-                isSubAssembly: true, 
-                subassemblyId: reader.GetString(reader.GetOrdinal("subassembly_id")), 
-                componentDescription: reader.IsDBNull(reader.GetOrdinal("component_description")) ? string.Empty : reader.GetString(reader.GetOrdinal("component_description")), 
+                isNonQuadebex: true, 
+                subassembly_id: reader.GetString(reader.GetOrdinal("subassembly_id")), 
+                component_description: IsNullOrAbsent(reader, "component_description") ? string.Empty : reader.GetString(reader.GetOrdinal("component_description")), 
                 isSurplus: reader.GetBoolean(reader.GetOrdinal("is_surplus")), 
-                orderSurplus: reader.IsDBNull(reader.GetOrdinal("order_surplus")) ? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")));
+                orderSurplus: IsNullOrAbsent(reader, "order_surplus") ? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")));
             }
         }
 
@@ -2201,15 +2201,15 @@ public class DbAdapter
                             reader.GetString(reader.GetOrdinal("former_code")), // former code
                             code,// is manual
                             reader.GetBoolean(reader.GetOrdinal("is_surplus")),
-                            reader.IsDBNull(reader.GetOrdinal("order_surplus")) ? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")),
+                            IsNullOrAbsent(reader, "order_surplus") ? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")),
                             reader.GetInt32(reader.GetOrdinal("joint_number")),
                             reader.GetInt32(reader.GetOrdinal("stand_number")),
                             reader.GetBoolean(reader.GetOrdinal("is_stand_header")),
                             reader.GetBoolean(reader.GetOrdinal("has_corrected_length")),
-                            !reader.IsDBNull(reader.GetOrdinal("is_subassembly")) && reader.GetBoolean(reader.GetOrdinal("is_subassembly")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_id")) ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_id")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_number")) ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_number")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_description")) ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_description")),
+                            !IsNullOrAbsent(reader, "is_subassembly") && reader.GetBoolean(reader.GetOrdinal("is_subassembly")),
+                            IsNullOrAbsent(reader, "subassembly_id") ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_id")),
+                            IsNullOrAbsent(reader, "subassembly_number") ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_number")),
+                            IsNullOrAbsent(reader, "subassembly_description") ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_description")),
                             "",
                             "");
 
@@ -2227,16 +2227,16 @@ public class DbAdapter
                             reader.GetString(reader.GetOrdinal("former_code")),
                             null,
                             reader.GetBoolean(reader.GetOrdinal("is_surplus")),
-                            reader.IsDBNull(reader.GetOrdinal("order_surplus"))? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")),
+                            IsNullOrAbsent(reader, "order_surplus")? 0 : reader.GetInt32(reader.GetOrdinal("order_surplus")),
                             reader.IsDBNull(reader.GetOrdinal("joint_number"))? 0 : reader.GetInt32(reader.GetOrdinal("joint_number")),
                             reader.IsDBNull(reader.GetOrdinal("stand_number"))? 0 : reader.GetInt32(reader.GetOrdinal("stand_number")),
                             !reader.IsDBNull(reader.GetOrdinal("is_stand_header")) && reader.GetBoolean(reader.GetOrdinal("is_stand_header")),
                             !reader.IsDBNull(reader.GetOrdinal("has_corrected_length")) && reader.GetBoolean(reader.GetOrdinal("has_corrected_length")),
-                            !reader.IsDBNull(reader.GetOrdinal("is_subassembly")) && reader.GetBoolean(reader.GetOrdinal("is_subassembly")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_id")) ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_id")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_number"))? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_number")),
-                            reader.IsDBNull(reader.GetOrdinal("subassembly_description"))? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_description")),
-                            "", reader.IsDBNull(reader.GetOrdinal("component_description")) ? string.Empty : reader.GetString(reader.GetOrdinal("component_description")));
+                            !IsNullOrAbsent(reader, "is_subassembly") && reader.GetBoolean(reader.GetOrdinal("is_subassembly")),
+                            IsNullOrAbsent(reader, "subassembly_id") ? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_id")),
+                            IsNullOrAbsent(reader, "subassembly_number")? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_number")),
+                            IsNullOrAbsent(reader, "subassembly_description")? string.Empty : reader.GetString(reader.GetOrdinal("subassembly_description")),
+                            "", IsNullOrAbsent(reader, "component_description") ? string.Empty : reader.GetString(reader.GetOrdinal("component_description")));
         }
     }
 
@@ -2244,6 +2244,16 @@ public class DbAdapter
     /// Returns every tube of the tally, highest sequential first, and among equal sequentials the
     /// lowest order_surplus first.
     /// </summary>
+    // GetTubes(tallyId, filter) and FindMoreRecentTubeFromOtherTally select fewer columns than
+    // CreateTube reads: a column that is not selected reads as NULL.
+    private static bool IsNullOrAbsent(IDataReader reader, string column)
+    {
+        for (int i = 0; i < reader.FieldCount; i++)
+            if (reader.GetName(i).Equals(column, StringComparison.OrdinalIgnoreCase))
+                return reader.IsDBNull(i);
+        return true;
+    }
+
     public List<Tube> GetTubes(string tallyId)
     {
         string q1 = "select codified_code, tmstmp, manual, unique_ref_code, heat_number, od, length, " +

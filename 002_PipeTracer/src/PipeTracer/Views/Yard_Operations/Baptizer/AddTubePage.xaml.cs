@@ -9,7 +9,6 @@ using Plugin.Segmented.Event;
 
 namespace PipeTracer.Views.Yard_Operations.Baptizer
 {
-    [XamlFilePath("Views\\Yard Operations\\Baptizer\\AddTubePage.xaml")]
     public partial class AddTubePage : PopupPage
 	{
 		public AddTubePage ()

@@ -9,12 +9,14 @@ using PipeTracer.CustomControllers;
 using PipeTracer.Globalization;
 using PipeTracer.Helpers.Behaviours;
 using PipeTracer.ViewModels;
+using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
 using SecureHttpShared;
 using Prism.Mvvm;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Device = Xamarin.Forms.Device;
 using Code = PipeTracerShared.Model.Code;
 namespace PipeTracer.Views.Yard_Operations.Baptizer
 {
@@ -32,7 +34,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
             vm = BindingContext as BaptizerDynamicPageViewModel;
 
-            _isEditInfoSAP = Settings.GetBool("IS_EDIT_INFO_SAP");
+            _isEditInfoSAP = PipeTracerShared.Utilities.Settings.GetBool("IS_EDIT_INFO_SAP");
 
             BuildDynamicFields();
         }
@@ -99,11 +101,11 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                 }
 
 
-                switch (dynamicField.FieldType)
+                switch ((DynamicFieldType)dynamicField.FieldType)
                 {
                     case DynamicFieldType.Decimal:
                         ctEdit.Keyboard = Keyboard.Numeric;
-                        if (codeFields.GetUnitsSystemToUse().Id == UnitsSystem.Imperial && codeFields.Alias.Contains("MakeUpLoss"))
+                        if (codeFields.GetUnitsSystemToUse().Id == (int)UnitsSystemType.Imperial && codeFields.Alias.Contains("MakeUpLoss"))
                         {
                             ctEdit.MaxLength = 6;
                             ctEdit.Keyboard = Keyboard.Text;
@@ -111,15 +113,15 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         }
                         break;
 
-                    case DynamicFieldType.Int:
+                    case DynamicFieldType.Number:
                         ctEdit.Keyboard = Keyboard.Numeric;
                         ctEdit.MaxLength = dynamicField.Length;
                         break;
 
-                    case DynamicFieldType.InchFraction:
+                    case DynamicFieldType.Fraction:
                         ctEdit.Keyboard = Keyboard.Numeric;
                         ctEdit.MaxLength = dynamicField.Length;
-                        if (codeFields.GetUnitsSystemToUse().Id == UnitsSystem.Imperial)
+                        if (codeFields.GetUnitsSystemToUse().Id == (int)UnitsSystemType.Imperial)
                         {
                             ctEdit.Placeholder = LenguageResource.Text_format_number_imperial;
                             ctEdit.Keyboard = Keyboard.Text;
@@ -127,7 +129,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         }
                         break;
 
-                    case DynamicFieldType.Catalog:
+                    case DynamicFieldType.Selection:
                         ctEdit.Placeholder = LenguageResource.TitleCustomPicker;
                         ctEdit.IsReadOnly = true;
                         ctEdit.MaxLength = 300;
@@ -141,7 +143,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         ctEdit.IsSercIconhVisible = true;
                         break;
 
-                    case DynamicFieldType.DateQuarterCode:
+                    case DynamicFieldType.Date:
                         ctEdit.Keyboard = Keyboard.Numeric;
                         ctEdit.MaxLength = dynamicField.Length;
                         ctEdit.Behaviors.Add(new MaskedBehavior { Mask = "XX-X" });
@@ -149,7 +151,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         ctEdit.TextChanged += DateQuarterField_TextChanged;
                         break;
 
-                    case DynamicFieldType.String:
+                    case DynamicFieldType.Text:
 
                         break;
 
@@ -364,7 +366,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
                     formattedValue = codeFieldForDynamic == null ? string.Empty : codeFieldForDynamic.ToString();
 
-                    if (dynamicField.FieldType == DynamicFieldType.Catalog && codeFieldForDynamic.OriginalData != null)
+                    if ((DynamicFieldType)dynamicField.FieldType == DynamicFieldType.Selection && codeFieldForDynamic.OriginalData != null)
                     {
                         code.GetCodefieldByAlias(dynamicField.Alias).SetData(codeFieldForDynamic.OriginalData);
                         tubeIsFound = true;
@@ -499,7 +501,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
 
                 string unit = "mm";
-                if (UnitsSystems.Instance.Current.Id == UnitsSystem.Imperial || Settings.GetBool("MIX_UNITS_SYSTEM"))
+                if (UnitsSystems.Instance.Current.Id == (int)UnitsSystemType.Imperial || PipeTracerShared.Utilities.Settings.GetBool("MIX_UNITS_SYSTEM"))
                 {
                     unit = "in";
                 }
@@ -539,7 +541,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                     Task.Run(async () => { await vm._dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, string.Format(LenguageResource.Text_baptizer_input_required, description)); });
                     return false;
                 }
-                if (item.FieldType == DynamicFieldType.DateQuarterCode && control.Text.Length < 4)
+                if ((DynamicFieldType)item.FieldType == DynamicFieldType.Date && control.Text.Length < 4)
                 {
                     Task.Run(async () => { await vm._dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, string.Format(LenguageResource.Text_baptizer_input_required, $"{item.Description}")); });
                     return false;
@@ -568,15 +570,15 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                     continue;
                 }
 
-                switch (dynamicField.FieldType)
+                switch ((DynamicFieldType)dynamicField.FieldType)
                 {
-                    case DynamicFieldType.DateQuarterCode:
+                    case DynamicFieldType.Date:
                         var valorCalc = _controlEditText.Text.Replace("-", "").Trim();
                         codeField.SetData(string.IsNullOrEmpty(valorCalc) ? "00-0" : _controlEditText.Text);
                         codeField.OriginalData = valorCalc.Replace("-", "").Trim();
                         break;
 
-                    case DynamicFieldType.String:
+                    case DynamicFieldType.Text:
                         codeField.SetData(_controlEditText.Text);
                         break;
 
@@ -595,7 +597,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         codeField.SetData(valor.ToString());
                         break;
 
-                    case DynamicFieldType.Int:
+                    case DynamicFieldType.Number:
 
                         string valorInt = PipeTracerShared.Model.Baptizer.GetDynamicFieldValue(dynamicField, _controlEditText.Text, codeField);
                         if (valorInt.ToString().Length > codeField.Length)
@@ -606,7 +608,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
                         codeField.SetData(valorInt);
                         break;
 
-                    case DynamicFieldType.InchFraction:
+                    case DynamicFieldType.Fraction:
 
                         var valorConvertido = DoubleToFraction.Instance.ConvertBack(_controlEditText.Text);
                         if (valorConvertido == null) { continue; }

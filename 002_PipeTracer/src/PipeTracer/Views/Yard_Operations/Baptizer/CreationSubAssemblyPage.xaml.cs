@@ -1,8 +1,4 @@
-using PipeTracer.Addon_Managers.Actions;
-using PipeTracer.Models;
 using PipeTracer.Views.Yard_Operations.Baptizer;
-using PipeTracer.Resources;
-using PipeTracerShared.Helpers;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
 using System;
@@ -31,7 +27,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
 		private void AddMaskToEntryOverallLength(Entry entry)
 		{
-			if (UnitsSystems.Instance.Current.Id == 1 || Settings.GetBool("MIX_UNITS_SYSTEM"))
+			if (UnitsSystems.Instance.Current.Id == 1 || PipeTracerShared.Utilities.Settings.GetBool("MIX_UNITS_SYSTEM"))
 			{
 				entry.Placeholder = "00.000";
 			}
@@ -43,7 +39,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
         private void AddMaskToEntryMul(Entry entry)
         {
-            if (UnitsSystems.Instance.Current.Id == 1 || Settings.GetBool("MIX_UNITS_SYSTEM"))
+            if (UnitsSystems.Instance.Current.Id == 1 || PipeTracerShared.Utilities.Settings.GetBool("MIX_UNITS_SYSTEM"))
             {
                 entry.MaxLength = 3;
                 entry.Placeholder = "000";
@@ -56,7 +52,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
         private void Mul_TextChanged(object sender, TextChangedEventArgs e)
         {
-            if (UnitsSystems.Instance.Current.Id == 1 || Settings.GetBool("MIX_UNITS_SYSTEM"))
+            if (UnitsSystems.Instance.Current.Id == 1 || PipeTracerShared.Utilities.Settings.GetBool("MIX_UNITS_SYSTEM"))
             {
                 if (!string.IsNullOrWhiteSpace(e.NewTextValue))
                 {

@@ -122,6 +122,7 @@ namespace PipeTracerShared.Model.Cloud.WellView
                         });
                     });
 
+                    task.TrySetResult(true);
                     return task.Task;
                 });
             }
