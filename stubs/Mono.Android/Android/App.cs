@@ -79,7 +79,6 @@ namespace Android.App
         public ScreenOrientation RequestedOrientation { get; set; }
         public Window Window { get; } = new Window();
         public IWindowManager WindowManager { get; } = new WindowManagerImpl();
-        public virtual Application Application => (Application)Application.Context;
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }

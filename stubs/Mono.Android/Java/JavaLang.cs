@@ -50,6 +50,7 @@ namespace Java.Lang
 		public void Dispose ()
 		{
 			Dispose (true);
+			HandleTable.Forget (handle, this);
 			GC.SuppressFinalize (this);
 		}
 
@@ -103,6 +104,7 @@ namespace Java.Lang
 		public void Dispose ()
 		{
 			Dispose (true);
+			HandleTable.Forget (handle, this);
 			GC.SuppressFinalize (this);
 		}
 

@@ -112,7 +112,7 @@ namespace Java.Interop
 				return type;
 			var reg = type.GetCustomAttribute<RegisterAttribute> (false);
 			if (reg != null && !string.IsNullOrEmpty (reg.Connector)) {
-				var name = reg.Connector.Split (',') [0].Trim ();
+				var name = reg.Connector.Split (',') [0].Trim ().Replace ('/', '+');
 				var t = type.Assembly.GetType (name) ?? type.Assembly.GetType (name.Replace ('.', '+'));
 				if (t == null && type.DeclaringType != null)
 					t = type.Assembly.GetType (type.DeclaringType.FullName + "+" + name.Substring (name.LastIndexOf ('.') + 1));
