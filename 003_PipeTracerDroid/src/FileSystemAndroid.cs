@@ -9,6 +9,7 @@ using Application = Android.App.Application;
 using Environment = Android.OS.Environment;
 using Path = System.IO.Path;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PipeTracer.Droid.FileSystemAndroid))]
 namespace PipeTracer.Droid
 {
     public class FileSystemAndroid : IFileSystem

@@ -36,19 +36,13 @@ using PipeTracer.Droid.Cynenia;
 using PipeTracer.Droid.Utils;
 using PipeTracer.Droid.Local;
 using PipeTracer.Droid.Scanners.Zebra;
-using PipeTracer.Services;
 using PipeTracer.Utilities;
 using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Printers.Zebra;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.Tools;
 using PipeTracerShared.Local;
-using PipeTracerShared.Model.Tools.UHF;
-using PipeTracerShared.Model.Tools.DataMan;
-using PipeTracerShared.Model.Tools.Alrinor;
-using PipeTracerShared.Model.Tools.Cognex;
 using PipeTracerShared.Zebra;
 
 using Xamarin.Forms;
@@ -56,14 +50,13 @@ using Xamarin.Forms;
 using ZXing.Net.Mobile.Forms.Android;
 
 using Application = Xamarin.Forms.Application;
-using Javax.Security.Auth;
 using System.Reflection.Emit;
 using System.Linq.Expressions;
 using System.Collections.Concurrent;
-using Javax.Crypto;
 using SQLitePCL;
 using Firebase;
 
+[assembly: Dependency(typeof(PipeTracer.Droid.MainActivity))]
 namespace PipeTracer.Droid
 {
     [Activity(Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize)]
@@ -89,7 +82,7 @@ namespace PipeTracer.Droid
             Forms.SetFlags("Expander_Experimental");
             Forms.Init(this, savedInstanceState);
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
-            Platform.Init();
+            ZXing.Net.Mobile.Forms.Android.Platform.Init();
             CrossCurrentActivity.Current.Init(this, savedInstanceState);
             Instance = this;
 

@@ -7,6 +7,7 @@ using Android.OS;
 using AndroidX.Core.App;
 using Android.Graphics;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PipeTracer.Droid.NotificationHelper))]
 namespace PipeTracer.Droid
 {
     class NotificationHelper : INotificationManager

@@ -170,7 +170,7 @@ namespace PipeTracer.Droid
             _connection = null;
             try
             {
-                if (CurrentConnection.ConnectionType == PipeTracerShared.Zebra.ConnectionType.Wireless)
+                if (CurrentConnection.ConnectionType == PipeTracerShared.Zebra.ConnectionType.Network)
                 {
                     Logger.Debug("Printer Connection", $"{CurrentConnection.Address}:{CurrentConnection.Port.ToString()}");
                     _connection = new TcpConnection(CurrentConnection.Address, CurrentConnection.Port);
@@ -216,10 +216,10 @@ namespace PipeTracer.Droid
 
             Enum.TryParse(printName, out ZebraPrintType result);
 
-            if (result == ZebraPrintType.SinglePrint)
-                return false;
+            if (result == ZebraPrintType.Single)
+                return true;
 
-            return true;
+            return false;
         }
     }
 }

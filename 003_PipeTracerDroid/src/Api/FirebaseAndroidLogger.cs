@@ -14,6 +14,7 @@ using PipeTracerShared.Activation;
 using PipeTracerShared.Interfaces;
 using PipeTracerShared.Model;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PipeTracer.Droid.Api.FirebaseAndroidLogger))]
 namespace PipeTracer.Droid.Api
 { 
     public class FirebaseAndroidLogger : IAnalyticsService

@@ -29,7 +29,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Device = CH.Alrinor.Sdk.Devices.Device;
 
-[assembly: ExportRenderer(typeof(AddTubeCustomControll), typeof(AddTubeCustomControlRender))]
+[assembly: ExportRenderer(typeof(AddTubeCustomControll), typeof(PipeTracer.Droid.CustomRenders.AddTubeCustomControlRender))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class AddTubeCustomControlRender : ViewRenderer, CyneniaStatusListener
@@ -176,7 +176,7 @@ namespace PipeTracer.Droid.CustomRenders
 
             pairingIntent.SetFlags(ActivityFlags.ClearTop);
             activity.StartActivity(pairingIntent, OnActivityResult);
-            RequestType = RequestCodeTypes.ZebraPair;
+            RequestType = RequestCodeTypes.ZebraScanner;
         }
 
         private void ZebraScannerSubscribeForEvents(object sender, EventArgs e)
@@ -337,8 +337,8 @@ namespace PipeTracer.Droid.CustomRenders
                 AlrinorSuscribeForEvents();
 
                 TallyPageViewModel ContextTally = GetTallyPageContext();
-                ContextTally.AlrinorSetButtonState(AlrinorStates.Inicializado);
-                context.AlrinorState = AlrinorStates.Inicializado;
+                ContextTally.AlrinorSetButtonState(AlrinorStates.Disconected);
+                context.AlrinorState = AlrinorStates.Disconected;
                 context.IsBusy = false;
             }
             catch (Exception )
@@ -366,7 +366,7 @@ namespace PipeTracer.Droid.CustomRenders
             TallyPageViewModel contextTally = GetTallyPageContext();
             if (contextTally != null)
             {
-                contextTally.AlrinorState = AlrinorStates.None;
+                contextTally.AlrinorState = AlrinorStates.Unpair;
                 contextTally.AlrinorSetButtonState(contextTally.AlrinorState);
             }
 
@@ -422,19 +422,19 @@ namespace PipeTracer.Droid.CustomRenders
                     AlrinorHandler.ReceivedData -= TallyPageReciveAlrinorData;
                     AlrinorHandler.ReceivedData += TallyPageReciveAlrinorData;
                     break;
-                case AlrinorListener.TubeDetailPage:
+                case AlrinorListener.TubeDetail:
                     AlrinorHandler.ReceivedData -= TallyPageReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= EditLengthReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= TubeDetailReciveAlrinorData;
                     AlrinorHandler.ReceivedData += TubeDetailReciveAlrinorData;
                     break;
-                case AlrinorListener.EditLength:
+                case AlrinorListener.EditLengthPopUp:
                     AlrinorHandler.ReceivedData -= TallyPageReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= TubeDetailReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= EditLengthReciveAlrinorData;
                     AlrinorHandler.ReceivedData += EditLengthReciveAlrinorData;
                     break;
-                case AlrinorListener.MassiveReading:
+                case AlrinorListener.AddTubePage:
                     AlrinorHandler.ReceivedData -= TubeDetailReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= TallyPageReciveAlrinorData;
                     AlrinorHandler.ReceivedData -= EditLengthReciveAlrinorData;
@@ -453,9 +453,9 @@ namespace PipeTracer.Droid.CustomRenders
         private void Alrinor_Reconnect(object sender, ReconnectEventArgs e)
         {
             var deviceIsConnected = (e.Device.GetConnectionState() == Device.ConnectionState.Connected);
-            AlrinorStates alrinorState = AlrinorStates.Inicializado;
+            AlrinorStates alrinorState = AlrinorStates.Disconected;
 
-            if (!deviceIsConnected) { alrinorState = AlrinorStates.Inicializado; } else { alrinorState = AlrinorStates.Conectado; }
+            if (!deviceIsConnected) { alrinorState = AlrinorStates.Disconected; } else { alrinorState = AlrinorStates.Pair; }
 
             TallyPageViewModel Context = GetTallyPageContext();
             if (Context != null) { Context.AlrinorSetButtonState(alrinorState); }
@@ -489,11 +489,11 @@ namespace PipeTracer.Droid.CustomRenders
             ViewModelBase context = GetViewModelBaseContext();
             if (AlrinorHandler == null)
             {
-                context.AlrinorState = AlrinorStates.None;
+                context.AlrinorState = AlrinorStates.Unpair;
                 return;
             }
 
-            context.AlrinorState = !AlrinorHandler.HasDeviceConnected() ? AlrinorStates.Inicializado : AlrinorStates.Conectado;
+            context.AlrinorState = !AlrinorHandler.HasDeviceConnected() ? AlrinorStates.Disconected : AlrinorStates.Pair;
 
             context.AlrinorSetLocalNotifications(AlrinorHandler.HasDeviceConnected() ? "Connected" : "Disconnected", Resource.Drawable.ic_tape,
                 AlrinorHandler.HasDeviceConnected() ? Resource.Drawable.ic_tape_wifi : Resource.Drawable.ic_tape_wifi_off, AlrinorStatusNotificationId);
@@ -534,7 +534,7 @@ namespace PipeTracer.Droid.CustomRenders
             try
             {
                 PipeTracerShared.Model.Tube tube = context.Tube;
-                _cyneniaHandler.Write(DataSetParser.Instance.PrepareDatasetForPrinting(tube), target, DataSetParser.Instance.CodeIsBundle(tube.Code));
+                _cyneniaHandler.Write(DataSetParser.Instance.PrepareDatasetForPrinting(tube, null), target, DataSetParser.Instance.CodeIsBundle(tube.Code));
                 context.ShowPrintResult(true);
                 IsCYNENIAIntentToPrint = false;
             }
@@ -872,7 +872,7 @@ namespace PipeTracer.Droid.CustomRenders
                 {
                     _cyneniaHandler.ReadBarcode();
                     // Disable button to avoid consecutives readings.
-                    await context.DisableBarCodeReadingButton();
+                    await context.DisableBarCodeReadingButton(1000);
                 });
             }
             else

@@ -10,6 +10,7 @@ using PipeTracer.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(AdvanceSettingsPage), typeof(PipeTracer.Droid.CustomRenders.AdvanceSettingsPageRender))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class AdvanceSettingsPageRender : PageRenderer

@@ -2,10 +2,10 @@
  * Renders Forms editors with no native background, so neither the underline drawable nor a fill is
  * drawn. Clearing the drawable and then setting a transparent color covers both.
  */
-using PipeTracer.Styles;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(PipeTracer.CustomControllers.CustomEditor), typeof(PipeTracer.Droid.CustomRenders.CustomEditorRenderer))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class CustomEditorRenderer : EditorRenderer

@@ -6,10 +6,10 @@ using System.Globalization;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using PipeTracer.Styles;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Entry), typeof(PipeTracer.Droid.CustomRenders.CustomEntryRenderer))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class CustomEntryRenderer : EntryRenderer

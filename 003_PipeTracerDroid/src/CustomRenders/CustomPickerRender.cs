@@ -5,10 +5,10 @@
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using PipeTracer.Styles;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Picker), typeof(PipeTracer.Droid.CustomRenders.CustomPickerRender))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class CustomPickerRender : PickerRenderer

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using PipeTracer.Interfaces;
 using PipeTracerShared.Local;
 
+[assembly: Dependency(typeof(PipeTracer.Droid.CustomRenders.PDFSaveAndOpen))]
 namespace PipeTracer.Droid.CustomRenders
 {
     public class PDFSaveAndOpen : IPDFSaveAndOpen

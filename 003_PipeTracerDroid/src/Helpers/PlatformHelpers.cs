@@ -1,5 +1,4 @@
 using Android;
-using Android.Locations;
 using Android.OS;
 using AndroidX.Core.App;
 using System;
@@ -7,10 +6,10 @@ using System.Collections.Generic;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using static Xamarin.Essentials.Permissions;
-using Location = Android.Locations.Location;
 using PipeTracer.Interfaces;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(PipeTracer.Droid.Helpers.PlatformHelpers))]
 namespace PipeTracer.Droid.Helpers
 {
     public class PlatformHelpers : IPlatformHelpers

@@ -9,7 +9,7 @@ using FlexCel.XlsAdapter;
 using PipeTracerShared.Local;
 using PipeTracerShared.Model;
 using PipeTracerShared.Model.Cloud.Excel;
-using PipeTracerShared.Model.Cloud.Excel.Utils;
+using ExportFormat = PipeTracerShared.Model.ExportFormat;
 using PipeTracerShared.Utilities;
 using static PipeTracerShared.Model.Tally;
 

@@ -6,7 +6,7 @@ using CH.Alrinor.Sdk.Devices;
 using CH.Alrinor.Sdk.ErrorHandling;
 using CH.Alrinor.Sdk.Listeners;
 using CH.Alrinor.Sdk.Reconnection;
-using CH.Alrinor.Sdk.Types;
+using static CH.Alrinor.Sdk.Types;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
 using System;
@@ -14,6 +14,7 @@ using System.Threading.Tasks;
 using Org.Json;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
+using Device = CH.Alrinor.Sdk.Devices.Device;
 
 namespace PipeTracer.Droid.ExternalDevices.Alrinor
 {
