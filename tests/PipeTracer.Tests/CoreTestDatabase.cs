@@ -34,6 +34,12 @@ namespace PipeTracer.Tests
             {
                 if (_ready)
                     return;
+                if (Xamarin.Forms.Application.Current != null)
+                {
+                    // The app is started (AppFixture): its settings and imported database are in place.
+                    _ready = true;
+                    return;
+                }
 
                 Settings.Init(new CoreMemoryConfigStorage());
                 DbAdapter.DbPath = Path.Combine(Path.GetTempPath(), "pt-core-" + Guid.NewGuid().ToString("N"), DbAdapter.DbFileName);

@@ -292,17 +292,7 @@ namespace Android.App
         [Obsolete]
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => _buttons.Add((text, handler));
 
-        // Presses the button with this text, as the user would.
-        public void Click(string text)
-        {
-            int index = _buttons.FindIndex(b => b.Text == text);
-            if (index < 0)
-                return;
-            _buttons[index].Handler?.Invoke(this, new DialogClickEventArgs(-1 - index));
-            Dismiss();
-        }
-
-        protected override string Describe() => $"{_title}: {_message} [{string.Join("] [", _buttons.Select(b => b.Text))}]";
+        protected override string Describe() => string.Join(" ", new[] { _title, _message }.Concat(_buttons.Select(b => $"[{b.Text}]")).Where(t => !string.IsNullOrEmpty(t)));
 
         public partial class Builder : Java.Lang.Object
         {

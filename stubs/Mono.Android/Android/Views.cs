@@ -324,8 +324,6 @@ namespace Android.Text.Method
 
         public string Accepted { get; }
 
-        public bool Accepts(char c) => Accepted.IndexOf(c) >= 0;
-
         public static DigitsKeyListener GetInstance(string accepted) => new DigitsKeyListener(accepted);
     }
 }

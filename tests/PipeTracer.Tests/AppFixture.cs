@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using AndroidHost;
+using Xunit;
+
+// The app and its singletons (DbAdapter, Settings, Application.Current) are one per process, as on a phone.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PipeTracer.Tests
+{
+    // The app started once, as Android starts it, through the host the README runs (stubs/AndroidHost).
+    public class AppFixture : IDisposable
+    {
+        public Host Host { get; }
+        public string DataDir { get; }
+
+        public AppFixture()
+        {
+            DataDir = Path.Combine(Path.GetTempPath(), "pt-app-" + Guid.NewGuid().ToString("N"));
+            Host = new Host(DataDir, new Dictionary<string, string> { { "AUTHENTICATION_TYPE", "Anonymous" } });
+            Host.Start();
+        }
+
+        public App App => (App)Xamarin.Forms.Application.Current;
+
+        // Runs one host command (tap, type, pick, key, volume, back) and returns the screen after it.
+        public string Do(params string[] lines) => lines.Select(Host.Execute).LastOrDefault() ?? Host.Screen();
+
+        public void Dispose() => Host.Stop();
+    }
+
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppFixture>
+    {
+    }
+}
