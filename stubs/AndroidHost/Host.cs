@@ -379,6 +379,12 @@ namespace AndroidHost
                     Show(popup);
                     var layer = new ScreenReader();
                     layer.ReadPage(popup, "-- popup");
+                    // The popup platform closes the popup when the dimmed background around it is tapped.
+                    if (popup.CloseWhenBackgroundIsClicked)
+                    {
+                        var closing = popup;
+                        layer.Add("background", "background", null, popup, () => PopupNavigation.Instance.RemovePageAsync(closing), new List<string>());
+                    }
                     layers.Add(layer);
                 }
             }

@@ -138,7 +138,7 @@ namespace AndroidHost
                 target.Type = value => ((IElementController)input).SetValueFromRenderer(InputView.TextProperty, value);
         }
 
-        private Target Add(string kind, string text, string placeholder, Element element, Action tap, List<string> names)
+        internal Target Add(string kind, string text, string placeholder, Element element, Action tap, List<string> names)
         {
             var target = new Target { Kind = kind, Text = text ?? "", Element = element, Tap = tap, Placeholder = placeholder, Names = names };
             Targets.Add(target);

@@ -15,18 +15,29 @@ namespace PipeTracer.Tests
     {
         public Host Host { get; }
         public string DataDir { get; }
+        // What the phone showed right after the start, before any test touched the app.
+        public string StartScreen { get; }
 
         public AppFixture()
         {
             DataDir = Path.Combine(Path.GetTempPath(), "pt-app-" + Guid.NewGuid().ToString("N"));
             Host = new Host(DataDir, new Dictionary<string, string> { { "AUTHENTICATION_TYPE", "Anonymous" } });
             Host.Start();
+            StartScreen = Host.Screen();
         }
 
         public App App => (App)Xamarin.Forms.Application.Current;
 
         // Runs one host command (tap, type, pick, key, volume, back) and returns the screen after it.
         public string Do(params string[] lines) => lines.Select(Host.Execute).LastOrDefault() ?? Host.Screen();
+
+        // Shows a page by the app's own navigation, as its view models navigate, and returns the screen.
+        public string Show(string uri)
+        {
+            var navigation = (Prism.Navigation.INavigationService)App.Container.Resolve(typeof(Prism.Navigation.INavigationService));
+            Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await navigation.NavigateAsync(uri));
+            return Do("");
+        }
 
         public void Dispose() => Host.Stop();
     }

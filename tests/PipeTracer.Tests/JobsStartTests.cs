@@ -12,7 +12,7 @@ namespace PipeTracer.Tests
         [Fact]
         public void J01_StartShowsLogInPage()
         {
-            Assert.Contains("== LogInPage ==", _app.Host.Screen());
+            Assert.Contains("== LogInPage ==", _app.StartScreen);
         }
     }
 }
