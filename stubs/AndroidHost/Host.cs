@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using Android.App;
@@ -473,13 +472,11 @@ namespace AndroidHost
         // read and written by the platform's own deserializer.
         private class PropertyStore : IConfigStorage
         {
-            private readonly IDeserializer _deserializer;
+            private readonly IDeserializer _deserializer = new Deserializer();
             private readonly IDictionary<string, object> _properties;
 
             public PropertyStore()
             {
-                var type = typeof(Forms).Assembly.GetType("Xamarin.Forms.Platform.Android.Deserializer", true);
-                _deserializer = (IDeserializer)Activator.CreateInstance(type, true);
                 _properties = _deserializer.DeserializePropertiesAsync().Result ?? new Dictionary<string, object>();
             }
 

@@ -160,7 +160,7 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     // Application.Properties kept in one file, as the Android platform keeps them.
-    internal class Deserializer : IDeserializer
+    public class Deserializer : IDeserializer
     {
         private const string PropertyStoreFile = "PropertyStore.forms";
         private static readonly object FileLock = new object();
