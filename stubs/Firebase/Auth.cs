@@ -9,6 +9,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace Firebase.Auth
@@ -42,7 +43,8 @@ namespace Firebase.Auth
 
     public class FirebaseAuthException : Exception
     {
-        public FirebaseAuthException(AuthErrorReason reason) : base("Firebase sign-in refused: " + reason)
+        // The message carries the reason as the service names it (EMAIL_EXISTS), which callers look for.
+        public FirebaseAuthException(AuthErrorReason reason) : base("Firebase sign-in refused: " + Regex.Replace(reason.ToString(), "(?<=[a-z])(?=[A-Z])", "_").ToUpperInvariant())
         {
             Reason = reason;
         }

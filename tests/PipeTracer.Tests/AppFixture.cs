@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using AndroidHost;
 using Xunit;
 
@@ -29,7 +28,13 @@ namespace PipeTracer.Tests
         public App App => (App)Xamarin.Forms.Application.Current;
 
         // Runs one host command (tap, type, pick, key, volume, back) and returns the screen after it.
-        public string Do(params string[] lines) => lines.Select(Host.Execute).LastOrDefault() ?? Host.Screen();
+        public string Do(params string[] lines)
+        {
+            string screen = null;
+            foreach (var line in lines)
+                screen = Host.Execute(line);
+            return screen ?? Host.Screen();
+        }
 
         // Shows a page by the app's own navigation, as its view models navigate, and returns the screen.
         public string Show(string uri)

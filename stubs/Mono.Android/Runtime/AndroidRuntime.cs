@@ -289,7 +289,8 @@ namespace Android.Runtime
 			var v = HandleTable.Get (handle);
 			if ((transfer & JniHandleOwnership.TransferLocalRef) != 0 && !(v is IJavaObject))
 				HandleTable.Release (handle);
-			return v as IList<T> ?? (v is IEnumerable e ? new JavaList<T> (e.Cast<T> ()) : null);
+			// A fresh Java list (a call with no JVM behind it) is an empty list; only a null reference is null.
+			return v as IList<T> ?? (v is IEnumerable e ? new JavaList<T> (e.Cast<T> ()) : handle == IntPtr.Zero ? null : new JavaList<T> ());
 		}
 
 		public static IntPtr ToLocalJniHandle (IList<T> items) => items == null ? IntPtr.Zero : HandleTable.ToHandle (items as JavaList<T> ?? new JavaList<T> (items));

@@ -141,7 +141,7 @@ namespace PipeTracer.ViewModels
             await SecureStorage.SetAsync("name", details.NAME ?? string.Empty);
             await SecureStorage.SetAsync("company", details.COMPANY ?? string.Empty);
             await SecureStorage.SetAsync("country", details.COUNTRY ?? string.Empty);
-            await SecureStorage.SetAsync("status", details.STATUS ?? string.Empty);
+            await SecureStorage.SetAsync("status", details.STATUS?.ToUpper() ?? string.Empty);
             await SecureStorage.SetAsync("usingFor", details.USING_FOR ?? string.Empty);
             await SecureStorage.SetAsync("groupIDRequested", details.GROUP_REQUESTED ?? string.Empty);
             await SecureStorage.SetAsync("groupIDAssigned", details.GROUP_ASSIGNED ?? string.Empty);

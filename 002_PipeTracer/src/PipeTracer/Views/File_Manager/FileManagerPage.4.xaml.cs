@@ -1,8 +1,5 @@
 using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
-using PipeTracer.Models.File_Manager;
-using PipeTracer.ViewModels.File_Manager;
-using PipeTracer.ViewModelsBase;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -16,6 +16,8 @@ namespace PipeTracer.Views.File_Manager
         public FileManagerPage()
         {
             InitializeComponent();
+            GroupedView.GroupHeaderTemplate = new DataTemplate(LoadDataTemplate);
+            GroupedView.ItemTemplate = new DataTemplate(new mb { root = this }.LoadDataTemplate);
             vm = BindingContext as FileManagerPageViewModel;
         }
 

@@ -8,6 +8,8 @@ namespace PipeTracer.Views.File_Manager
     {
         private sealed partial class mb
         {
+            internal FileManagerPage root;
+
             internal object LoadDataTemplate()
             {
                 var cell = new ViewCell();

@@ -1,0 +1,720 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using PipeTracer.ViewModels;
+using PipeTracerShared.Model;
+using PipeTracerShared.Utilities;
+using Prism.Ioc;
+using Prism.Navigation;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace PipeTracer.Tests
+{
+    // Archive, files, settings and devices (J34-J45), through the running app as the host shows it.
+    [Collection("App")]
+    public class JobsSettingsTests
+    {
+        readonly AppFixture _app;
+        readonly ITestOutputHelper _out;
+        public JobsSettingsTests(AppFixture app, ITestOutputHelper output) { _app = app; _out = output; }
+
+        async Task<string> Go(string uri)
+        {
+            var result = await _app.App.Container.Resolve<INavigationService>().NavigateAsync(uri);
+            if (result.Exception != null) _out.WriteLine("NAV " + uri + ": " + result.Exception);
+            return _app.Host.Execute("");
+        }
+
+        // Taps a list row as a finger does on the phone: the row's own tap gesture (its cell template binds the command).
+        void TapRow(int index)
+        {
+            var page = (Xamarin.Forms.Page)PageNow();
+            var list = page.Descendants().OfType<Xamarin.Forms.ListView>().First();
+            var cell = (Xamarin.Forms.ViewCell)((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems[index];
+            var tap = cell.View.Descendants().OfType<Xamarin.Forms.View>().Prepend(cell.View)
+                .SelectMany(v => v.GestureRecognizers).OfType<Xamarin.Forms.TapGestureRecognizer>().First();
+            tap.Command.Execute(tap.CommandParameter);
+            _app.Do("");
+        }
+
+        // Taps a list group header (the file manager's repository row) by its gesture, as a finger does.
+        void TapGroupHeader(string title)
+        {
+            var list = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Xamarin.Forms.ListView>().First();
+            var groups = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems;
+            for (int i = 0; i < groups.Count; i++)
+            {
+                var header = (Xamarin.Forms.ViewCell)groups.GetGroup(i).HeaderContent;
+                if (!header.View.Descendants().OfType<Xamarin.Forms.Label>().Any(l => (l.Text ?? "").Contains(title)))
+                    continue;
+                var tap = header.View.Descendants().OfType<Xamarin.Forms.View>().Prepend(header.View)
+                    .SelectMany(v => v.GestureRecognizers).OfType<Xamarin.Forms.TapGestureRecognizer>().First();
+                tap.Command.Execute(tap.CommandParameter);
+                return;
+            }
+            Assert.Fail("no group " + title);
+        }
+
+        // Taps the text inside a list row (e.g. the file row's Download button) where its gesture sits, as a finger does.
+        void TapInList(string text, string row = null)
+        {
+            var list = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Xamarin.Forms.ListView>().First();
+            var items = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems;
+            var cells = list.IsGroupingEnabled
+                ? Enumerable.Range(0, items.Count).SelectMany(i => items.GetGroup(i).Cast<Xamarin.Forms.Cell>())
+                : items.Cast<Xamarin.Forms.Cell>();
+            var label = cells.OfType<Xamarin.Forms.ViewCell>()
+                .Where(c => row == null || c.View.Descendants().OfType<Xamarin.Forms.Label>().Any(l => l.Text == row))
+                .SelectMany(c => c.View.Descendants().OfType<Xamarin.Forms.View>())
+                .First(v => ((v as Xamarin.Forms.Label)?.Text ?? (v as Xamarin.Forms.Button)?.Text) == text && v.IsVisible);
+            if (label is Xamarin.Forms.Button button)
+            {
+                ((Xamarin.Forms.IButtonController)button).SendClicked();
+                return;
+            }
+            for (Xamarin.Forms.Element e = label; e != null; e = e.Parent)
+            {
+                if (e is Xamarin.Forms.View view && view.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().FirstOrDefault() is Xamarin.Forms.TapGestureRecognizer tap)
+                {
+                    tap.SendTapped(view);
+                    return;
+                }
+            }
+            Assert.Fail("nothing to tap at " + text);
+        }
+
+        // The screen once it shows text (the app answers some taps on a background task).
+        string WaitFor(string text, int seconds = 10)
+        {
+            string screen = _app.Do("");
+            for (int i = 0; i < seconds * 4 && !screen.Contains(text); i++)
+            {
+                System.Threading.Thread.Sleep(250);
+                screen = _app.Do("");
+            }
+            return screen;
+        }
+
+        object PageNow()
+        {
+            var main = _app.App.MainPage;
+            return main is Xamarin.Forms.NavigationPage nav ? nav.CurrentPage : main;
+        }
+
+        // Tally names carry the second they were made in, and a name is archived once.
+        static Tally ArchivedInbound(string unitName)
+        {
+            System.Threading.Thread.Sleep(1100);
+            var tally = new TallyIn(Catalogs.GetTransports().First(), unitName, "YARD Z");
+            Assert.True(Tallys.AddNewTally(tally));
+            Assert.True(tally.Archive());
+            return tally;
+        }
+
+        // J34: the archived tally is listed, found by search, opened (menu) and given a new version, which opens TallyPage.
+        [Fact]
+        public async Task J34_ArchivedTallyListedSearchedAndNewVersionOpened()
+        {
+            var other = ArchivedInbound("OTHER UNIT");
+            var tally = ArchivedInbound("ARCH UNIT " + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper());
+            string screen = await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            Assert.Contains(tally.NameWithVersion, screen);
+            Assert.Contains(other.NameWithVersion, screen);
+
+            screen = _app.Do("type Search Pipes " + tally.ContextData[1].Value.ToLower());
+            _out.WriteLine(screen);
+            Assert.Contains(tally.NameWithVersion, screen);
+            Assert.DoesNotContain(other.NameWithVersion, screen);
+
+            TapRow(0);
+            screen = _app.Do("");
+            _out.WriteLine(screen);
+            Assert.Contains("-- popup MenuOptionsArchivedTalliesPage --", screen);
+            screen = _app.Do("tap Create new version");
+            System.Threading.Thread.Sleep(500);
+            screen = _app.Do("");
+            _out.WriteLine(screen);
+            Assert.Contains("== TallyPage ==", screen);
+            Assert.Equal(1, PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetLastVersionNumberOfTally(tally.Id));
+            Assert.NotEqual(tally.Id, TallyPageViewModel.Tally.Id);
+        }
+
+        // J34: checked archived tallies are deleted after the user confirms; a "No" keeps them.
+        [Fact]
+        public async Task J34_DeleteCheckedArchivedTallyAfterConfirmation()
+        {
+            var tally = ArchivedInbound("DELETE ME");
+            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+            vm.ArchivedTalliesList.First(t => t.Id == tally.Id).IsTallyChecked = true;
+
+            string screen = _app.Do("tap Delete");
+            _out.WriteLine(screen);
+            _app.Do("tap No");
+            Assert.Contains(Tallys.GetArchivedTallys(), t => t.Id == tally.Id);
+
+            _app.Do("tap Delete");
+            screen = _app.Do("tap Yes");
+            _out.WriteLine(screen);
+            Assert.DoesNotContain(tally.NameWithVersion, screen);
+            Assert.DoesNotContain(Tallys.GetArchivedTallys(), t => t.Id == tally.Id);
+        }
+
+        // J34: a checked archived tally is shared as a tally file by e-mail; after it is deleted, Import brings it
+        // back from that file on the phone.
+        [Fact]
+        public async Task J34_ShareTallyFileThenImportItBack()
+        {
+            var tally = ArchivedInbound("SHARE UNIT");
+            Settings.Put("ATTACHMENTS", "1"); // PTR, as the side bar's Export Options sets it
+            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+            vm.ArchivedTalliesList.First(t => t.Id == tally.Id).IsTallyChecked = true;
+            var console = Console.Out;
+            var written = new System.IO.StringWriter();
+            Console.SetOut(written);
+            try
+            {
+                _app.Do("tap Share");
+                for (int i = 0; i < 40 && !written.ToString().Contains("[email] attachment:"); i++)
+                    System.Threading.Thread.Sleep(250);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            var file = written.ToString().Split('\n').Single(l => l.StartsWith("[email] attachment:")).Substring("[email] attachment:".Length).Trim();
+            Assert.EndsWith(".ptr", file);
+            Assert.True(System.IO.File.Exists(file));
+
+            Assert.True(Tallys.GetTally(tally.Id, tally.Type).Delete());
+            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            Assert.DoesNotContain(tally.NameWithVersion, _app.Do(""));
+            Xamarin.Essentials.FilePicker.HostFilePath = file;
+            _app.Do("tap Import");
+            string screen = WaitFor(tally.NameWithVersion);
+            _out.WriteLine(screen);
+            Assert.Contains(tally.NameWithVersion, screen);
+            Assert.Contains(Tallys.GetArchivedTallys(), t => t.Name == tally.Name);
+            Settings.Put("ATTACHMENTS", "0");
+        }
+
+        // J34: an archived reception tally offers "Create running tally", which opens RigOperationsPage for it.
+        [Fact]
+        public async Task J34_RunningTallyFromReception()
+        {
+            System.Threading.Thread.Sleep(1100);
+            var reception = PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetTallyRunningTypes().First(r => r.Id == 1);
+            var tally = new TallyRunning("RIG 7", "WELL 9", "", "", 0, "ACME", reception, string.Empty, 0, string.Empty);
+            Assert.True(Tallys.AddNewTally(tally));
+            Assert.True(tally.Archive());
+            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+            vm.OpenTallyCommand.Execute(vm.ArchivedTalliesList.First(t => t.Id == tally.Id));
+            string screen = WaitFor("Create running tally");
+            Assert.Contains("Create running tally", screen);
+            screen = _app.Do("tap Create running tally");
+            screen = WaitFor("== RigOperationsPage ==");
+            _out.WriteLine(screen);
+            Assert.Contains("== RigOperationsPage ==", screen);
+            Assert.Equal(tally.Id, TallyPageViewModel.Tally.Id);
+        }
+
+        // The remote configuration a run provides to the Firebase Remote Config stand-in, and the SETTINGS_FIREBASE
+        // entries (the hidden config would hold them) that name its parameters.
+        string RemoteConfig(string fileServer)
+        {
+            var dir = System.IO.Path.Combine(_app.DataDir, "remote-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            var file = System.IO.Path.Combine(dir, "remoteconfig.json");
+            var config = new Newtonsoft.Json.Linq.JObject
+            {
+                ["Repositories"] = Newtonsoft.Json.JsonConvert.SerializeObject(new[]
+                {
+                    new { Id = "r-spec", RepositoryId = 21, Name = "Specs", Url = fileServer + "specs/", LocalFolder = "Specs" },
+                }),
+                ["FilesMetadata"] = Newtonsoft.Json.JsonConvert.SerializeObject(new[]
+                {
+                    new { Id = "f-1", FileName = "casing.pdf", CreatedDate = "2026-01-02T00:00:00", LastUpdatedDate = "2026-02-03T00:00:00",
+                          DeletedFlag = false, Order = 1, RepositoryId = 21, Type = "pdf", Label = "Casing Spec", OffLineFlag = false, Variables = new object[0] },
+                }),
+                ["ZPLFormats"] = Newtonsoft.Json.JsonConvert.SerializeObject(new[]
+                {
+                    new { CLAVE = "ZPL_REMOTE_1", DATA = new { LABEL = "Remote label", ZPL = "^XA^FD{URC}^FS^XZ" } },
+                }),
+                ["AddDataLabels"] = Newtonsoft.Json.JsonConvert.SerializeObject(new
+                {
+                    EventData = new[] { new { AliasName = "REMOTE_ALIAS", AliasValue = "Remote alias", AliasUom = "", _id = "1", Type = "s" } },
+                }),
+            };
+            System.IO.File.WriteAllText(file, config.ToString());
+            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = file;
+            Settings.Put("SETTINGS_FIREBASE", "Repositories|FilesMetadata|ZPLFormats|AddDataLabels|ExcelFormatsList");
+            return dir;
+        }
+
+        static void LeaveRemoteConfig(string settings)
+        {
+            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = null;
+            Settings.Put("SETTINGS_FIREBASE", settings);
+        }
+
+        // J44: master data read from remote config lands in the database: repositories, files, ZPL formats, data labels.
+        [Fact]
+        public async Task J44_SyncMasterDataStoresRemoteConfig()
+        {
+            string settings = Settings.GetString("SETTINGS_FIREBASE");
+            RemoteConfig("http://127.0.0.1:1/files/");
+            await PipeTracerShared.Services.WSClient.SyncMasterData();
+            LeaveRemoteConfig(settings);
+            var db = PipeTracerShared.Model.DataBase.DbAdapter.Instance;
+            Assert.Contains(db.GetRepositories(), r => r.RepositoryId == 21 && r.Name == "Specs");
+            Assert.Contains(db.GetManagedFiles(), f => f.FileName == "casing.pdf" && f.RepositoryId == 21);
+            Assert.Contains(db.GetZPLFormats(), f => f.Id == "ZPL_REMOTE_1");
+            Assert.Contains(db.GetDataLabels(), l => l.Id == "REMOTE_ALIAS");
+        }
+
+        // A stand-in program of stubs/ started as its Program allows.
+        static System.Diagnostics.Process StartProject(string name, params string[] args) => StartProjectIn(name, args);
+
+        static System.Diagnostics.Process StartProjectIn(string name, string[] args, [System.Runtime.CompilerServices.CallerFilePath] string here = "")
+        {
+            var root = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(here), "..", ".."));
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (var a in new[] { "run", "--project", System.IO.Path.Combine(root, "stubs", name), "--" }.Concat(args))
+                start.ArgumentList.Add(a);
+            var process = System.Diagnostics.Process.Start(start);
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            return process;
+        }
+
+        static void WaitForPort(int port)
+        {
+            for (int i = 0; i < 240; i++)
+            {
+                try { using (new System.Net.Sockets.TcpClient("127.0.0.1", port)) return; }
+                catch (Exception) { System.Threading.Thread.Sleep(500); }
+            }
+            throw new TimeoutException("nothing listens on " + port);
+        }
+
+        // The cloud stand-in (stubs/CloudServer) started as its Program allows, serving the files under dataDir/files.
+        static System.Diagnostics.Process StartCloud(string dataDir, out string baseUrl, [System.Runtime.CompilerServices.CallerFilePath] string here = "")
+        {
+            int port = 15000 + new Random().Next(4000);
+            baseUrl = $"http://127.0.0.1:{port}";
+            var root = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(here), "..", ".."));
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet")
+            {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
+            };
+            foreach (var a in new[] { "run", "--project", System.IO.Path.Combine(root, "stubs", "CloudServer"), "--", "--urls", baseUrl, "--data", dataDir })
+                start.ArgumentList.Add(a);
+            var process = System.Diagnostics.Process.Start(start);
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            using (var http = new System.Net.Http.HttpClient())
+            {
+                for (int i = 0; i < 240; i++)
+                {
+                    try { http.GetAsync(baseUrl + "/files/none").Wait(); return process; }
+                    catch (Exception) { System.Threading.Thread.Sleep(500); }
+                }
+            }
+            process.Kill(true);
+            throw new TimeoutException("CloudServer did not start");
+        }
+
+        // J35: the file manager syncs its repositories from remote config, opens one, downloads a file from the
+        // file server (CloudServer), shows it to open, and deletes it after the user confirms.
+        [Fact]
+        public async Task J35_FileManagerDownloadsOpensAndDeletesAFile()
+        {
+            var cloudData = System.IO.Path.Combine(_app.DataDir, "cloud-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(cloudData, "files", "specs"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(cloudData, "files", "specs", "casing.pdf"), "%PDF-1.4 casing");
+            var cloud = StartCloud(cloudData, out string baseUrl);
+            try
+            {
+                PipeTracerShared.Model.DataBase.DbAdapter.Instance.DeleteRepository("r-spec");
+                string settings = Settings.GetString("SETTINGS_FIREBASE");
+                RemoteConfig(baseUrl + "/files/");
+                await PipeTracerShared.Services.WSClient.SyncMasterData(); // as MainActivity does at start
+                LeaveRemoteConfig(settings);
+                string screen = await Go("/NavigationPage/HomePage/FileManagerPage");
+                _out.WriteLine(screen);
+                TapGroupHeader("Specs");
+                screen = _app.Do("");
+                _out.WriteLine(screen);
+                Assert.Contains("Casing Spec", screen);
+                TapInList("Download");
+                screen = WaitFor("Open");
+                _out.WriteLine(screen);
+                Assert.Contains("Open", screen);
+                var local = PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetManagedFiles().First(f => f.FileName == "casing.pdf").LocalFilePath;
+                Assert.Equal("%PDF-1.4 casing", System.IO.File.ReadAllText(local));
+
+                var vm = (FileManagerPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+                vm.AllGroups.First(g => g.RepositoryId == 21).First(f => f.FileName == "casing.pdf").IsFileChecked = true;
+                _app.Do("tap Delete");
+                WaitFor("button: Yes");
+                screen = _app.Do("tap Yes");
+                _out.WriteLine(screen);
+                Assert.False(System.IO.File.Exists(local));
+            }
+            finally
+            {
+                cloud.Kill(true);
+            }
+        }
+
+        // Taps a segment of a segmented control (Plugin.Segmented) by its text.
+        void TapSegment(string text)
+        {
+            var option = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Plugin.Segmented.Control.SegmentedControlOption>().First(o => o.Text == text);
+            option.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().First().SendTapped(option);
+            _app.Do("");
+        }
+
+        // J36: the side bar's quick settings: connection mode, attachments, units, decimal separator, printer, then Advance Settings.
+        [Fact]
+        public async Task J36_SideBarQuickSettingsAreKept()
+        {
+            await Go("/NavigationPage/HomePage");
+            string screen = _app.Do("tap sidebarbutton.svg");
+            Assert.Contains("Units of Measure", screen);
+            TapSegment("Off");
+            TapSegment("ZIP");
+            TapSegment("IMP");
+            TapSegment("Comma");
+            Assert.Equal(0, Settings.GetInt("CONNECTION_SETTINGS"));
+            Assert.Equal(2, Settings.GetInt("ATTACHMENTS"));
+            Assert.Equal(2, UnitsSystems.Instance.Current.Id);
+            Assert.Equal(1, Settings.GetInt("EXCEL_DECIMAL_SEPARATOR"));
+            TapSegment("MET");
+            TapSegment("Cloud");
+            TapSegment("Excel");
+            TapSegment("Dot");
+            Assert.Equal(1, UnitsSystems.Instance.Current.Id);
+            Assert.Equal(2, Settings.GetInt("CONNECTION_SETTINGS"));
+            Assert.Equal(0, Settings.GetInt("EXCEL_DECIMAL_SEPARATOR"));
+
+            screen = _app.Do("tap Advance Settings");
+            _out.WriteLine(screen);
+            Assert.Contains("== AdvanceSettingsPage ==", screen);
+        }
+
+        // J37: advanced settings: the dark theme and a language are applied (HomePage shown again), and the
+        // e-mail setup, technical support, database and reading setup pages open from it.
+        [Fact]
+        public async Task J37_AdvanceSettingsThemeLanguageAndPages()
+        {
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            var light = _app.App.Resources["PrimaryColor"];
+            string screen = _app.Do("tap Dark");
+            _out.WriteLine(screen);
+            Assert.Contains("== HomePage ==", screen);
+            Assert.Equal("Dark", _app.App.Properties["ThemeSelected"]);
+            Assert.NotEqual(light, _app.App.Resources["PrimaryColor"]);
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            _app.Do("tap Light");
+            Assert.Equal(light, _app.App.Resources["PrimaryColor"]);
+
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            _app.Do("tap English");
+            screen = _app.Do("tap Spanish");
+            _out.WriteLine(screen);
+            Assert.Contains("== HomePage ==", screen);
+            Assert.Equal("Spanish", _app.App.Properties["LenguageSelected"]);
+            var resources = typeof(App).Assembly.GetType("PipeTracer.Globalization.LenguageResource");
+            var culture = (System.Globalization.CultureInfo)resources.GetProperty("Culture", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            Assert.Equal("es", culture.TwoLetterISOLanguageName);
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            _app.Do("tap Spanish");
+            _app.Do("tap English");
+            Assert.Equal("English", _app.App.Properties["LenguageSelected"]);
+
+            foreach (var (label, page) in new[] { ("Email Setup", "EmailSetpPage"), ("Technical Support", "TechnicalSupportPage"), ("Database Settings", "DataBseSettingsPage"), ("Reading setup", "ReadingSetupPage") })
+            {
+                await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+                screen = _app.Do("tap " + label);
+                _out.WriteLine(screen);
+                Assert.Contains(page, screen);
+            }
+        }
+
+        // J43: Database Settings > Update Database downloads the catalogue zip from the DB-file URL (CloudServer),
+        // unpacks it (AndroidDbUpdater) and replaces the catalogues (DbUpdater); Restore Database brings the old ones back.
+        [Fact]
+        public async Task J43_CatalogueUpdateAndRestore()
+        {
+            var cloudData = System.IO.Path.Combine(_app.DataDir, "cloud-" + Guid.NewGuid().ToString("N"));
+            var db = System.IO.Path.Combine(cloudData, "db");
+            System.IO.Directory.CreateDirectory(db);
+            var csv = new System.Text.StringBuilder("CATALOG_ID,ATRIBUTTE_ID,ATTRIBUTE_DESC,STATUS\n");
+            var tables = new[] { "manufacture_norm", "grade", "type_of_thread", "recommended_thread_compound", "product_family" };
+            for (int i = 0; i < tables.Length; i++)
+                foreach (var item in Catalogs.GetItems(tables[i]))
+                    csv.Append($"{i + 1},{item.Code},\"{item.Description}\",\n");
+            csv.Append("2,99,\"Q125\",\n");
+            using (var zip = System.IO.Compression.ZipFile.Open(System.IO.Path.Combine(db, "ProductAttribute2.zip"), System.IO.Compression.ZipArchiveMode.Create))
+            using (var writer = new System.IO.StreamWriter(zip.CreateEntry("ProductAttribute2.csv").Open()))
+                writer.Write(csv.ToString());
+            var cloud = StartCloud(cloudData, out string baseUrl);
+            try
+            {
+                Settings.Put("!DB_FILE_URL", baseUrl + "/db/ProductAttribute2.zip");
+                int families = Catalogs.GetItems("product_family").Count;
+                await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+                _app.Do("tap Database Settings");
+                _app.Do("tap Update Database");
+                string screen = WaitFor("btnOk");
+                _out.WriteLine(screen);
+                Assert.Contains(Catalogs.GetItems("grade"), g => g.Description == "Q125");
+                Assert.Equal(families, Catalogs.GetItems("product_family").Count);
+
+                _app.Do("tap Ok");
+                await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+                _app.Do("tap Database Settings");
+                _app.Do("tap Restore Database");
+                screen = WaitFor("btnOk");
+                _out.WriteLine(screen);
+                _app.Do("tap Ok");
+                Assert.DoesNotContain(Catalogs.GetItems("grade"), g => g.Description == "Q125");
+                Assert.Equal(families, Catalogs.GetItems("product_family").Count);
+            }
+            finally
+            {
+                cloud.Kill(true);
+            }
+        }
+
+        // J38: an EBS connection is tested against the marker (stubs/Markers: its HTTP upload) and kept, a REA-JET
+        // connection is added; PrintSetupPage lists both, opens one to edit and deletes one after the user confirms.
+        [Fact]
+        public async Task J38_PrinterConnectionsAddTestEditDelete()
+        {
+            int port = 21000 + new Random().Next(4000);
+            var marker = StartProject("Markers", "--reajet-port", port.ToString(), "--ebs-http-port", (port + 1).ToString());
+            try
+            {
+                WaitForPort(port + 1);
+                await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+                _app.Do("tap Print Setup");
+                _app.Do("tap Add New Connection");
+                _app.Do("tap Zebra Printer");
+                _app.Do("tap EBS Printer");
+                _app.Do("type frame/entry Ebs One");
+                _app.Do("type NetworkConnectionContent/frame/entry 127.0.0.1:" + (port + 1));
+                _app.Do("tap Test Connection");
+                string screen = WaitFor("popup InfoDialog");
+                _out.WriteLine(screen);
+                Assert.Contains("Test connection sucesfull", screen);
+                _app.Do("tap background");
+                screen = _app.Do("tap Connect");
+                Assert.Contains("Ebs One", screen);
+
+                _app.Do("tap Add New Connection");
+                _app.Do("tap Zebra Printer");
+                _app.Do("tap REA Jet Printer");
+                _app.Do("type frame/entry Marker One");
+                _app.Do("type NetworkConnectionContent/frame/entry 127.0.0.1");
+                _app.Do("type PortText " + port);
+                screen = _app.Do("tap Connect");
+                _out.WriteLine(screen);
+                Assert.Contains("== PrintSetupPage ==", screen);
+                Assert.Contains("Marker One", screen);
+                Assert.Contains(PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetPrinterConnections(), c => c.Name == "Marker One");
+
+                TapInList("Marker One");
+                screen = _app.Do("");
+                _out.WriteLine(screen);
+                Assert.Contains("== ConnectionsPage ==", screen);
+                Assert.Contains("\"Marker One\"", screen);
+                _app.Do("back");
+
+                TapInList("Delete", "Ebs One");
+                _app.Do("tap Yes");
+                screen = _app.Do("");
+                _out.WriteLine(screen);
+                Assert.DoesNotContain("Ebs One", screen);
+                Assert.DoesNotContain(PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetPrinterConnections(), c => c.Name == "Ebs One");
+            }
+            finally
+            {
+                marker.Kill(true);
+            }
+        }
+
+        // J39: CYNENIA Setup reads the reader's presets through the renderer and CyneniaHandler (no reader is
+        // connected: the 004 binding's plain stand-in), and Confirm keeps the preset and powers.
+        [Fact]
+        public async Task J39_CyneniaSettingsConfirmKeepsPresetAndPowers()
+        {
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            string screen = _app.Do("tap CYNENIA Setup");
+            Assert.Contains("picker MyPicker: Custom", screen);
+            var vm = (CyneniaSettingsPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+            Assert.Contains(vm.CyneniaPresetsList, p => p.Name == "Custom");
+            vm.WritePower = 21;
+            vm.ReadPower = 17;
+            _app.Do("tap [ ]");
+            screen = _app.Do("tap Confirm");
+            _out.WriteLine(screen);
+            Assert.Contains("== AdvanceSettingsPage ==", screen);
+            Assert.Equal("Custom", Settings.GetString("CYNENIA_SELECTED_PRESET"));
+            Assert.Equal(21, Settings.GetInt("CYNENIA_POWER_WRITE"));
+            Assert.Equal(17, Settings.GetInt("CYNENIA_POWER_READ"));
+            Assert.True(Settings.GetBool("READ_MAX_RSSI_ONLY"));
+        }
+
+        // J40: Zebra Scanner: no scanner connected (the scanner SDK's plain stand-in); Connect asks for the phone's
+        // Bluetooth address, refuses a malformed one, keeps a good one and shows the pairing page; Reset clears it.
+        [Fact]
+        public async Task J40_ZebraScannerBluetoothAddressAndPairing()
+        {
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            string screen = _app.Do("tap Zebra Scanner");
+            Assert.Contains("No laser device connected", screen);
+            screen = _app.Do("tap Connect");
+            _out.WriteLine(screen);
+            Assert.Contains("BluetoothAddressRequestPage", screen);
+            _app.Do("type frame/entry 12:34");
+            screen = _app.Do("tap Confirm");
+            _out.WriteLine(screen);
+            Assert.NotEqual("12:34", Settings.GetString("DEVICE_BLUETOOTH_ADDRESS"));
+            _app.Do("tap Ok");
+            _app.Do("type frame/entry 00:11:22:AA:BB:CC");
+            screen = _app.Do("tap Confirm");
+            _out.WriteLine(screen);
+            Assert.Equal("00:11:22:AA:BB:CC", Settings.GetString("DEVICE_BLUETOOTH_ADDRESS"));
+            Assert.Contains("ZebraScannerResetFactoryPage", screen);
+
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage");
+            _app.Do("tap Zebra Scanner");
+            _app.Do("tap Reset Bluetooth address");
+            Assert.Equal("", Settings.GetString("DEVICE_BLUETOOTH_ADDRESS"));
+        }
+
+        // J41: the laser button on TallyPage starts the laser meter (AlrinorHandler over the 001 binding); the
+        // plain stand-in finds no meter, the app offers to search again, and "No" lets the handler go.
+        [Fact]
+        public async Task J41_LaserMeterSearchFindsNoneAndOffersSearchAgain()
+        {
+            var tally = new TallyIn(Catalogs.GetTransports().First(), "LASER UNIT", "YARD L");
+            Assert.True(Tallys.AddNewTally(tally));
+            TallyPageViewModel.Tally = tally;
+            await Go("/NavigationPage/HomePage/TallyPage");
+            string screen = _app.Do("tap LaserBtn");
+            Assert.Contains("Turn on bluetooth", screen);
+            _app.Do("tap Yes");
+            screen = WaitFor("search again", 20);
+            _out.WriteLine(screen);
+            Assert.Contains("Turn on and search again.", screen);
+            Assert.NotNull(PipeTracer.Droid.CustomRenders.AddTubeCustomControlRender.AlrinorHandler);
+            _app.Do("tap No");
+            Assert.Null(PipeTracer.Droid.CustomRenders.AddTubeCustomControlRender.AlrinorHandler);
+        }
+
+        // J42: an incident report is refused without a pipe or SAP order, then, with a URC, a comment and a photo,
+        // zipped (photo and report JSON) and handed to e-mail; the page closes.
+        [Fact]
+        public async Task J42_IncidentReportZipsPhotoAndReportForEmail()
+        {
+            var user = FirebaseUser.CurrentUser;
+            FirebaseUser.CurrentUser = new FirebaseUserDetails { EMAIL = "yard@example.com", GROUP_ASSIGNED = "G1" };
+            Settings.Put("FIREBASE_GROUP_CONFIGURATION", "[{\"GROUPID\":\"G1\",\"GROUPNAME\":\"Yard\"}]");
+            Settings.Put("!INCIDENT_REPORT_EMAIL", "support@example.com");
+            var photo = System.IO.Path.Combine(_app.DataDir, "photo-" + Guid.NewGuid().ToString("N") + ".jpg");
+            using (var image = new SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Rgb24>(16, 8))
+                SixLabors.ImageSharp.ImageExtensions.SaveAsJpeg(image, photo);
+            Plugin.Media.CrossMedia.HostPhotoPath = photo;
+
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage/IncidenReportPage");
+            string screen = _app.Do("tap Send Report");
+            Assert.Contains("popup ErrorDialog", screen);
+            _app.Do("tap Ok");
+
+            var vm = (IncidenReportPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
+            _app.Do("type frame/entry 701000012345");
+            vm.CommentsText = "Thread damaged";
+            screen = _app.Do("tap Take a Picture");
+            _out.WriteLine(screen);
+            Assert.Single(vm.TakenImages);
+            var before = System.IO.Directory.GetFiles(PipeTracerShared.Local.FileSystem.AppIncidentReportFolderPath, "*.zip");
+            screen = _app.Do("tap Send Report");
+            _out.WriteLine(screen);
+            Assert.Contains("== AdvanceSettingsPage ==", screen);
+            var zip = System.IO.Directory.GetFiles(PipeTracerShared.Local.FileSystem.AppIncidentReportFolderPath, "*.zip").Except(before).Single();
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+            {
+                Assert.Contains(archive.Entries, e => e.Name.EndsWith(".jpg"));
+                var json = archive.Entries.Single(e => e.Name.EndsWith(".json"));
+                using (var reader = new System.IO.StreamReader(json.Open()))
+                {
+                    var text = reader.ReadToEnd();
+                    Assert.Contains("701000012345", text);
+                    Assert.Contains("Thread damaged", text);
+                }
+            }
+            FirebaseUser.CurrentUser = user;
+        }
+
+        // J45: the platform versions and release notes (JSON as the remote config holds them) decide a forced
+        // update before/after the limit date, an optional update or none, and which notes are new.
+        [Fact]
+        public void J45_VersionUpdaterAndReleaseNotes()
+        {
+            string Versions(DateTime limit) => "{\"platforms\":[{\"platform\":\"android\",\"current_version\":\"2.4.0\",\"min_version_allowed\":\"2.0.0\",\"limit_date_allowed\":\""
+                + limit.ToString("yyyy-MM-dd HH:mm:ss") + "\"},{\"platform\":\"ios\",\"current_version\":\"9.0.0\",\"min_version_allowed\":\"9.0.0\",\"limit_date_allowed\":\"2000-01-01 00:00:00\"}]}";
+            var later = new VersionUpdater(Newtonsoft.Json.JsonConvert.DeserializeObject<PlatformVersions>(Versions(DateTime.Now.AddDays(5))));
+            var past = new VersionUpdater(Newtonsoft.Json.JsonConvert.DeserializeObject<PlatformVersions>(Versions(DateTime.Now.AddDays(-5))));
+            Assert.Equal(VersionUpdaterStatus.RequiredVersionUpdateUntilSpecificDate, later.GetAndroidVersionUpdaterStatus("1.9.9"));
+            Assert.Equal(VersionUpdaterStatus.RequiredVersionUpdate, past.GetAndroidVersionUpdaterStatus("1.9.9"));
+            Assert.Equal(VersionUpdaterStatus.OptionalVersionUpdate, later.GetAndroidVersionUpdaterStatus("2.0.0"));
+            Assert.Equal(VersionUpdaterStatus.OptionalVersionUpdate, later.GetAndroidVersionUpdaterStatus("2.3.9"));
+            Assert.Equal(VersionUpdaterStatus.NoVersionUpdateRequired, later.GetAndroidVersionUpdaterStatus("2.4.0"));
+            Assert.Equal(DateTime.Now.AddDays(5).ToString("dd/MM/yyyy"), later.GetFormatedAndroidExpirationDate());
+
+            var notes = Newtonsoft.Json.JsonConvert.DeserializeObject<ReleaseNotes>("{\"release_notes\":[{\"platform\":\"ios\",\"notes\":[{\"version\":\"9.0.0\",\"notes\":\"iOS only\"}]},"
+                + "{\"platform\":\"Android\",\"notes\":[{\"version\":\"2.2.0\",\"notes\":\"Old\"},{\"version\":\"2.3.1\",\"notes\":\"Laser meter\"},{\"version\":\"2.4.0\",\"notes\":\"File manager\"}]}]}");
+            string text = new ReleaseNotesManager(notes).GetAndroidReleaseNotes("2.3.0");
+            Assert.Contains("Version 2.3.1: \nLaser meter", text);
+            Assert.Contains("Version 2.4.0: \nFile manager", text);
+            Assert.DoesNotContain("Old", text);
+            Assert.DoesNotContain("iOS only", text);
+        }
+
+        // J38: print settings: Zebra copies (+/-) and the REA-JET font are kept on Confirm.
+        [Fact]
+        public async Task J38_PrintSettingsKeepCopiesAndFont()
+        {
+            Settings.Put("ZEBRA_PRINT_COPIES", "1");
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage/PrintSetupPage/PrintSettingsPage");
+            _app.Do("tap Zebra Printer");
+            _app.Do("tap +");
+            _app.Do("tap +");
+            string screen = _app.Do("tap -");
+            Assert.Contains("LaserBtnFrame: 2", screen);
+            _app.Do("tap REA Jet");
+            _app.Do("tap 10x10 regular");
+            screen = _app.Do("pick 2");
+            _out.WriteLine(screen);
+            string font = screen.Split('\n').Last(l => l.Contains("picker ReaJetBody/MyPicker:")).Split(':')[1].Trim();
+            Assert.NotEqual("10x10 regular", font);
+            screen = _app.Do("tap Confirm");
+            Assert.Equal(2, Settings.GetInt("ZEBRA_PRINT_COPIES"));
+            await Go("/NavigationPage/HomePage/AdvanceSettingsPage/PrintSetupPage/PrintSettingsPage");
+            screen = _app.Do("tap REA Jet");
+            _out.WriteLine(screen);
+            Assert.Contains("picker ReaJetBody/MyPicker: " + font, screen);
+            Assert.Contains("LaserBtnFrame: 2", _app.Do("tap Zebra Printer"));
+        }
+    }
+}

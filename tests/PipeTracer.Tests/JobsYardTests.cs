@@ -1,0 +1,339 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
+using PipeTracer.ViewModels;
+using PipeTracerShared.Model;
+using PipeTracerShared.Utilities;
+using Xamarin.Forms;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace PipeTracer.Tests
+{
+    // Home, yard and rig: HomePage, YardOperationsPage (inbound, outbound, inspection, URC creation) and
+    // RigOperationsPage (running and reception tallies) (J9-J14).
+    [Collection("App")]
+    public class JobsYardTests
+    {
+        readonly AppFixture _app;
+        readonly ITestOutputHelper _out;
+
+        public JobsYardTests(AppFixture app, ITestOutputHelper output)
+        {
+            _app = app;
+            _out = output;
+        }
+
+        // A text of the app's language resource, in the language the app shows.
+        static string T(string key)
+        {
+            var type = typeof(App).Assembly.GetType("PipeTracer.Globalization.LenguageResource");
+            var culture = (CultureInfo)type.GetProperty("Culture", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+            return new ResourceManager(type).GetString(key, culture);
+        }
+
+        string Home()
+        {
+            // The yard and rig pages show the URC and FISE job choices by the permission of the activation code: none here.
+            LockedActions.SavePermission("", false);
+            _app.Show("myapp:///NavigationPage/HomePage");
+            return WaitFor("== HomePage ==");
+        }
+
+        static Page Shown()
+        {
+            Page page = Application.Current.MainPage;
+            page = page.Navigation.ModalStack.LastOrDefault() ?? page;
+            while (page is NavigationPage navigationPage)
+                page = navigationPage.CurrentPage;
+            return page;
+        }
+
+        static T Vm<T>() where T : class => Shown().BindingContext as T ?? throw new InvalidOperationException(Shown().GetType().Name + " is shown");
+
+        static IEnumerable<Element> Walk(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Walk));
+
+        static bool OnScreen(Element element)
+        {
+            for (; element != null; element = element.Parent)
+                if (element is VisualElement visual && !visual.IsVisible)
+                    return false;
+            return true;
+        }
+
+        // Types into the n-th entry on the screen (the host types into the first one a name matches).
+        string TypeInto(int n, string text)
+        {
+            Walk(Shown()).OfType<Entry>().Where(OnScreen).ElementAt(n - 1).Text = text;
+            return _app.Do("");
+        }
+
+        // The camera of CammeraScannerPage sees a code.
+        string Scan(string code)
+        {
+            WaitFor("== CammeraScannerPage ==");
+            var camera = Walk(Shown()).OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single();
+            Assert.NotNull(camera.ShowCode(code));
+            for (int i = 0; i < 40 && Shown() is PipeTracer.Views.CammeraScannerPage; i++)
+                Thread.Sleep(250);
+            return _app.Do("");
+        }
+
+        string WaitFor(string text)
+        {
+            string screen = _app.Host.Screen();
+            for (int i = 0; i < 60 && !screen.Contains(text); i++)
+            {
+                Thread.Sleep(250);
+                screen = _app.Host.Screen();
+            }
+            _out.WriteLine(screen);
+            return screen;
+        }
+
+        // The cloud stand-in (stubs/CloudServer) run as its own program on a free port, with the SAP orders it is given.
+        static Process StartCloud(string sapOrders, out string url)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string data = Path.Combine(Path.GetTempPath(), "pt-yard-cloud-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "sap_orders.json"), sapOrders);
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
+            foreach (var argument in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", url, "--data", data })
+                start.ArgumentList.Add(argument);
+            var process = Process.Start(start);
+            process.OutputDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            using (var http = new System.Net.Http.HttpClient())
+                for (int i = 0; i < 100; i++)
+                {
+                    try { http.GetAsync(url + "/files/none").Wait(); break; }
+                    catch { Thread.Sleep(100); }
+                }
+            return process;
+        }
+
+        // A version 001 dataset (L80 buttress casing) of URC 701000012345.
+        const string Dataset001 = "0010124400012444805953000410001220821100010012345670100001234512150";
+
+        const string SapOrders = @"[{""Order"":""3000123"",""Item"":""10"",""Attributes"":[
+ {""AttributeId"":""PRODUCT_FAMILIES"",""AttributeDesc"":""Family"",""CommercialCode"":""CASING"",""DSTCode"":""1""},
+ {""AttributeId"":""DM"",""AttributeDesc"":""Outside diameter"",""CommercialCode"":""244.48"",""DSTCode"":""""},
+ {""AttributeId"":""WE"",""AttributeDesc"":""Weight"",""CommercialCode"":""53.5"",""DSTCode"":""""},
+ {""AttributeId"":""GRADE"",""AttributeDesc"":""L80"",""CommercialCode"":""L80"",""DSTCode"":""""},
+ {""AttributeId"":""END"",""AttributeDesc"":""BTC"",""CommercialCode"":""BTC"",""DSTCode"":""""},
+ {""AttributeId"":""PROC"",""AttributeDesc"":""Process"",""CommercialCode"":""SMLS"",""DSTCode"":""""}]}]";
+
+        // The yard page showing the given tally type of its menu.
+        string YardTally(string label)
+        {
+            Home();
+            Open("LabelYardOperations", "YardOperationsPage");
+            _app.Do("tap " + T("LabelInboudTally"));
+            return _app.Do("tap " + T(label));
+        }
+
+        // Taps a choice of HomePage and waits for the page it opens.
+        string Open(string label, string page)
+        {
+            _app.Do("tap " + T(label));
+            WaitFor("== " + page + " ==");
+            return _app.Do("");
+        }
+
+        // Closes the app's message popup with its button.
+        void CloseDialog()
+        {
+            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
+            var button = Walk(popup).OfType<Button>().First(OnScreen);
+            ((IButtonController)button).SendClicked();
+            _app.Do("");
+        }
+
+        // J9: HomePage reaches Yard operations, Rig operations, Archived tallies and File manager, and opens the side bar.
+        [Fact]
+        public void J09_HomeReachesItsPagesAndSideBar()
+        {
+            Assert.Contains("== HomePage ==", Home());
+            foreach (var (label, page) in new[] { ("LabelYardOperations", "YardOperationsPage"), ("LabelRigOperations", "RigOperationsPage"), ("TitleArchivedTallies", "ArchivedTalliesPage"), ("TitleFileManager", "FileManagerPage") })
+            {
+                Assert.Contains("== " + page + " ==", Open(label, page));
+                _app.Do("back");
+                Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
+            }
+
+            string home = _app.Do("");
+            Assert.DoesNotContain(T("LabelAdvanceSettings"), home);
+            Assert.Contains(T("LabelAdvanceSettings"), _app.Do("tap sidebarbutton.svg"));
+        }
+
+        // J10: an inbound tally: the header is refused while a required field is empty, the final location is
+        // scanned by the camera, the tally is stored and TallyPage opens in place of the yard page.
+        [Fact]
+        public void J10_InboundTallyIsCreatedWithAScannedFieldAndOpened()
+        {
+            Home();
+            Assert.Contains("== YardOperationsPage ==", Open("LabelYardOperations", "YardOperationsPage"));
+            _app.Do("type entry UNIT 1");
+            _app.Do("tap " + T("ButtonCreateTally"));
+            string refused = WaitFor(T("LabelFinalLocationRequired"));
+            Assert.Contains("== YardOperationsPage ==", refused);
+
+            Vm<YardOperationsPageViewModel>().ScannCommand.Execute("FinalLocation");
+            Assert.Contains("\"LOC-7\"", Scan("LOC-7"));
+            // The material reference comes from a tube's dataset, read on the phone alone (local connection).
+            Settings.Put("CONNECTION_SETTINGS", ((int)PipeTracerShared.Enums.TypeConnection.Local).ToString());
+            Vm<YardOperationsPageViewModel>().ScannCommand.Execute("MaterialReference");
+            Scan(Dataset001);
+            Assert.Contains("L80 - BUTTRESS", WaitFor("L80 - BUTTRESS"));
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+
+            var tally = Assert.IsType<TallyIn>(TallyPageViewModel.Tally);
+            var stored = Assert.IsType<TallyIn>(Tallys.GetTally(tally.Id, tally.Type));
+            Assert.Equal(("UNIT 1", "LOC-7"), (stored.TransportName, stored.FinalLocation));
+            Assert.Equal((Dataset001, true), (stored.ReferenceTube, stored.IsOriginalRefTube));
+            Assert.Equal(Catalogs.GetTransports().Last().Name, stored.Transport.Name);
+        }
+
+        // J11: an outbound tally to a third-party yard: the shipment document, SAP order and item come from one
+        // scanned code, the order is looked up in SAP (the F5 query service), its material reference heads the tally.
+        [Fact]
+        public void J11_ThirdPartyOutboundTallyLooksUpItsSapOrder()
+        {
+            string f5 = Settings.GetString("F5_SERVICE_BASE_URL");
+            using var cloud = StartCloud(SapOrders, out string url);
+            try
+            {
+                Settings.Put("F5_SERVICE_BASE_URL", url + "/");
+                YardTally("LabelOutboundTally");
+                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 1;
+                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
+                string scanned = Scan("DOC-9, 3000123, 10");
+                Assert.Contains("\"DOC-9\"", scanned);
+                _app.Do("tap " + T("ButtonCreateTally"));
+                Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+
+                var tally = Assert.IsType<TallyOut>(TallyPageViewModel.Tally);
+                var stored = Assert.IsType<TallyOut>(Tallys.GetTally(tally.Id, tally.Type));
+                Assert.True(stored.ThirdPartyYard);
+                Assert.Equal(("DOC-9", 3000123, 10), (stored.ShipmentDocument, stored.SapOrder, stored.SapOrderItem));
+                Assert.Equal("9 5/8 in - 53.5# - L80 - BTC - SMLS", stored.ReferenceTube);
+            }
+            finally
+            {
+                cloud.Kill();
+                Settings.Put("F5_SERVICE_BASE_URL", f5);
+            }
+        }
+
+        // An outbound tally to a third-party yard is refused when the scanned code is not "document, order, item"
+        // or SAP does not know the order; to any other destination it needs the destination name and origin.
+        [Fact]
+        public void OutboundTallyRefusesABadThirdPartyCodeAnUnknownOrderAndEmptyFields()
+        {
+            string f5 = Settings.GetString("F5_SERVICE_BASE_URL");
+            using var cloud = StartCloud(SapOrders, out string url);
+            try
+            {
+                Settings.Put("F5_SERVICE_BASE_URL", url + "/");
+                YardTally("LabelOutboundTally");
+                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 1;
+                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
+                Scan("DOC-9, 3000123");
+                Assert.Contains(T("ThirdPartyScanCodeError"), WaitFor(T("ThirdPartyScanCodeError")));
+                CloseDialog();
+
+                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
+                Scan("DOC-9, 3000999, 10");
+                _app.Do("tap " + T("ButtonCreateTally"));
+                string unknown = WaitFor("-- popup");
+                Assert.Contains("3000999", unknown);
+                Assert.Contains("== YardOperationsPage ==", unknown);
+                CloseDialog();
+
+                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 0;
+                _app.Do("tap " + T("ButtonCreateTally"));
+                string empty = WaitFor(T("LabelOriginLocationRequired"));
+                Assert.Contains(T("LabelDestinationNameRequired"), empty);
+                Assert.Contains("== YardOperationsPage ==", empty);
+            }
+            finally
+            {
+                cloud.Kill();
+                Settings.Put("F5_SERVICE_BASE_URL", f5);
+            }
+        }
+
+        // J12: an inspection tally with its order item and comment.
+        [Fact]
+        public void J12_InspectionTallyIsCreatedAndOpened()
+        {
+            YardTally("LabelInspectionTally");
+            TypeInto(1, "OI-5");
+            TypeInto(2, "CHECKED AT GATE");
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+
+            var tally = Assert.IsType<TallyInspection>(TallyPageViewModel.Tally);
+            var stored = Assert.IsType<TallyInspection>(Tallys.GetTally(tally.Id, tally.Type));
+            Assert.Equal(("OI-5", "CHECKED AT GATE"), (stored.OrderItem, stored.Comment));
+        }
+
+        // J13: URC creation is offered by the permission of the activation code; without it the yard menu does not offer it.
+        [Fact]
+        public void J13_UrcCreationIsNotOfferedWithoutItsPermission()
+        {
+            Home();
+            Open("LabelYardOperations", "YardOperationsPage");
+            string menu = _app.Do("tap " + T("LabelInboudTally"));
+            Assert.Contains(T("LabelInspectionTally"), menu);
+            Assert.DoesNotContain(T("LabelURCCreation"), menu);
+        }
+
+        // J14: a running tally with stands (rig and well required), and a reception tally; the FISE job search is
+        // offered by the permission of the activation code only.
+        [Fact]
+        public void J14_RunningTallyWithStandsAndReceptionTally()
+        {
+            Home();
+            string rig = Open("LabelRigOperations", "RigOperationsPage");
+            Assert.DoesNotContain(T("LabelFiseJobID"), rig);
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains(T("LabelWellRequired"), WaitFor(T("LabelRigRequired")));
+
+            TypeInto(1, "rig 7");
+            TypeInto(2, "well 9");
+            Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.BindingContext is RigOperationsPageViewModel).SelectedSegment = 1;
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+            var running = Assert.IsType<TallyRunning>(Tallys.GetTally(TallyPageViewModel.Tally.Id, TallyPageViewModel.Tally.Type));
+            Assert.Equal(("RIG 7", "WELL 9", 2, 2), (running.Rig, running.Well, running.Tubes_by_Stand, running.TallyRunningType.Id));
+
+            Home();
+            Open("LabelRigOperations", "RigOperationsPage");
+            _app.Do("tap " + T("LabelRunningTally"));
+            WaitFor(T("LabelReceptionTally"));
+            _app.Do("tap " + T("LabelReceptionTally"));
+            Assert.Contains(T("LabelReceptionTallyDescription"), WaitFor(T("LabelReceptionTallyDescription")));
+            TypeInto(1, "rig 8");
+            TypeInto(2, "well 10");
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+            var reception = Assert.IsType<TallyRunning>(Tallys.GetTally(TallyPageViewModel.Tally.Id, TallyPageViewModel.Tally.Type));
+            Assert.Equal(("RIG 8", 0, 1), (reception.Rig, reception.Tubes_by_Stand, reception.TallyRunningType.Id));
+        }
+    }
+}
