@@ -99,7 +99,7 @@ INSERT INTO transports VALUES (1, 'Truck'), (2, 'Train'), (3, 'Ship');
 CREATE TABLE destinations (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
 INSERT INTO destinations VALUES (1, 'Rig'), (2, 'Yard'), (3, 'Customer');
 CREATE TABLE devices (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
-INSERT INTO devices VALUES (1, 'Camera'), (2, 'DPM reader'), (3, 'RFID reader'), (4, 'Bluetooth scanner');
+INSERT INTO devices VALUES (1, 'camera'), (2, 'manual entry'), (3, 'rfid reader'), (4, 'dpm scanner'), (5, 'zebra scanner'), (6, 'asreader');
 CREATE TABLE rfid_readers (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
 INSERT INTO rfid_readers VALUES (1, 'CYNENIA');
 CREATE TABLE tally_running_types (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
@@ -155,7 +155,7 @@ CREATE TABLE cloud_data (tally_id TEXT NOT NULL, urc TEXT NOT NULL, name TEXT NO
 
 -- Export formats: the 'default' one and its columns (format_details keeps this column order).
 CREATE TABLE export_formats (id TEXT PRIMARY KEY, name TEXT NOT NULL, format TEXT NOT NULL, description TEXT);
-INSERT INTO export_formats VALUES ('default', 'Default', '{"headerCells":[],"widths":[],"showGrids":true,"additionalFields":[],"sort_descending":false}', 'Default export');
+INSERT INTO export_formats VALUES ('default', 'Default', '{"headerCells":[{"cell":"A1","text":"{Title}","attributes":{}}],"table":{"initCell":"A3","titleAttributes":{},"dataAttributes":{}},"widths":[],"showGrids":true,"additionalFields":[],"sort_descending":false}', 'Default export');
 CREATE TABLE format_details (format_id TEXT NOT NULL, id TEXT NOT NULL, name TEXT NOT NULL, tally_data INTEGER NOT NULL DEFAULT 0, [order] INTEGER NOT NULL,
     units INTEGER, is_numeric INTEGER NOT NULL DEFAULT 0, visible INTEGER NOT NULL DEFAULT 1, custom_operation TEXT, is_tube_data INTEGER NOT NULL DEFAULT 0);
 INSERT INTO format_details VALUES

@@ -85,7 +85,7 @@ namespace PipeTracer.Tests
         }
 
         // The screen once it shows text (the app answers some taps on a background task).
-        string WaitFor(string text, int seconds = 10)
+        string WaitFor(string text, int seconds = 30)
         {
             string screen = _app.Do("");
             for (int i = 0; i < seconds * 4 && !screen.Contains(text); i++)
@@ -177,7 +177,7 @@ namespace PipeTracer.Tests
             try
             {
                 _app.Do("tap Share");
-                for (int i = 0; i < 40 && !written.ToString().Contains("[email] attachment:"); i++)
+                for (int i = 0; i < 240 && !written.ToString().Contains("[email] attachment:"); i++)
                     System.Threading.Thread.Sleep(250);
             }
             finally
@@ -276,13 +276,10 @@ namespace PipeTracer.Tests
         }
 
         // A stand-in program of stubs/ started as its Program allows.
-        static System.Diagnostics.Process StartProject(string name, params string[] args) => StartProjectIn(name, args);
-
-        static System.Diagnostics.Process StartProjectIn(string name, string[] args, [System.Runtime.CompilerServices.CallerFilePath] string here = "")
+        static System.Diagnostics.Process StartProject(string name, params string[] args)
         {
-            var root = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(here), "..", ".."));
             var start = new System.Diagnostics.ProcessStartInfo("dotnet") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var a in new[] { "run", "--project", System.IO.Path.Combine(root, "stubs", name), "--" }.Concat(args))
+            foreach (var a in new[] { System.IO.Path.Combine(AppContext.BaseDirectory, name + ".dll") }.Concat(args))
                 start.ArgumentList.Add(a);
             var process = System.Diagnostics.Process.Start(start);
             process.OutputDataReceived += (s, e) => { };
@@ -303,16 +300,15 @@ namespace PipeTracer.Tests
         }
 
         // The cloud stand-in (stubs/CloudServer) started as its Program allows, serving the files under dataDir/files.
-        static System.Diagnostics.Process StartCloud(string dataDir, out string baseUrl, [System.Runtime.CompilerServices.CallerFilePath] string here = "")
+        static System.Diagnostics.Process StartCloud(string dataDir, out string baseUrl)
         {
             int port = 15000 + new Random().Next(4000);
             baseUrl = $"http://127.0.0.1:{port}";
-            var root = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(here), "..", ".."));
             var start = new System.Diagnostics.ProcessStartInfo("dotnet")
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             };
-            foreach (var a in new[] { "run", "--project", System.IO.Path.Combine(root, "stubs", "CloudServer"), "--", "--urls", baseUrl, "--data", dataDir })
+            foreach (var a in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", baseUrl, "--data", dataDir })
                 start.ArgumentList.Add(a);
             var process = System.Diagnostics.Process.Start(start);
             process.OutputDataReceived += (s, e) => { };

@@ -257,6 +257,7 @@ namespace PipeTracer.ViewModels
                         AutoOpenEditLength("");
                     }
                 }
+            }
 
                 if (parameters.ContainsKey("MassiveResult"))
                 {
@@ -270,7 +271,6 @@ namespace PipeTracer.ViewModels
                 {
                     RemovePageFromStackAsync(pageToRemove: "LoadingPage");
                 }
-            }
 
             // TallyMarking successfully updated the tube
             if (parameters.ContainsKey("SuccessUpdatingRaR") && (bool)parameters["SuccessUpdatingRaR"])
@@ -388,6 +388,7 @@ namespace PipeTracer.ViewModels
             }
 
             ConnectScannerIfNeeded();
+            await LoadTubesData();
         }
 
         public void RemovePageFromStackAsync(string pageToRemove)
