@@ -184,7 +184,12 @@ namespace PipeTracerShared.EBS
 			finally
 			{
 				if (_socket != null)
+				{
 					await DisconnectToHost(_socket);
+					// .NET connects a disconnected socket no more (Mono reopened it): the next call gets a fresh one.
+					_socket.Dispose();
+					_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+				}
 			}
 		}
 

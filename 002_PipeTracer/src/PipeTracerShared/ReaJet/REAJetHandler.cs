@@ -117,6 +117,9 @@ namespace PipeTracerShared.ReaJet
                 if (_socket != null)
                 {
                     await DisconnectToHost(_socket);
+                    // .NET connects a disconnected socket no more (Mono reopened it): the next call gets a fresh one.
+                    _socket.Dispose();
+                    _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
             }
         }
@@ -165,6 +168,9 @@ namespace PipeTracerShared.ReaJet
                 if (_socket != null)
                 {
                     await DisconnectToHost(_socket);
+                    // .NET connects a disconnected socket no more (Mono reopened it): the next call gets a fresh one.
+                    _socket.Dispose();
+                    _socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 }
 
                 if (wait)
