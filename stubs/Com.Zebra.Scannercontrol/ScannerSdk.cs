@@ -89,7 +89,7 @@ namespace Com.Zebra.Scannercontrol
     public static class ScannerDevice
     {
         public const int ScannerId = 1;
-        public static string Name { get; set; } = "RS5100";
+        public static string Name { get; set; } = "Bluetooth scanner";
         public static int BatteryPercent { get; set; } = 100;
 
         public static void ReadPairingBarcode(BarCodeView barcode)
