@@ -34,6 +34,18 @@ namespace PipeTracer.Tests
         }
 
         [Fact]
+        public void TallyPages()
+        {
+            System.Threading.Thread.Sleep(1100); // tally names carry the second they are made in
+            var tally = new PipeTracerShared.Model.TallyIn(PipeTracerShared.Model.Catalogs.GetTransports()[0], "Truck 2", "Rack B");
+            Assert.True(PipeTracerShared.Model.Tallys.AddNewTally(tally));
+            PipeTracer.ViewModels.TallyPageViewModel.Tally = tally;
+            PipeTracerShared.Utilities.Settings.Put("CONNECTION_SETTINGS", "1");
+            AssertShows("/NavigationPage/HomePage/", "TallyPage");
+            AssertShows("/NavigationPage/HomePage/TallyPage/", "EditContextDataPage", "CreateStandPage", "MassiveReadingPage");
+        }
+
+        [Fact]
         public void SettingsPages()
         {
             AssertShows("/NavigationPage/HomePage/", "AdvanceSettingsPage", "LenguagePage", "PrintSetupPage", "ConnectionsPage", "PrintSettingsPage",
