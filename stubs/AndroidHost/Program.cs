@@ -10,7 +10,9 @@ namespace AndroidHost
         public static int Main(string[] args)
         {
             string dataDir = Host.DefaultDataDir;
-            var settings = new Dictionary<string, string>();
+            // The installed app's configuration (encrypted, not in this repository) names its authentication type;
+            // Anonymous is the one the app's HttpClient accepts. --set may give another.
+            var settings = new Dictionary<string, string> { { "AUTHENTICATION_TYPE", "Anonymous" } };
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "--data" && i + 1 < args.Length)
