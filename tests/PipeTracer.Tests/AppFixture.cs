@@ -36,6 +36,19 @@ namespace PipeTracer.Tests
             return screen ?? Host.Screen();
         }
 
+        // Waits, up to the given seconds, until the screen shows the text; returns the last screen read.
+        public string WaitFor(string text, int seconds)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            string screen = Host.Screen();
+            while (!screen.Contains(text) && DateTime.Now < until)
+            {
+                System.Threading.Thread.Sleep(250);
+                screen = Do("");
+            }
+            return screen;
+        }
+
         // Shows a page by the app's own navigation, as its view models navigate, and returns the screen.
         public string Show(string uri)
         {

@@ -95,13 +95,7 @@ namespace PipeTracer.Tests
         }
 
         // The screen once it shows the text (the app may wait a moment first, as under a busy overlay).
-        string WaitFor(string text)
-        {
-            string screen = _app.Host.Screen();
-            for (int i = 0; i < 20 && !screen.Contains(text); i++)
-                screen = _app.Host.Execute("");
-            return screen;
-        }
+        string WaitFor(string text) => _app.WaitFor(text, 30);
 
         string ShowExternalLogIn()
         {

@@ -70,12 +70,7 @@ namespace PipeTracer.Tests
 
         string WaitFor(string text, int seconds = 15)
         {
-            string screen = _app.Host.Screen();
-            for (int i = 0; i < seconds * 4 && !screen.Contains(text); i++)
-            {
-                Thread.Sleep(250);
-                screen = _app.Host.Screen();
-            }
+            string screen = _app.WaitFor(text, seconds);
             _out.WriteLine(screen);
             Assert.Contains(text, screen);
             return screen;

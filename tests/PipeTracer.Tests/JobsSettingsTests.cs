@@ -85,16 +85,7 @@ namespace PipeTracer.Tests
         }
 
         // The screen once it shows text (the app answers some taps on a background task).
-        string WaitFor(string text, int seconds = 30)
-        {
-            string screen = _app.Do("");
-            for (int i = 0; i < seconds * 4 && !screen.Contains(text); i++)
-            {
-                System.Threading.Thread.Sleep(250);
-                screen = _app.Do("");
-            }
-            return screen;
-        }
+        string WaitFor(string text, int seconds = 30) => _app.WaitFor(text, seconds);
 
         object PageNow()
         {

@@ -108,12 +108,7 @@ namespace PipeTracer.Tests
         // The screen once it shows text (the app's reads and popups run after short delays), or as it is after 10 s.
         string WaitFor(string text)
         {
-            string screen = _app.Host.Screen();
-            for (int i = 0; i < 40 && !screen.Contains(text); i++)
-            {
-                Thread.Sleep(250);
-                screen = _app.Host.Screen();
-            }
+            string screen = _app.WaitFor(text, 10);
             _out.WriteLine(screen);
             return screen;
         }

@@ -90,12 +90,7 @@ namespace PipeTracer.Tests
 
         string WaitFor(string text)
         {
-            string screen = _app.Host.Screen();
-            for (int i = 0; i < 60 && !screen.Contains(text); i++)
-            {
-                Thread.Sleep(250);
-                screen = _app.Host.Screen();
-            }
+            string screen = _app.WaitFor(text, 15);
             _out.WriteLine(screen);
             return screen;
         }
