@@ -11,7 +11,7 @@ namespace Xamarin.Essentials
     public static class AppInfo
     {
         public static string Name { get; set; } = "PipeTracer";
-        public static string VersionString { get; set; } = "1.0";
+        public static string VersionString { get; set; } = "1.0.0";
     }
 
     public readonly struct DevicePlatform : IEquatable<DevicePlatform>

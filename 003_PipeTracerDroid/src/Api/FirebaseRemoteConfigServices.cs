@@ -55,6 +55,10 @@ namespace PipeTracer.Droid.Api
 
         public async Task<List<ManagedFile>> GetFilesMetadata(string enviroment) => await Read<List<ManagedFile>>(enviroment) ?? new List<ManagedFile>();
 
+        public Task<PlatformVersions> GetPlatformVersions(string enviroment) => Read<PlatformVersions>(enviroment);
+
+        public Task<ReleaseNotes> GetReleaseNotes(string enviroment) => Read<ReleaseNotes>(enviroment);
+
         private static async Task<T> Read<T>(string parameter) where T : class
         {
             if (string.IsNullOrEmpty(parameter))

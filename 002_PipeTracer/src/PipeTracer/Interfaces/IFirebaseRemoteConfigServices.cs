@@ -1,7 +1,7 @@
 /*
  * Reads remote configuration as tasks: the whole configuration through GetAsync, then
- * per-environment label formats, Excel formats, data labels, services to synchronise, repositories
- * and file metadata. GetLogInConfigurations returns no value, so whatever it loads stays with the
+ * per-environment label formats, Excel formats, data labels, services to synchronise, repositories,
+ * file metadata, and the platform versions and release notes. GetLogInConfigurations returns no value, so whatever it loads stays with the
  * implementation.
  */
 using PipeTracerShared.Model;
@@ -22,5 +22,7 @@ namespace PipeTracer.Interfaces
         Task<EnviromentServices> GetCloud2Synchronize(string enviroment);
         Task<List<Repository>> GetRepositories(string enviroment);
         Task<List<ManagedFile>> GetFilesMetadata(string enviroment);
+        Task<PlatformVersions> GetPlatformVersions(string enviroment);
+        Task<ReleaseNotes> GetReleaseNotes(string enviroment);
     }
 }
