@@ -653,29 +653,130 @@ namespace PipeTracer.Tests
             FirebaseUser.CurrentUser = user;
         }
 
-        // J45: the platform versions and release notes (JSON as the remote config holds them) decide a forced
-        // update before/after the limit date, an optional update or none, and which notes are new.
-        [Fact]
-        public void J45_VersionUpdaterAndReleaseNotes()
+        // The remote configuration a run provides: the PlatformVersions parameter (named by SETTINGS_FIREBASE) holds the
+        // platform versions and the release notes. Returns what the test puts back.
+        string VersionConfig(string limitDate, params (string Version, string Notes)[] notes)
         {
-            string Versions(DateTime limit) => "{\"platforms\":[{\"platform\":\"android\",\"current_version\":\"2.4.0\",\"min_version_allowed\":\"2.0.0\",\"limit_date_allowed\":\""
-                + limit.ToString("yyyy-MM-dd HH:mm:ss") + "\"},{\"platform\":\"ios\",\"current_version\":\"9.0.0\",\"min_version_allowed\":\"9.0.0\",\"limit_date_allowed\":\"2000-01-01 00:00:00\"}]}";
-            var later = new VersionUpdater(Newtonsoft.Json.JsonConvert.DeserializeObject<PlatformVersions>(Versions(DateTime.Now.AddDays(5))));
-            var past = new VersionUpdater(Newtonsoft.Json.JsonConvert.DeserializeObject<PlatformVersions>(Versions(DateTime.Now.AddDays(-5))));
-            Assert.Equal(VersionUpdaterStatus.RequiredVersionUpdateUntilSpecificDate, later.GetAndroidVersionUpdaterStatus("1.9.9"));
-            Assert.Equal(VersionUpdaterStatus.RequiredVersionUpdate, past.GetAndroidVersionUpdaterStatus("1.9.9"));
-            Assert.Equal(VersionUpdaterStatus.OptionalVersionUpdate, later.GetAndroidVersionUpdaterStatus("2.0.0"));
-            Assert.Equal(VersionUpdaterStatus.OptionalVersionUpdate, later.GetAndroidVersionUpdaterStatus("2.3.9"));
-            Assert.Equal(VersionUpdaterStatus.NoVersionUpdateRequired, later.GetAndroidVersionUpdaterStatus("2.4.0"));
-            Assert.Equal(DateTime.Now.AddDays(5).ToString("dd/MM/yyyy"), later.GetFormatedAndroidExpirationDate());
+            var file = System.IO.Path.Combine(_app.DataDir, "remote-" + Guid.NewGuid().ToString("N") + ".json");
+            System.IO.File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                PlatformVersions = new
+                {
+                    platforms = new[] { new { platform = "android", current_version = "2.5.0", min_version_allowed = "2.0.0", limit_date_allowed = limitDate } },
+                    release_notes = new[] { new { platform = "android", notes = notes.Select(n => new { version = n.Version, notes = n.Notes }) } },
+                },
+            }));
+            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = file;
+            string settings = Settings.GetString("SETTINGS_FIREBASE");
+            Settings.Put("SETTINGS_FIREBASE", "PlatformVersions");
+            return settings;
+        }
 
-            var notes = Newtonsoft.Json.JsonConvert.DeserializeObject<ReleaseNotes>("{\"release_notes\":[{\"platform\":\"ios\",\"notes\":[{\"version\":\"9.0.0\",\"notes\":\"iOS only\"}]},"
-                + "{\"platform\":\"Android\",\"notes\":[{\"version\":\"2.2.0\",\"notes\":\"Old\"},{\"version\":\"2.3.1\",\"notes\":\"Laser meter\"},{\"version\":\"2.4.0\",\"notes\":\"File manager\"}]}]}");
-            string text = new ReleaseNotesManager(notes).GetAndroidReleaseNotes("2.3.0");
-            Assert.Contains("Version 2.3.1: \nLaser meter", text);
-            Assert.Contains("Version 2.4.0: \nFile manager", text);
-            Assert.DoesNotContain("Old", text);
-            Assert.DoesNotContain("iOS only", text);
+        // What the app writes to the console (the launcher, Android's intents) while the host runs the commands.
+        string Written(Func<string> commands, string until)
+        {
+            var console = System.Console.Out;
+            var written = new System.IO.StringWriter();
+            System.Console.SetOut(written);
+            try
+            {
+                _out.WriteLine(commands());
+                for (int i = 0; i < 120 && !written.ToString().Contains(until); i++)
+                    System.Threading.Thread.Sleep(250);
+            }
+            finally
+            {
+                System.Console.SetOut(console);
+            }
+            return written.ToString();
+        }
+
+        // J45: an installed version below the minimum is asked to update (after the limit date, Update alone) and
+        // the store opens; before the limit date the user may go on (Later).
+        [Fact]
+        public async Task J45_VersionBelowMinimumAskedToUpdateStoreOpens()
+        {
+            string installed = Xamarin.Essentials.AppInfo.VersionString;
+            Xamarin.Essentials.AppInfo.VersionString = "1.9.0"; // the version the phone has installed
+            string settings = VersionConfig(DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));
+            try
+            {
+                await Go("/NavigationPage/HomePage"); // phase2: the log-in (issue 12's token) shows HomePage
+                _out.WriteLine(WaitFor("New Version Available!"));
+                string written = Written(() => _app.Do("tap Update"), "android.intent.action.VIEW");
+                _out.WriteLine(written);
+                Assert.Contains("[Android] Intent android.intent.action.VIEW https://play.google.com/store/apps/details", written);
+
+                VersionConfig(DateTime.Now.AddDays(5).ToString("yyyy-MM-dd HH:mm:ss"));
+                await Go("/NavigationPage/HomePage"); // phase2: the log-in shows HomePage
+                string screen = WaitFor("New Version Available!");
+                _out.WriteLine(screen);
+                Assert.Contains("This release will be required by " + DateTime.Now.AddDays(5).ToString("dd/MM/yyyy"), screen);
+                screen = _app.Do("tap Later");
+                _out.WriteLine(screen);
+                Assert.Contains("== HomePage ==", screen);
+                Assert.DoesNotContain("-- popup", screen);
+            }
+            finally
+            {
+                LeaveRemoteConfig(settings);
+                Xamarin.Essentials.AppInfo.VersionString = installed;
+            }
+        }
+
+        // J45: an optional update lets the user go on; once the new version is installed (and its notes published),
+        // its release notes show, once.
+        [Fact]
+        public async Task J45_OptionalUpdateThenReleaseNotesShowOnce()
+        {
+            string installed = Xamarin.Essentials.AppInfo.VersionString;
+            Xamarin.Essentials.AppInfo.VersionString = "2.3.0";
+            string limit = DateTime.Now.AddDays(5).ToString("yyyy-MM-dd HH:mm:ss");
+            string settings = VersionConfig(limit, ("2.2.0", "Old scanner"));
+            try
+            {
+                await Go("/NavigationPage/HomePage"); // phase2: the log-in shows HomePage
+                string screen = WaitFor("New Version Available!");
+                _out.WriteLine(screen);
+                Assert.Contains("You have found version 2.5.0", screen);
+                screen = _app.Do("tap Later");
+                Assert.DoesNotContain("-- popup", screen);
+
+                VersionConfig(limit, ("2.2.0", "Old scanner"), ("2.5.0", "File manager"));
+                Xamarin.Essentials.AppInfo.VersionString = "2.5.0"; // the update is installed
+                await Go("/NavigationPage/HomePage"); // phase2: the log-in shows HomePage
+                screen = WaitFor("File manager");
+                _out.WriteLine(screen);
+                Assert.Contains("Version 2.5.0:", screen);
+                Assert.DoesNotContain("Old scanner", screen);
+                Assert.DoesNotContain("New Version Available!", screen);
+                _app.Do("tap Ok");
+
+                screen = await Go("/NavigationPage/HomePage"); // phase2: the log-in shows HomePage
+                _out.WriteLine(screen);
+                Assert.DoesNotContain("-- popup", screen);
+            }
+            finally
+            {
+                LeaveRemoteConfig(settings);
+                Xamarin.Essentials.AppInfo.VersionString = installed;
+            }
+        }
+
+        // J36: the side bar's "Application manual" downloads the manual from the storage (the Firebase Storage
+        // stand-in serves it over HTTP) and opens it.
+        [Fact]
+        public async Task J36_AppManualDownloadsAndOpens()
+        {
+            var stored = System.IO.Path.Combine(Firebase.StandInStorage.Folder, "storage", Settings.GetString("FIREBASE_STORAGE_BUCKET"), "Manual_PipeTracer.pdf");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(stored));
+            System.IO.File.WriteAllText(stored, "%PDF-1.4 manual");
+            await Go("/NavigationPage/HomePage"); // phase2: the log-in shows HomePage
+            _app.Do("tap sidebarbutton.svg");
+            string written = Written(() => _app.Do("tap Application manual"), "[launcher] open file");
+            _out.WriteLine(written);
+            var opened = written.Split('\n').Single(l => l.StartsWith("[launcher] open file")).Substring("[launcher] open file".Length).Trim();
+            Assert.Equal("%PDF-1.4 manual", System.IO.File.ReadAllText(opened));
         }
 
         // J38: print settings: Zebra copies (+/-) and the REA-JET font are kept on Confirm.
