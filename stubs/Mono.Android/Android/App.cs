@@ -60,7 +60,6 @@ namespace Android.App
         private int _requestCode = -1;
         private Result _resultCode = Result.Canceled;
         private Intent _resultData;
-        private View _contentView;
 
         public Activity()
         {
@@ -100,11 +99,11 @@ namespace Android.App
             return true;
         }
 
-        public void SetContentView(int layoutResID) => _contentView = LayoutInflater.Inflate(this, layoutResID);
+        public void SetContentView(int layoutResID) => Window.DecorView = LayoutInflater.Inflate(this, layoutResID);
 
-        public void SetContentView(View view) => _contentView = view;
+        public void SetContentView(View view) => Window.DecorView = view;
 
-        public T FindViewById<T>(int id) where T : View => _contentView?.FindViewById<T>(id);
+        public T FindViewById<T>(int id) where T : View => Window.DecorView?.FindViewById<T>(id);
 
         public void RunOnUiThread(Action action) => action();
 

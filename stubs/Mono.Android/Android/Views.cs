@@ -102,6 +102,8 @@ namespace Android.Views
 
     public partial class Window : Java.Lang.Object
     {
+        // The activity's content: the views it shows.
+        public View DecorView { get; internal set; }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
     }
 

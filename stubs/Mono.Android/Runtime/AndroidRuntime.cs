@@ -290,7 +290,8 @@ namespace Android.Runtime
 			if ((transfer & JniHandleOwnership.TransferLocalRef) != 0 && !(v is IJavaObject))
 				HandleTable.Release (handle);
 			// A fresh Java list (a call with no JVM behind it) is an empty list; only a null reference is null.
-			return v as IList<T> ?? (v is IEnumerable e ? new JavaList<T> (e.Cast<T> ()) : handle == IntPtr.Zero ? null : new JavaList<T> ());
+			// A list a device stand-in answers may hold references: each is wrapped as T.
+			return v as IList<T> ?? (v is IEnumerable e ? new JavaList<T> (e.Cast<object> ().Select (i => (T) (i is IntPtr h ? HandleTable.GetPeer (h, typeof (T)) : i))) : handle == IntPtr.Zero ? null : new JavaList<T> ());
 		}
 
 		public static IntPtr ToLocalJniHandle (IList<T> items) => items == null ? IntPtr.Zero : HandleTable.ToHandle (items as JavaList<T> ?? new JavaList<T> (items));

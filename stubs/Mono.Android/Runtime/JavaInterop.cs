@@ -1,7 +1,8 @@
 // Stand-in for Java.Interop (Mono.Android's JNI layer): the peer member tables the bindings call.
 // There is no JVM: creating an instance gives a fresh handle, a method call returns the default of
 // its type (an object result is a fresh handle, wrapped by the caller as the type it asks for), and
-// fields keep what is stored in them.
+// fields keep what is stored in them. A call on a Java class that stands for a device is answered by
+// its device stand-in (Runtime/JavaDevices.cs).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -45,6 +46,9 @@ namespace Java.Interop
 		public JniArgumentValue (IntPtr value) { this.value = (long) value; real = 0; }
 		public JniArgumentValue (JniObjectReference value) { this.value = (long) value.Handle; real = 0; }
 		public JniArgumentValue (IJavaPeerable value) { this.value = value == null ? 0 : (long) value.PeerReference.Handle; real = 0; }
+
+		internal long Integral => value;
+		internal double Real => real;
 
 		public override string ToString () => real != 0 ? real.ToString (System.Globalization.CultureInfo.InvariantCulture) : value.ToString ();
 	}
@@ -102,35 +106,35 @@ namespace Java.Interop
 			internal JniInstanceMethods (JniPeerMembers members) { this.members = members; }
 
 			public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters) => Fresh ();
-			public unsafe void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) { }
+			public unsafe void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, "<init>." + constructorSignature, self, parameters, (object) null);
 
-			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Fresh ();
-			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-			public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => '\0';
+			public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (object) null);
+			public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, Fresh ());
+			public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, false);
+			public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (short) 0);
+			public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, 0);
+			public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (long) 0);
+			public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (float) 0);
+			public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (double) 0);
+			public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, '\0');
 
-			public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Fresh ();
-			public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-			public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+			public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (object) null);
+			public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, Fresh ());
+			public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, false);
+			public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (short) 0);
+			public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, 0);
+			public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (long) 0);
+			public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (float) 0);
+			public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (double) 0);
 
-			public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Fresh ();
-			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
-			public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-			public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+			public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (object) null);
+			public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, Fresh ());
+			public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, false);
+			public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (short) 0);
+			public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, 0);
+			public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (long) 0);
+			public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (float) 0);
+			public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, self, parameters, (double) 0);
 		}
 
 		public sealed partial class JniStaticMethods
@@ -138,22 +142,29 @@ namespace Java.Interop
 			readonly JniPeerMembers members;
 			internal JniStaticMethods (JniPeerMembers members) { this.members = members; }
 
-			public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
-			public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => Fresh ();
-			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => false;
-			public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => 0;
-			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => 0;
-			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => 0;
-			public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => 0;
-			public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => 0;
+			public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, (object) null);
+			public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, Fresh ());
+			public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, false);
+			public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, (short) 0);
+			public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, 0);
+			public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, (long) 0);
+			public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, (float) 0);
+			public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => JavaDevices.Answer (members, encodedMember, null, parameters, (double) 0);
 		}
 
 		// Fields keep what is stored in them; an object field of a new instance starts null.
 		public sealed partial class JniInstanceFields
 		{
 			readonly JniPeerMembers members;
-			readonly Dictionary<(IntPtr, string), object> store = new Dictionary<(IntPtr, string), object> ();
+			static readonly Dictionary<(IntPtr, string), object> store = new Dictionary<(IntPtr, string), object> ();
 			internal JniInstanceFields (JniPeerMembers members) { this.members = members; }
+
+			// What the Java side (a device stand-in) stores in an object's field.
+			internal static void Put (IntPtr self, string encodedMember, object value)
+			{
+				lock (store)
+					store [(self, encodedMember)] = value;
+			}
 
 			T Read<T> (string encodedMember, IJavaPeerable self)
 			{
@@ -161,11 +172,7 @@ namespace Java.Interop
 					return store.TryGetValue ((self.PeerReference.Handle, encodedMember), out var v) && v is T t ? t : default;
 			}
 
-			void Write (string encodedMember, IJavaPeerable self, object value)
-			{
-				lock (store)
-					store [(self.PeerReference.Handle, encodedMember)] = value;
-			}
+			void Write (string encodedMember, IJavaPeerable self, object value) => Put (self.PeerReference.Handle, encodedMember, value);
 
 			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self)
 				=> new JniObjectReference (HandleTable.ToHandle (Read<object> (encodedMember, self)), JniObjectReferenceType.Local);
@@ -187,34 +194,36 @@ namespace Java.Interop
 			public void SetValue (string encodedMember, IJavaPeerable self, double value) => Write (encodedMember, self, value);
 		}
 
-		// Static fields keep what is stored in them; an object field never set stands for a Java
-		// constant: it gets one fresh handle, so each read gives the same object.
+		// Static fields keep what is stored in them, one per Java class; an object field never set stands
+		// for a Java constant: it gets one fresh handle, so each read gives the same object.
 		public sealed partial class JniStaticFields
 		{
 			readonly JniPeerMembers members;
-			readonly Dictionary<string, object> store = new Dictionary<string, object> ();
+			static readonly Dictionary<(string, string), object> store = new Dictionary<(string, string), object> ();
 			internal JniStaticFields (JniPeerMembers members) { this.members = members; }
 
 			T Read<T> (string encodedMember)
 			{
 				lock (store)
-					return store.TryGetValue (encodedMember, out var v) && v is T t ? t : default;
+					return store.TryGetValue ((members.JniPeerTypeName, encodedMember), out var v) && v is T t ? t : default;
 			}
 
 			void Write (string encodedMember, object value)
 			{
 				lock (store)
-					store [encodedMember] = value;
+					store [(members.JniPeerTypeName, encodedMember)] = value;
 			}
 
-			public JniObjectReference GetObjectValue (string encodedMember)
+			public JniObjectReference GetObjectValue (string encodedMember) => new JniObjectReference (Constant (members.JniPeerTypeName, encodedMember), JniObjectReferenceType.Local);
+
+			internal static IntPtr Constant (string javaClass, string encodedMember)
 			{
 				object v;
 				lock (store) {
-					if (!store.TryGetValue (encodedMember, out v))
-						store [encodedMember] = v = new HandleTable.BoxedHandle (HandleTable.NewHandle ());
+					if (!store.TryGetValue ((javaClass, encodedMember), out v))
+						store [(javaClass, encodedMember)] = v = new HandleTable.BoxedHandle (HandleTable.NewHandle ());
 				}
-				return new JniObjectReference (HandleTable.ToHandle (v), JniObjectReferenceType.Local);
+				return HandleTable.ToHandle (v);
 			}
 			public bool GetBooleanValue (string encodedMember) => Read<bool> (encodedMember);
 			public char GetCharValue (string encodedMember) => Read<char> (encodedMember);
