@@ -1,16 +1,15 @@
 /*
- * Drives the Cynenia RFID reader through the ASCII protocol library: connects and disconnects, announces the
- * connection state as a local broadcast, reads transponders with the preset's read power and reports them to the
- * listener (the nearest one only when the preset asks for it, all of them when reading as a batch). The library
- * offers no transponder write or barcode command, so those are refused.
+ * Drives the Cynenia RFID reader through the ASCII protocol library: connects and disconnects (the library announces
+ * the connection state as a local broadcast), reads transponders with the preset's read power and reports them to the
+ * listener (the nearest one only when the preset asks for it, all of them when reading as a batch), also when the
+ * reader's trigger is pulled. The library has no command class for writing a transponder or reading a barcode, so
+ * those are sent as the protocol's command lines; the barcode comes back in the reader's response lines.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Android.Bluetooth;
-using Android.Content;
-using AndroidX.LocalBroadcastManager.Content;
 using Com.UK.Cynenia.Rfid.Asciiprotocol;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations;
@@ -43,13 +42,29 @@ namespace PipeTracer.Droid.Cynenia
         {
         }
 
-        private AsciiCommander Commander => _commander ?? (_commander = new AsciiCommander(Android.App.Application.Context));
+        // The reader's responses that no command waits for: the barcode lines, and the inventories its trigger runs.
+        private AsciiCommander Commander
+        {
+            get
+            {
+                if (_commander == null)
+                {
+                    _commander = new AsciiCommander(Android.App.Application.Context);
+                    _commander.AddResponder(new BarcodeResponder(this));
+                    _commander.AddResponder(new InventoryCommand
+                    {
+                        IncludeTransponderRssi = TriState.Yes,
+                        TransponderReceivedDelegate = new TransponderReceiver(this)
+                    });
+                }
+                return _commander;
+            }
+        }
 
         public void Connect(BluetoothDevice device)
         {
             ConnectedDeviceName = device.Name;
             Commander.Connect(device);
-            SendState(IsConnected ? AsciiCommander.ConnectedMessagePrefix + (Commander.ConnectedDeviceName ?? ConnectedDeviceName) : AsciiCommander.DisconnectedMessagePrefix);
         }
 
         public void Disconnect()
@@ -57,7 +72,6 @@ namespace PipeTracer.Droid.Cynenia
             if (_commander == null)
                 return;
             _commander.Disconnect();
-            SendState(AsciiCommander.UserDisconnectedMessagePrefix);
         }
 
         public void Configure(CyneniaStatusListener listener)
@@ -71,6 +85,9 @@ namespace PipeTracer.Droid.Cynenia
             var preset = CYNENIAPresets.Instance.GetCurrentPreset(ConnectedDeviceName);
             if (preset != null)
                 SetWriteAndReadOutputPowerByPreset(preset);
+            // The read power becomes the reader's own, for the inventories its trigger runs.
+            if (IsConnected)
+                Commander.ExecuteCommand(new InventoryCommand { OutputPower = _readPower, TakeNoAction = TriState.Yes });
         }
 
         public void SetWriteAndReadOutputPowerByPreset(CYNENIAPreset preset)
@@ -97,19 +114,19 @@ namespace PipeTracer.Droid.Cynenia
 
         public void ReadBarcode()
         {
-            Listener?.SetCyneniaError("The reader library offers no barcode command");
+            if (!IsConnected)
+                throw new CyneniaException("The reader is not connected");
+            Commander.Send(".bc");
         }
 
+        // The dataset becomes the EPC (from word 2, after the CRC and PC words) of the transponder whose EPC is the
+        // target, written with the preset's write power; the EPC is whole words of hex digits.
         public void Write(string dataset, string targetEpc, bool isBundle)
         {
-            throw new CyneniaException("The reader library offers no transponder write command");
-        }
-
-        private void SendState(string message)
-        {
-            var intent = new Intent(AsciiCommander.StateChangedNotification);
-            intent.PutExtra(AsciiCommander.ReasonKey, message);
-            LocalBroadcastManager.GetInstance(Android.App.Application.Context).SendBroadcast(intent);
+            if (!IsConnected)
+                throw new CyneniaException("The reader is not connected");
+            string epc = dataset.PadRight((dataset.Length + 3) / 4 * 4, '0');
+            Commander.Send($".wr -db epc -do 0002 -dl {epc.Length / 4:X2} -da {epc} -o {_writePower} -sb epc -so 0020 -sl {targetEpc.Length * 4:X2} -sd {targetEpc} -sa 0 -st sl -ql sl");
         }
 
         private void OnTransponder(TransponderData transponder, bool moreAvailable)
@@ -148,6 +165,30 @@ namespace PipeTracer.Droid.Cynenia
         {
             var data = transponder.GetReadData();
             return data != null && data.Length > 0 ? Encoding.ASCII.GetString(data).TrimEnd('\0') : transponder.EpcIdentifier;
+        }
+
+        private class BarcodeResponder : Java.Lang.Object, IAsciiCommandResponder
+        {
+            private readonly CyneniaHandler _handler;
+
+            public BarcodeResponder(CyneniaHandler handler)
+            {
+                _handler = handler;
+            }
+
+            public bool IsResponseFinished => true;
+
+            public void ClearLastResponse()
+            {
+            }
+
+            public bool ProcessReceivedLine(string line, bool moreAvailable)
+            {
+                if (line == null || !line.StartsWith("BC: "))
+                    return false;
+                _handler.Listener?.SetCyneniaBarcodeResponse(line.Substring(4));
+                return true;
+            }
         }
 
         private class TransponderReceiver : Java.Lang.Object, ITransponderReceivedDelegate
