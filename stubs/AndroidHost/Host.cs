@@ -21,9 +21,9 @@ using FormsApplication = Xamarin.Forms.Application;
 
 namespace AndroidHost
 {
-    public class Host
+    public partial class Host
     {
-        public const string Usage = "commands: tap TEXT|NAME, type NAME|PLACEHOLDER TEXT, pick N, key TEXT, volume, back, quit";
+        public const string Usage = "commands: tap TEXT|NAME, type NAME|PLACEHOLDER TEXT, pick N, key TEXT, volume, back, quit, pair NAME ADDRESS, reader tags [EPC...]|barcode CODE|trigger, meter key METRES|off|on, scanner pair|scan CODE";
 
         private readonly string _dataDir;
         private readonly IDictionary<string, string> _settings;
@@ -140,6 +140,10 @@ namespace AndroidHost
                     case "back":
                         message = rest.Length > 0 ? Usage : Back();
                         break;
+                    case "pair": message = Pair(rest); break;
+                    case "reader": message = Reader(rest); break;
+                    case "meter": message = Meter(rest); break;
+                    case "scanner": message = Scanner(rest); break;
                     case "quit":
                         Stop();
                         return "";
