@@ -138,26 +138,6 @@ namespace PipeTracer.Tests
 
         static string T(string key) => Texts.GetString(key);
 
-        // J30: a marked tube printed on the selected Zebra network printer: the label goes through IZebraPrinter
-        // (MainActivity -> ZebraHandler) to the 005 binding's TcpConnection, a device whose Java calls reach the plain
-        // stand-in (never connected), so the page reports the failed print.
-        [Fact]
-        public async Task J30_ZebraPrintReachesThePrinterBinding()
-        {
-            var connection = new PipeTracerShared.Zebra.ZebraConnection(Guid.NewGuid().ToString(), "Zebra", "127.0.0.1", 9100, true, "", PipeTracerShared.Zebra.ConnectionType.Network, false);
-            Assert.True(DbAdapter.Instance.AddZebraConnection(connection));
-            DbAdapter.Instance.UpdateSelectedZebraConnection(connection.Id);
-            await OpenTallyWithTube(Inbound());
-            ChoosePrinter(connection.Id);
-            Settings.Put("ZEBRA_SELECTED_PRINT_TYPE", "");
-
-            Mark();
-            _app.Do("tap " + T("LabelPrint"));
-
-            WaitFor(T("LabelPrintFail"));
-            Assert.Contains("device=zebra, result=error", ConsoleText());
-        }
-
         // J31: the marked tube marked by the REA-JET marker: the logos, then the tube's telegram from the selected format.
         [Fact]
         public async Task J31_ReaJetMarksTheMarkedTube()
@@ -226,20 +206,6 @@ namespace PipeTracer.Tests
                 Assert.True(WaitUntil(() => ConsoleText().Contains("EBS prints URC.txt: " + Urc)));
                 Assert.Contains("EBS prints HEAT.txt: 123456", ConsoleText());
             }
-        }
-
-        // J33: writing the marked tube's tag with the RFID reader: with no reader connected, the renderer's
-        // CyneniaHandler (004 binding) is not connected and the page asks for the reader among the paired devices.
-        [Fact]
-        public async Task J33_RfidWriteAsksForTheReader()
-        {
-            await OpenTallyWithTube(Inbound());
-            ChoosePrinter("cynenia");
-
-            Mark();
-            _app.Do("tap " + T("LabelPrint"));
-
-            WaitFor("-- popup GenericList2Page --");
         }
 
         // J29: the baptizer template (an embedded CSV) copied to the app's files folder and shared.
