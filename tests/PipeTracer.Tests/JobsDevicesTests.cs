@@ -169,7 +169,7 @@ namespace PipeTracer.Tests
             Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", ConsoleText());
 
             await OpenTally("3");
-            _app.Do("volume");
+            _app.Do("tap +");
             ConnectReader();
             Assert.Null(_app.Host.Execute("reader trigger").Split('\n').FirstOrDefault(l => l.Contains("not connected")));
             WaitFor(Urc);
@@ -185,7 +185,7 @@ namespace PipeTracer.Tests
             Listen();
             _app.Do(Reader, "reader tags " + Urc);
             await OpenTally("3");
-            _app.Do("volume");
+            _app.Do("tap +");
             ConnectReader();
             await Navigate("AdvanceSettingsPage");   // phase2: the side bar's settings entry
             string screen = _app.Do("tap CYNENIA Setup", "tap MyPicker");
@@ -227,7 +227,7 @@ namespace PipeTracer.Tests
             Assert.Contains(T("LabelZebraScannerBatteryLife"), screen);
 
             await OpenTally("5");
-            _app.Do("volume", "scanner scan " + Dataset);
+            _app.Do("tap +", "scanner scan " + Dataset);
             WaitFor("1. [");
 
             await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");
