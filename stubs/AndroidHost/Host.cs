@@ -1,11 +1,14 @@
 // The start (stubs/AndroidHost): does Android's part for the app and no more. It gives the app its files folder,
 // puts the settings it is given, creates MainApplication, starts the launcher activity (SplashActivity, whose intent
-// starts MainActivity), shows the screen as text and passes the user's taps, typing and keys to the app.
+// starts MainActivity), shows the screen as text and passes the user's taps, typing, drags and keys to the app,
+// shows the camera a code and switches the network, as the phone's settings do.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
 using Android.Runtime;
@@ -17,13 +20,14 @@ using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
+using ZXing.Net.Mobile.Forms;
 using FormsApplication = Xamarin.Forms.Application;
 
 namespace AndroidHost
 {
-    public class Host
+    public partial class Host
     {
-        public const string Usage = "commands: tap TEXT|NAME, type NAME|PLACEHOLDER TEXT, pick N, key TEXT, volume, back, quit";
+        public const string Usage = "commands: tap TEXT|NAME [#K], type NAME|PLACEHOLDER|LABEL|#N TEXT, slide NAME|LABEL|#N VALUE, camera TEXT, network on|off, pick N, key TEXT, volume, back, quit";
 
         private readonly string _dataDir;
         private readonly IDictionary<string, string> _settings;
@@ -92,13 +96,17 @@ namespace AndroidHost
             Settings.Init(null);
         }
 
-        public string Screen()
+        public string Screen() => Screen(out _);
+
+        private string Screen(out bool busy)
         {
             for (int attempt = 0; ; attempt++)
             {
                 try
                 {
-                    return string.Join(Environment.NewLine, Read().SelectMany(r => r.Lines));
+                    var layers = Read();
+                    busy = layers.Any(r => r.Busy);
+                    return string.Join(Environment.NewLine, layers.SelectMany(r => r.Lines));
                 }
                 catch (Exception) when (attempt < 3)
                 {
@@ -127,6 +135,15 @@ namespace AndroidHost
                         break;
                     case "type":
                         message = rest.Length == 0 ? Usage : Type(rest);
+                        break;
+                    case "slide":
+                        message = rest.Length == 0 ? Usage : Slide(rest);
+                        break;
+                    case "camera":
+                        message = rest.Length == 0 ? Usage : Camera(rest);
+                        break;
+                    case "network":
+                        message = rest == "on" || rest == "off" ? Network(rest == "on") : Usage;
                         break;
                     case "pick":
                         message = int.TryParse(rest, out int number) ? Pick(number) : Usage;
@@ -186,8 +203,11 @@ namespace AndroidHost
                     return $"no item '{text}' in the picker";
                 return Pick(index + 1);
             }
-            var target = Find(Read().Last().Targets.Where(t => t.Tap != null || t.Kind == "picker").ToList(), text)
-                ?? Find(Read().Last().Targets, text);
+            // "TEXT #K": the K-th of the controls that show the same text.
+            var numbered = Regex.Match(text, @"^(.*\S)\s+#(\d+)$");
+            var target = numbered.Success
+                ? Read().Last().Targets.Where(t => ScreenReader.Tappable(t) && Same(t.Text, numbered.Groups[1].Value)).Skip(int.Parse(numbered.Groups[2].Value) - 1).FirstOrDefault()
+                : Find(Read().Last().Targets.Where(t => t.Tap != null || t.Kind == "picker").ToList(), text) ?? Find(Read().Last().Targets, text);
             if (target == null)
                 return $"nothing on the screen shows '{text}'";
             if (target.Kind == "picker" && target.Element is Picker picker)
@@ -206,10 +226,10 @@ namespace AndroidHost
         private string Type(string rest)
         {
             var dialog = TopDialog();
-            var inputs = Read().Last().Targets.Where(t => t.Type != null).ToList();
+            var inputs = Read().Last().Inputs(false);
             var words = rest.Split(' ');
-            // "type "A name" TEXT", else the longest run of leading words that names an entry (x:Name or
-            // placeholder); the rest is the text.
+            // "type "A name" TEXT", else the longest run of leading words that names an entry (x:Name, placeholder,
+            // the label before it, or the number "#N" beside it); the rest is the text.
             var splits = new List<(string Key, string Text)>();
             if (rest.StartsWith("\"") && rest.IndexOf('"', 1) > 0)
                 splits.Add((rest.Substring(1, rest.IndexOf('"', 1) - 1), rest.Substring(rest.IndexOf('"', 1) + 1).TrimStart()));
@@ -237,8 +257,43 @@ namespace AndroidHost
 
         private static Target FindInput(List<Target> inputs, string key)
         {
+            var number = Regex.Match(key, @"^#(\d+)$");
+            if (number.Success)
+                return inputs.Skip(int.Parse(number.Groups[1].Value) - 1).FirstOrDefault();
             return inputs.FirstOrDefault(t => t.Names.Any(n => Same(n, key)) || Same(string.Join("/", t.Names), key))
-                ?? inputs.FirstOrDefault(t => t.Placeholder != null && Same(t.Placeholder, key));
+                ?? inputs.FirstOrDefault(t => t.Placeholder != null && Same(t.Placeholder, key))
+                ?? inputs.FirstOrDefault(t => t.Label != null && (Same(t.Label, key) || Same(ScreenReader.LabelWords(t.Label), key)));
+        }
+
+        // A finger drags a slider's thumb to the value.
+        private string Slide(string rest)
+        {
+            int space = rest.LastIndexOf(' ');
+            string value = rest.Substring(space + 1);
+            if (space < 0 || !double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out _))
+                return Usage;
+            string key = rest.Substring(0, space).Trim().Trim('"');
+            var slider = FindInput(Read().Last().Inputs(true), key);
+            if (slider == null)
+                return $"no slider '{key}' on the screen";
+            slider.Type(value);
+            return null;
+        }
+
+        // The phone is pointed at a printed code: the camera view on the screen sees it.
+        private string Camera(string code)
+        {
+            var camera = Read().Last().Targets.FirstOrDefault(t => t.Kind == "camera")?.Element as ZXingScannerView;
+            if (camera == null)
+                return "no camera view on the screen";
+            return camera.ShowCode(code) == null ? "the camera reads no code" : null;
+        }
+
+        // The phone's network goes off or comes back.
+        private static string Network(bool on)
+        {
+            Xamarin.Essentials.Connectivity.NetworkAccess = on ? Xamarin.Essentials.NetworkAccess.Internet : Xamarin.Essentials.NetworkAccess.None;
+            return null;
         }
 
         private string Pick(int number)
@@ -321,7 +376,8 @@ namespace AndroidHost
             return null;
         }
 
-        // Waits until the app has done what the last step started: the screen stays the same for a while.
+        // Waits until the app has done what the last step started: the screen stays the same for a while, with no
+        // busy indicator running.
         private void Settle()
         {
             var started = DateTime.UtcNow;
@@ -329,13 +385,13 @@ namespace AndroidHost
             var changed = DateTime.UtcNow;
             while (DateTime.UtcNow - started < MaxWait && !HasQuit)
             {
-                string now = Screen();
+                string now = Screen(out bool busy);
                 if (now != last)
                 {
                     last = now;
                     changed = DateTime.UtcNow;
                 }
-                else if (DateTime.UtcNow - changed >= Quiet)
+                else if (DateTime.UtcNow - changed >= Quiet && !busy)
                     return;
                 Thread.Sleep(50);
             }
@@ -373,11 +429,13 @@ namespace AndroidHost
                 }
                 Show(shown);
                 page.ReadPage(shown, "==");
+                page.Number();
                 foreach (var popup in PopupNavigation.Instance.PopupStack.ToList())
                 {
                     Show(popup);
                     var layer = new ScreenReader();
                     layer.ReadPage(popup, "-- popup");
+                    layer.Number();
                     // The popup platform closes the popup when the dimmed background around it is tapped.
                     if (popup.CloseWhenBackgroundIsClicked)
                     {
@@ -447,14 +505,15 @@ namespace AndroidHost
             return targets.FirstOrDefault(t => Same(t.Text, text))
                 ?? targets.FirstOrDefault(t => t.Names.Any(n => Same(n, text)) || Same(string.Join("/", t.Names), text))
                 ?? targets.FirstOrDefault(t => t.Placeholder != null && Same(t.Placeholder, text))
+                ?? targets.FirstOrDefault(t => t.Kind != "item" && Contains(t.Text, text))
                 ?? targets.FirstOrDefault(t => Contains(t.Text, text));
         }
 
-        private static bool Same(string a, string b) => string.Equals(Normal(a), Normal(b), StringComparison.OrdinalIgnoreCase);
+        internal static bool Same(string a, string b) => string.Equals(Normal(a), Normal(b), StringComparison.OrdinalIgnoreCase);
 
         private static bool Contains(string a, string b) => Normal(a).IndexOf(Normal(b), StringComparison.OrdinalIgnoreCase) >= 0;
 
-        private static string Normal(string s) => string.Join(" ", (s ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+        internal static string Normal(string s) => string.Join(" ", (s ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
 
         // A Forms alert, action sheet or prompt on show, answered by the user's tap.
         private class OpenDialog

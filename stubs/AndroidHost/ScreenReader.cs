@@ -1,12 +1,15 @@
 // Part of the start (stubs/AndroidHost): reads what a phone would show of a Xamarin.Forms page, as text lines,
-// and the things on it that a finger can reach (buttons, tappable views, entries, switches, pickers, list items).
+// and the things on it that a finger can reach (buttons, tappable views, entries, switches, pickers, segments,
+// sliders, the camera view, list items and the controls inside their rows).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Plugin.Segmented.Control;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using ZXing.Net.Mobile.Forms;
 
 namespace AndroidHost
 {
@@ -21,6 +24,9 @@ namespace AndroidHost
         public Action<string> Type;
         public string Placeholder;
         public int Number;
+        // The label shown just before it, and its line on the screen.
+        public string Label;
+        public int Line;
     }
 
     public class ScreenReader
@@ -31,6 +37,10 @@ namespace AndroidHost
         public List<string> Lines { get; } = new List<string>();
         public List<Target> Targets { get; } = new List<Target>();
         public List<Target> Items { get; } = new List<Target>();
+        public bool Busy { get; private set; }
+
+        private string _labelBefore;
+        private readonly Dictionary<View, Action> _ownTaps = new Dictionary<View, Action>();
 
         // Reads a page: its title, toolbar items, then what its content shows, in order.
         public void ReadPage(Page page, string heading)
@@ -45,6 +55,31 @@ namespace AndroidHost
             Walk(page, new List<string>(), null);
         }
 
+        // Where several things on the screen answer to the same words, a number beside each tells them apart: "#K"
+        // after the K-th control showing the same text, "#N" after the N-th entry (or slider) that neither its name,
+        // placeholder nor the label before it tells apart.
+        public void Number()
+        {
+            foreach (var same in Targets.Where(t => Tappable(t) && !string.IsNullOrWhiteSpace(t.Text)).GroupBy(t => Host.Normal(t.Text).ToLowerInvariant()).Where(g => g.Count() > 1))
+                foreach (var (target, k) in same.Select((t, i) => (t, i + 1)))
+                    Lines[target.Line] += $" #{k}";
+            foreach (var inputs in new[] { Inputs(false), Inputs(true) })
+                for (int i = 0; i < inputs.Count; i++)
+                    if (!KeysOf(inputs[i]).Any(key => inputs.Count(other => KeysOf(other).Any(k => Host.Same(k, key))) == 1))
+                        Lines[inputs[i].Line] += $" #{i + 1}";
+        }
+
+        internal static bool Tappable(Target target) => target.Kind != "item" && (target.Tap != null || target.Kind == "picker");
+
+        // The entries (or the sliders) that a command can reach, in the order the screen shows them.
+        internal List<Target> Inputs(bool sliders) => Targets.Where(t => t.Type != null && (t.Kind == "slider") == sliders).ToList();
+
+        // The words that reach an entry: its name, its placeholder, the label before it (without a closing '*' or ':').
+        internal static IEnumerable<string> KeysOf(Target target) =>
+            new[] { string.Join("/", target.Names), target.Placeholder, LabelWords(target.Label) }.Where(k => !string.IsNullOrEmpty(k));
+
+        internal static string LabelWords(string label) => Host.Normal(label).TrimEnd('*', ':', ' ');
+
         public void ReadTabs(TabbedPage tabs)
         {
             foreach (var child in tabs.Children)
@@ -57,7 +92,7 @@ namespace AndroidHost
                 return;
             if (!string.IsNullOrEmpty(element.StyleId) && !(element is Page))
                 names = names.Concat(new[] { element.StyleId }).ToList();
-            var ownTap = element is View view ? TapOf(view, view.GestureRecognizers) : null;
+            var ownTap = element is View view ? OwnTap(view) : null;
             var tap = ownTap ?? ancestorTap;
             int before = Targets.Count;
 
@@ -109,6 +144,32 @@ namespace AndroidHost
                 case ActivityIndicator busy:
                     if (busy.IsRunning)
                         Lines.Add("  (busy)");
+                    Busy |= busy.IsRunning;
+                    return;
+                case Slider slider:
+                    {
+                        var target = Add("slider", $"{slider.Value:0.##} (min {slider.Minimum:0.##}, max {slider.Maximum:0.##})", null, slider, null, names);
+                        // A finger drags the thumb: the drag starts, the value follows it, the drag ends.
+                        if (slider.IsEnabled)
+                            target.Type = value =>
+                            {
+                                ((ISliderController)slider).SendDragStarted();
+                                slider.Value = Math.Min(slider.Maximum, Math.Max(slider.Minimum, double.Parse(value, System.Globalization.CultureInfo.InvariantCulture)));
+                                ((ISliderController)slider).SendDragCompleted();
+                            };
+                        return;
+                    }
+                case SegmentedControl segments:
+                    for (int i = 0; i < segments.Children.Count; i++)
+                    {
+                        var option = segments.Children[i];
+                        if (option.IsVisible)
+                            Add("segment", option.Text + (i == segments.SelectedSegment ? " (selected)" : ""), null, option,
+                                segments.IsEnabled ? TapOf(option, option.GestureRecognizers) : null, names).Text = option.Text;
+                    }
+                    return;
+                case ZXingScannerView camera:
+                    Add("camera", camera.IsScanning ? "(scanning)" : "(off)", null, camera, null, names).Text = "";
                     return;
                 case Image image:
                     if (ownTap != null)
@@ -140,7 +201,8 @@ namespace AndroidHost
 
         internal Target Add(string kind, string text, string placeholder, Element element, Action tap, List<string> names)
         {
-            var target = new Target { Kind = kind, Text = text ?? "", Element = element, Tap = tap, Placeholder = placeholder, Names = names };
+            var target = new Target { Kind = kind, Text = text ?? "", Element = element, Tap = tap, Placeholder = placeholder, Names = names, Label = _labelBefore, Line = Lines.Count };
+            _labelBefore = kind == "label" ? text : null;
             Targets.Add(target);
             string name = names.Count > 0 ? " " + string.Join("/", names) : "";
             string flags = (tap != null && kind != "button" && kind != "toolbar" && kind != "tab" ? " (tap)" : "")
@@ -151,12 +213,15 @@ namespace AndroidHost
 
         private void AddItem(string text, Element element, Action tap, List<string> names)
         {
-            var target = new Target { Kind = "item", Text = text ?? "", Element = element, Tap = tap, Names = names, Number = Items.Count + 1 };
+            var target = new Target { Kind = "item", Text = text ?? "", Element = element, Tap = tap, Names = names, Number = Items.Count + 1, Line = Lines.Count };
+            _labelBefore = null;
             Items.Add(target);
             Targets.Add(target);
             Lines.Add($"  {target.Number}. {target.Text}");
         }
 
+        // The rows of a ListView, under their group headers. A finger on a row hits the gesture of the row's view,
+        // else the list's own row tap; the controls inside a row (or a header) that answer of their own are listed under it.
         private void ReadListView(ListView list, List<string> names)
         {
             var templated = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
@@ -165,12 +230,14 @@ namespace AndroidHost
                 for (int g = 0; g < templated.Count; g++)
                 {
                     var group = templated.GetGroup(g);
-                    Lines.Add($"  -- {TextOfCell(group.HeaderContent)}");
+                    var header = ReadRow((group.HeaderContent as ViewCell)?.View);
+                    Lines.Add($"  -- {(group.HeaderContent is ViewCell ? RowText(header) : TextOfCell(group.HeaderContent))}");
+                    AddControls(header, null);
                     for (int i = 0; i < group.Count; i++)
                     {
                         var cell = group[i];
                         int groupIndex = g, index = i;
-                        AddItem(TextOfCell(cell), cell, () => list.NotifyRowTapped(groupIndex, index, cell), names);
+                        AddRow(cell, names, () => list.NotifyRowTapped(groupIndex, index, cell));
                     }
                 }
                 return;
@@ -179,8 +246,49 @@ namespace AndroidHost
             {
                 var cell = templated[i];
                 int index = i;
-                AddItem(TextOfCell(cell), cell, () => list.NotifyRowTapped(index, cell), names);
+                AddRow(cell, names, () => list.NotifyRowTapped(index, cell));
             }
+        }
+
+        private void AddRow(Cell cell, List<string> names, Action rowTap)
+        {
+            var view = (cell as ViewCell)?.View;
+            var inner = ReadRow(view);
+            var tap = (view == null ? null : inner.OwnTap(view)) ?? rowTap;
+            AddItem(view == null ? TextOfCell(cell) : RowText(inner), cell, tap, names);
+            AddControls(inner, tap);
+        }
+
+        private static ScreenReader ReadRow(View view)
+        {
+            var inner = new ScreenReader();
+            if (view != null)
+                inner.Walk(view, new List<string>(), null);
+            return inner;
+        }
+
+        private static string RowText(ScreenReader inner) =>
+            string.Join(" | ", inner.Targets.Where(t => t.Kind != "tap-area").Select(t => t.Text).Where(t => !string.IsNullOrWhiteSpace(t)));
+
+        // Lists a row's controls under it (indented), but for those that only pass the row's own tap on; texts next
+        // to each other that one gesture covers make one control.
+        private void AddControls(ScreenReader inner, Action rowTap)
+        {
+            Target last = null;
+            foreach (var target in inner.Targets.Where(t => t.Tap != null ? t.Tap != rowTap : t.Type != null || t.Kind == "picker"))
+            {
+                if (last != null && target.Tap != null && target.Tap == last.Tap && target.Kind == "label")
+                {
+                    last.Text += " | " + target.Text;
+                    Lines[last.Line] += " | " + target.Text;
+                    continue;
+                }
+                Lines.Add("    " + inner.Lines[target.Line]);
+                target.Line = Lines.Count - 1;
+                Targets.Add(target);
+                last = target;
+            }
+            _labelBefore = null;
         }
 
         // The items of a CollectionView (or CarouselView) as its template shows them; a tap selects the item when
@@ -208,8 +316,7 @@ namespace AndroidHost
                 Lines.Add($"  {empty}");
             foreach (var (item, view) in views)
             {
-                var inner = new ScreenReader();
-                inner.Walk(view, new List<string>(), null);
+                var inner = ReadRow(view);
                 Action tap = null;
                 if (itemsView is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None && selectable.IsEnabled)
                 {
@@ -223,8 +330,8 @@ namespace AndroidHost
                     };
                 }
                 tap = tap ?? inner.Targets.Select(t => t.Tap).FirstOrDefault(t => t != null);
-                string text = string.Join(" | ", inner.Targets.Where(t => t.Kind != "tap-area").Select(t => t.Text).Where(t => !string.IsNullOrWhiteSpace(t)));
-                AddItem(text, view, tap, names);
+                AddItem(RowText(inner), view, tap, names);
+                AddControls(inner, tap);
             }
         }
 
@@ -236,10 +343,6 @@ namespace AndroidHost
                     return "";
                 case TextCell text:
                     return string.IsNullOrEmpty(text.Detail) ? text.Text : text.Text + " | " + text.Detail;
-                case ViewCell viewCell when viewCell.View != null:
-                    var inner = new ScreenReader();
-                    inner.Walk(viewCell.View, new List<string>(), null);
-                    return string.Join(" | ", inner.Targets.Where(t => t.Kind != "tap-area").Select(t => t.Text).Where(t => !string.IsNullOrWhiteSpace(t)));
                 default:
                     return cell.ToString();
             }
@@ -271,6 +374,13 @@ namespace AndroidHost
                 default:
                     return source.GetType().Name;
             }
+        }
+
+        private Action OwnTap(View view)
+        {
+            if (!_ownTaps.TryGetValue(view, out var tap))
+                _ownTaps[view] = tap = TapOf(view, view.GestureRecognizers);
+            return tap;
         }
 
         // What a single tap on the view fires: its one-tap recognizers (else its first tap recognizer).

@@ -146,7 +146,8 @@ namespace Prism.Navigation
             {
                 parameters = parameters ?? new NavigationParameters();
                 var segments = Parse(name, out var absolute);
-                if (absolute || Application.Current.MainPage == null)
+                // Relative to the service's page (a view model's), else to the page on show.
+                if (absolute || (Page == null && Application.Current.MainPage == null))
                     await ResetAsync(segments, parameters, animated);
                 else
                     await PushAsync(segments, parameters, useModalNavigation, animated);
@@ -213,6 +214,11 @@ namespace Prism.Navigation
             {
                 Watch(navigationPage);
                 await navigationPage.PushAsync(page, animated);
+            }
+            else if (Application.Current.MainPage == null)
+            {
+                // current is not shown yet: its navigation keeps the page until it is.
+                await current.Navigation.PushModalAsync(page, animated);
             }
             else
             {
