@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -12,7 +11,6 @@ using System.Threading;
 using PipeTracer.ViewModels;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
-using Xamarin.Forms;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -44,48 +42,17 @@ namespace PipeTracer.Tests
         {
             // The yard and rig pages show the URC and FISE job choices by the permission of the activation code: none here.
             LockedActions.SavePermission("", false);
+            // phase2: a log-in from LogInPage reaches HomePage; the test taps its way there instead of showing it.
             _app.Show("myapp:///NavigationPage/HomePage");
             return WaitFor("== HomePage ==");
         }
 
-        static Page Shown()
+        // The phone's camera is pointed at a printed code: the field's scan icon opens CammeraScannerPage, which reads it.
+        string Scan(string icon, string code)
         {
-            Page page = Application.Current.MainPage;
-            page = page.Navigation.ModalStack.LastOrDefault() ?? page;
-            while (page is NavigationPage navigationPage)
-                page = navigationPage.CurrentPage;
-            return page;
-        }
-
-        static T Vm<T>() where T : class => Shown().BindingContext as T ?? throw new InvalidOperationException(Shown().GetType().Name + " is shown");
-
-        static IEnumerable<Element> Walk(Element element) =>
-            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Walk));
-
-        static bool OnScreen(Element element)
-        {
-            for (; element != null; element = element.Parent)
-                if (element is VisualElement visual && !visual.IsVisible)
-                    return false;
-            return true;
-        }
-
-        // Types into the n-th entry on the screen (the host types into the first one a name matches).
-        string TypeInto(int n, string text)
-        {
-            Walk(Shown()).OfType<Entry>().Where(OnScreen).ElementAt(n - 1).Text = text;
-            return _app.Do("");
-        }
-
-        // The camera of CammeraScannerPage sees a code.
-        string Scan(string code)
-        {
-            WaitFor("== CammeraScannerPage ==");
-            var camera = Walk(Shown()).OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().Single();
-            Assert.NotNull(camera.ShowCode(code));
-            for (int i = 0; i < 40 && Shown() is PipeTracer.Views.CammeraScannerPage; i++)
-                Thread.Sleep(250);
-            return _app.Do("");
+            _app.Do("tap " + icon);
+            WaitFor("camera Camera: (scanning)");
+            return _app.Do("camera " + code);
         }
 
         string WaitFor(string text)
@@ -148,15 +115,6 @@ namespace PipeTracer.Tests
             return _app.Do("");
         }
 
-        // Closes the app's message popup with its button.
-        void CloseDialog()
-        {
-            var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last();
-            var button = Walk(popup).OfType<Button>().First(OnScreen);
-            ((IButtonController)button).SendClicked();
-            _app.Do("");
-        }
-
         // J9: HomePage reaches Yard operations, Rig operations, Archived tallies and File manager, and opens the side bar.
         [Fact]
         public void J09_HomeReachesItsPagesAndSideBar()
@@ -179,22 +137,28 @@ namespace PipeTracer.Tests
         [Fact]
         public void J10_InboundTallyIsCreatedWithAScannedFieldAndOpened()
         {
+            string connection = Settings.GetString("CONNECTION_SETTINGS");
             Home();
-            Assert.Contains("== YardOperationsPage ==", Open("LabelYardOperations", "YardOperationsPage"));
-            _app.Do("type entry UNIT 1");
-            _app.Do("tap " + T("ButtonCreateTally"));
-            string refused = WaitFor(T("LabelFinalLocationRequired"));
-            Assert.Contains("== YardOperationsPage ==", refused);
+            // The material reference comes from a tube's dataset, read on the phone alone (the side bar's local connection).
+            _app.Do("tap sidebarbutton.svg", "tap " + T("SegmentedConectionLocalFiles"), "tap sidebarbutton.svg");
+            try
+            {
+                Assert.Contains("== YardOperationsPage ==", Open("LabelYardOperations", "YardOperationsPage"));
+                _app.Do("type Unit Name is required UNIT 1");
+                _app.Do("tap " + T("ButtonCreateTally"));
+                string refused = WaitFor(T("LabelFinalLocationRequired"));
+                Assert.Contains("== YardOperationsPage ==", refused);
 
-            Vm<YardOperationsPageViewModel>().ScannCommand.Execute("FinalLocation");
-            Assert.Contains("\"LOC-7\"", Scan("LOC-7"));
-            // The material reference comes from a tube's dataset, read on the phone alone (local connection).
-            Settings.Put("CONNECTION_SETTINGS", ((int)PipeTracerShared.Enums.TypeConnection.Local).ToString());
-            Vm<YardOperationsPageViewModel>().ScannCommand.Execute("MaterialReference");
-            Scan(Dataset001);
-            Assert.Contains("L80 - BUTTRESS", WaitFor("L80 - BUTTRESS"));
-            _app.Do("tap " + T("ButtonCreateTally"));
-            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+                Assert.Contains("\"LOC-7\"", Scan("qrcode.svg #2", "LOC-7"));
+                Scan("qrcode.svg #3", Dataset001);
+                Assert.Contains("L80 - BUTTRESS", WaitFor("L80 - BUTTRESS"));
+                _app.Do("tap " + T("ButtonCreateTally"));
+                Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+            }
+            finally
+            {
+                Settings.Put("CONNECTION_SETTINGS", connection);
+            }
 
             var tally = Assert.IsType<TallyIn>(TallyPageViewModel.Tally);
             var stored = Assert.IsType<TallyIn>(Tallys.GetTally(tally.Id, tally.Type));
@@ -214,9 +178,8 @@ namespace PipeTracer.Tests
             {
                 Settings.Put("F5_SERVICE_BASE_URL", url + "/");
                 YardTally("LabelOutboundTally");
-                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 1;
-                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
-                string scanned = Scan("DOC-9, 3000123, 10");
+                _app.Do("tap " + T("LabelYes"));
+                string scanned = Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123, 10");
                 Assert.Contains("\"DOC-9\"", scanned);
                 _app.Do("tap " + T("ButtonCreateTally"));
                 Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
@@ -245,21 +208,19 @@ namespace PipeTracer.Tests
             {
                 Settings.Put("F5_SERVICE_BASE_URL", url + "/");
                 YardTally("LabelOutboundTally");
-                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 1;
-                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
-                Scan("DOC-9, 3000123");
+                _app.Do("tap " + T("LabelYes"));
+                Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123");
                 Assert.Contains(T("ThirdPartyScanCodeError"), WaitFor(T("ThirdPartyScanCodeError")));
-                CloseDialog();
+                _app.Do("tap btnOk");
 
-                Vm<YardOperationsPageViewModel>().ScannCommand.Execute("ThirdParty");
-                Scan("DOC-9, 3000999, 10");
+                Scan(T("LabelThirdPartyYard"), "DOC-9, 3000999, 10");
                 _app.Do("tap " + T("ButtonCreateTally"));
                 string unknown = WaitFor("-- popup");
                 Assert.Contains("3000999", unknown);
                 Assert.Contains("== YardOperationsPage ==", unknown);
-                CloseDialog();
+                _app.Do("tap btnOk");
 
-                Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.StyleId == "SegmentedControl").SelectedSegment = 0;
+                _app.Do("tap " + T("LabelNo"));
                 _app.Do("tap " + T("ButtonCreateTally"));
                 string empty = WaitFor(T("LabelOriginLocationRequired"));
                 Assert.Contains(T("LabelDestinationNameRequired"), empty);
@@ -277,8 +238,7 @@ namespace PipeTracer.Tests
         public void J12_InspectionTallyIsCreatedAndOpened()
         {
             YardTally("LabelInspectionTally");
-            TypeInto(1, "OI-5");
-            TypeInto(2, "CHECKED AT GATE");
+            _app.Do("type Order Item OI-5", "type Comment CHECKED AT GATE");
             _app.Do("tap " + T("ButtonCreateTally"));
             Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
 
@@ -309,9 +269,7 @@ namespace PipeTracer.Tests
             _app.Do("tap " + T("ButtonCreateTally"));
             Assert.Contains(T("LabelWellRequired"), WaitFor(T("LabelRigRequired")));
 
-            TypeInto(1, "rig 7");
-            TypeInto(2, "well 9");
-            Walk(Shown()).OfType<Plugin.Segmented.Control.SegmentedControl>().Single(c => c.BindingContext is RigOperationsPageViewModel).SelectedSegment = 1;
+            _app.Do("type Rig rig 7", "type Well well 9", "tap " + T("SegmentedOn"));
             _app.Do("tap " + T("ButtonCreateTally"));
             Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
             var running = Assert.IsType<TallyRunning>(Tallys.GetTally(TallyPageViewModel.Tally.Id, TallyPageViewModel.Tally.Type));
@@ -323,8 +281,7 @@ namespace PipeTracer.Tests
             WaitFor(T("LabelReceptionTally"));
             _app.Do("tap " + T("LabelReceptionTally"));
             Assert.Contains(T("LabelReceptionTallyDescription"), WaitFor(T("LabelReceptionTallyDescription")));
-            TypeInto(1, "rig 8");
-            TypeInto(2, "well 10");
+            _app.Do("type Rig rig 8", "type Well well 10");
             _app.Do("tap " + T("ButtonCreateTally"));
             Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
             var reception = Assert.IsType<TallyRunning>(Tallys.GetTally(TallyPageViewModel.Tally.Id, TallyPageViewModel.Tally.Type));
