@@ -19,6 +19,7 @@ namespace PipeTracer.Tests
         readonly ITestOutputHelper _out;
         public JobsSettingsTests(AppFixture app, ITestOutputHelper output) { _app = app; _out = output; }
 
+        // phase2: a log-in from LogInPage reaches HomePage; the tests tap their way from there instead.
         async Task<string> Go(string uri)
         {
             var result = await _app.App.Container.Resolve<INavigationService>().NavigateAsync(uri);
@@ -26,62 +27,20 @@ namespace PipeTracer.Tests
             return _app.Host.Execute("");
         }
 
-        // Taps a list row as a finger does on the phone: the row's own tap gesture (its cell template binds the command).
-        void TapRow(int index)
+        // "TEXT #K" (or TEXT) for the control showing text that the screen lists under the row showing row.
+        static string Under(string screen, string row, string text)
         {
-            var page = (Xamarin.Forms.Page)PageNow();
-            var list = page.Descendants().OfType<Xamarin.Forms.ListView>().First();
-            var cell = (Xamarin.Forms.ViewCell)((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems[index];
-            var tap = cell.View.Descendants().OfType<Xamarin.Forms.View>().Prepend(cell.View)
-                .SelectMany(v => v.GestureRecognizers).OfType<Xamarin.Forms.TapGestureRecognizer>().First();
-            tap.Command.Execute(tap.CommandParameter);
-            _app.Do("");
+            var lines = screen.Split('\n').Select(l => l.TrimEnd('\r')).ToList();
+            int at = lines.FindIndex(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\s+\d+\. ") && l.Contains(row));
+            string line = lines.Skip(at + 1).First(l => l.Contains(": " + text));
+            return line.Contains(" #") ? text + line.Substring(line.LastIndexOf(" #")) : text;
         }
 
-        // Taps a list group header (the file manager's repository row) by its gesture, as a finger does.
-        void TapGroupHeader(string title)
+        // The archived tallies that show the searched text.
+        async Task<string> Archived(string search)
         {
-            var list = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Xamarin.Forms.ListView>().First();
-            var groups = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems;
-            for (int i = 0; i < groups.Count; i++)
-            {
-                var header = (Xamarin.Forms.ViewCell)groups.GetGroup(i).HeaderContent;
-                if (!header.View.Descendants().OfType<Xamarin.Forms.Label>().Any(l => (l.Text ?? "").Contains(title)))
-                    continue;
-                var tap = header.View.Descendants().OfType<Xamarin.Forms.View>().Prepend(header.View)
-                    .SelectMany(v => v.GestureRecognizers).OfType<Xamarin.Forms.TapGestureRecognizer>().First();
-                tap.Command.Execute(tap.CommandParameter);
-                return;
-            }
-            Assert.Fail("no group " + title);
-        }
-
-        // Taps the text inside a list row (e.g. the file row's Download button) where its gesture sits, as a finger does.
-        void TapInList(string text, string row = null)
-        {
-            var list = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Xamarin.Forms.ListView>().First();
-            var items = ((Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>)list).TemplatedItems;
-            var cells = list.IsGroupingEnabled
-                ? Enumerable.Range(0, items.Count).SelectMany(i => items.GetGroup(i).Cast<Xamarin.Forms.Cell>())
-                : items.Cast<Xamarin.Forms.Cell>();
-            var label = cells.OfType<Xamarin.Forms.ViewCell>()
-                .Where(c => row == null || c.View.Descendants().OfType<Xamarin.Forms.Label>().Any(l => l.Text == row))
-                .SelectMany(c => c.View.Descendants().OfType<Xamarin.Forms.View>())
-                .First(v => ((v as Xamarin.Forms.Label)?.Text ?? (v as Xamarin.Forms.Button)?.Text) == text && v.IsVisible);
-            if (label is Xamarin.Forms.Button button)
-            {
-                ((Xamarin.Forms.IButtonController)button).SendClicked();
-                return;
-            }
-            for (Xamarin.Forms.Element e = label; e != null; e = e.Parent)
-            {
-                if (e is Xamarin.Forms.View view && view.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().FirstOrDefault() is Xamarin.Forms.TapGestureRecognizer tap)
-                {
-                    tap.SendTapped(view);
-                    return;
-                }
-            }
-            Assert.Fail("nothing to tap at " + text);
+            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
+            return _app.Do("type Search Pipes " + search);
         }
 
         // The screen once it shows text (the app answers some taps on a background task).
@@ -118,8 +77,7 @@ namespace PipeTracer.Tests
             Assert.Contains(tally.NameWithVersion, screen);
             Assert.DoesNotContain(other.NameWithVersion, screen);
 
-            TapRow(0);
-            screen = _app.Do("");
+            screen = _app.Do("tap " + tally.NameWithVersion);
             _out.WriteLine(screen);
             Assert.Contains("-- popup MenuOptionsArchivedTalliesPage --", screen);
             screen = _app.Do("tap Create new version");
@@ -136,9 +94,8 @@ namespace PipeTracer.Tests
         public async Task J34_DeleteCheckedArchivedTallyAfterConfirmation()
         {
             var tally = ArchivedInbound("DELETE ME");
-            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
-            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
-            vm.ArchivedTalliesList.First(t => t.Id == tally.Id).IsTallyChecked = true;
+            await Archived("delete me");
+            _app.Do("tap [ ]");
 
             string screen = _app.Do("tap Delete");
             _out.WriteLine(screen);
@@ -158,10 +115,10 @@ namespace PipeTracer.Tests
         public async Task J34_ShareTallyFileThenImportItBack()
         {
             var tally = ArchivedInbound("SHARE UNIT");
-            Settings.Put("ATTACHMENTS", "1"); // PTR, as the side bar's Export Options sets it
-            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
-            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
-            vm.ArchivedTalliesList.First(t => t.Id == tally.Id).IsTallyChecked = true;
+            await Go("/NavigationPage/HomePage");
+            _app.Do("tap sidebarbutton.svg", "tap PTR", "tap sidebarbutton.svg");
+            await Archived("share unit");
+            _app.Do("tap [ ]");
             var console = Console.Out;
             var written = new System.IO.StringWriter();
             Console.SetOut(written);
@@ -179,9 +136,9 @@ namespace PipeTracer.Tests
             Assert.EndsWith(".ptr", file);
             Assert.True(System.IO.File.Exists(file));
 
-            Assert.True(Tallys.GetTally(tally.Id, tally.Type).Delete());
-            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
-            Assert.DoesNotContain(tally.NameWithVersion, _app.Do(""));
+            await Archived("share unit");
+            _app.Do("tap [ ]", "tap Delete");
+            Assert.DoesNotContain(tally.NameWithVersion, _app.Do("tap Yes"));
             Xamarin.Essentials.FilePicker.HostFilePath = file;
             _app.Do("tap Import");
             string screen = WaitFor(tally.NameWithVersion);
@@ -197,12 +154,11 @@ namespace PipeTracer.Tests
         {
             System.Threading.Thread.Sleep(1100);
             var reception = PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetTallyRunningTypes().First(r => r.Id == 1);
-            var tally = new TallyRunning("RIG 7", "WELL 9", "", "", 0, "ACME", reception, string.Empty, 0, string.Empty);
+            var tally = new TallyRunning("RIG 7", "WELL 9R", "", "", 0, "ACME", reception, string.Empty, 0, string.Empty);
             Assert.True(Tallys.AddNewTally(tally));
             Assert.True(tally.Archive());
-            await Go("/NavigationPage/HomePage/ArchivedTalliesPage");
-            var vm = (ArchivedTalliesPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
-            vm.OpenTallyCommand.Execute(vm.ArchivedTalliesList.First(t => t.Id == tally.Id));
+            await Archived("well 9r");
+            _app.Do("tap " + tally.NameWithVersion);
             string screen = WaitFor("Create running tally");
             Assert.Contains("Create running tally", screen);
             screen = _app.Do("tap Create running tally");
@@ -336,19 +292,17 @@ namespace PipeTracer.Tests
                 LeaveRemoteConfig(settings);
                 string screen = await Go("/NavigationPage/HomePage/FileManagerPage");
                 _out.WriteLine(screen);
-                TapGroupHeader("Specs");
-                screen = _app.Do("");
+                screen = _app.Do("tap Specs");
                 _out.WriteLine(screen);
                 Assert.Contains("Casing Spec", screen);
-                TapInList("Download");
+                _app.Do("tap Download");
                 screen = WaitFor("Open");
                 _out.WriteLine(screen);
                 Assert.Contains("Open", screen);
                 var local = PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetManagedFiles().First(f => f.FileName == "casing.pdf").LocalFilePath;
                 Assert.Equal("%PDF-1.4 casing", System.IO.File.ReadAllText(local));
 
-                var vm = (FileManagerPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
-                vm.AllGroups.First(g => g.RepositoryId == 21).First(f => f.FileName == "casing.pdf").IsFileChecked = true;
+                _app.Do("tap " + Under(screen, "Casing Spec", "[ ]"));
                 _app.Do("tap Delete");
                 WaitFor("button: Yes");
                 screen = _app.Do("tap Yes");
@@ -361,14 +315,6 @@ namespace PipeTracer.Tests
             }
         }
 
-        // Taps a segment of a segmented control (Plugin.Segmented) by its text.
-        void TapSegment(string text)
-        {
-            var option = ((Xamarin.Forms.Page)PageNow()).Descendants().OfType<Plugin.Segmented.Control.SegmentedControlOption>().First(o => o.Text == text);
-            option.GestureRecognizers.OfType<Xamarin.Forms.TapGestureRecognizer>().First().SendTapped(option);
-            _app.Do("");
-        }
-
         // J36: the side bar's quick settings: connection mode, attachments, units, decimal separator, printer, then Advance Settings.
         [Fact]
         public async Task J36_SideBarQuickSettingsAreKept()
@@ -376,18 +322,18 @@ namespace PipeTracer.Tests
             await Go("/NavigationPage/HomePage");
             string screen = _app.Do("tap sidebarbutton.svg");
             Assert.Contains("Units of Measure", screen);
-            TapSegment("Off");
-            TapSegment("ZIP");
-            TapSegment("IMP");
-            TapSegment("Comma");
+            _app.Do("tap Off");
+            _app.Do("tap ZIP");
+            _app.Do("tap IMP");
+            _app.Do("tap Comma");
             Assert.Equal(0, Settings.GetInt("CONNECTION_SETTINGS"));
             Assert.Equal(2, Settings.GetInt("ATTACHMENTS"));
             Assert.Equal(2, UnitsSystems.Instance.Current.Id);
             Assert.Equal(1, Settings.GetInt("EXCEL_DECIMAL_SEPARATOR"));
-            TapSegment("MET");
-            TapSegment("Cloud");
-            TapSegment("Excel");
-            TapSegment("Dot");
+            _app.Do("tap MET");
+            _app.Do("tap Cloud");
+            _app.Do("tap Excel");
+            _app.Do("tap Dot");
             Assert.Equal(1, UnitsSystems.Instance.Current.Id);
             Assert.Equal(2, Settings.GetInt("CONNECTION_SETTINGS"));
             Assert.Equal(0, Settings.GetInt("EXCEL_DECIMAL_SEPARATOR"));
@@ -519,14 +465,13 @@ namespace PipeTracer.Tests
                 Assert.Contains("Marker One", screen);
                 Assert.Contains(PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetPrinterConnections(), c => c.Name == "Marker One");
 
-                TapInList("Marker One");
-                screen = _app.Do("");
+                screen = _app.Do("tap Marker One");
                 _out.WriteLine(screen);
                 Assert.Contains("== ConnectionsPage ==", screen);
                 Assert.Contains("\"Marker One\"", screen);
                 _app.Do("back");
 
-                TapInList("Delete", "Ebs One");
+                _app.Do("tap " + Under(_app.Do(""), "Ebs One", "Delete"));
                 _app.Do("tap Yes");
                 screen = _app.Do("");
                 _out.WriteLine(screen);
@@ -629,8 +574,7 @@ namespace PipeTracer.Tests
             _app.Do("tap Ok");
 
             var vm = (IncidenReportPageViewModel)((Xamarin.Forms.Page)PageNow()).BindingContext;
-            _app.Do("type frame/entry 701000012345");
-            vm.CommentsText = "Thread damaged";
+            _app.Do("type Pipe With Problems 701000012345", "type Comments Thread damaged");
             screen = _app.Do("tap Take a Picture");
             _out.WriteLine(screen);
             Assert.Single(vm.TakenImages);
