@@ -622,11 +622,12 @@ namespace PipeTracer.Tests
             Assert.DoesNotContain("iOS only", text);
         }
 
-        // J38: print settings: Zebra copies (+/-) and the REA-JET font are kept on Confirm.
+        // J38: print settings: Zebra copies (+/-), the REA-JET font and the CYNENIA write power (its slider) are kept on Confirm.
         [Fact]
         public async Task J38_PrintSettingsKeepCopiesAndFont()
         {
             Settings.Put("ZEBRA_PRINT_COPIES", "1");
+            string power = Settings.GetString("CYNENIA_POWER_WRITE");
             await Go("/NavigationPage/HomePage/AdvanceSettingsPage/PrintSetupPage/PrintSettingsPage");
             _app.Do("tap Zebra Printer");
             _app.Do("tap +");
@@ -639,8 +640,12 @@ namespace PipeTracer.Tests
             _out.WriteLine(screen);
             string font = screen.Split('\n').Last(l => l.Contains("picker ReaJetBody/MyPicker:")).Split(':')[1].Trim();
             Assert.NotEqual("10x10 regular", font);
+            _app.Do("tap CYNENIA©");
+            Assert.Contains("slider CYNENIASetupBody: 21", _app.Do("slide CYNENIASetupBody 21"));
             screen = _app.Do("tap Confirm");
             Assert.Equal(2, Settings.GetInt("ZEBRA_PRINT_COPIES"));
+            Assert.Equal(21, Settings.GetInt("CYNENIA_POWER_WRITE"));
+            Settings.Put("CYNENIA_POWER_WRITE", power);
             await Go("/NavigationPage/HomePage/AdvanceSettingsPage/PrintSetupPage/PrintSettingsPage");
             screen = _app.Do("tap REA Jet");
             _out.WriteLine(screen);
