@@ -105,7 +105,8 @@ namespace AndroidHost
                 try
                 {
                     var layers = Read();
-                    busy = layers.Any(r => r.Busy);
+                    // A popup or dialog over a busy page waits for the user.
+                    busy = layers.Last().Busy;
                     return string.Join(Environment.NewLine, layers.SelectMany(r => r.Lines));
                 }
                 catch (Exception) when (attempt < 3)
