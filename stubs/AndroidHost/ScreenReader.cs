@@ -270,8 +270,8 @@ namespace AndroidHost
         private static string RowText(ScreenReader inner) =>
             string.Join(" | ", inner.Targets.Where(t => t.Kind != "tap-area").Select(t => t.Text).Where(t => !string.IsNullOrWhiteSpace(t)));
 
-        // Lists a row's controls under it (indented), but for those that only pass the row's own tap on; texts next
-        // to each other that one gesture covers make one control.
+        // Lists a row's controls under it (indented), but for those that only pass on the row's own gesture, which a
+        // tap on the row makes; texts next to each other that one gesture covers make one control.
         private void AddControls(ScreenReader inner, Action rowTap)
         {
             Target last = null;
@@ -331,7 +331,7 @@ namespace AndroidHost
                 }
                 tap = tap ?? inner.Targets.Select(t => t.Tap).FirstOrDefault(t => t != null);
                 AddItem(RowText(inner), view, tap, names);
-                AddControls(inner, tap);
+                AddControls(inner, tap == inner.OwnTap(view) ? tap : null);
             }
         }
 
