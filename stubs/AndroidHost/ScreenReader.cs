@@ -274,6 +274,9 @@ namespace AndroidHost
         // tap on the row makes; texts next to each other that one gesture covers make one control.
         private void AddControls(ScreenReader inner, Action rowTap)
         {
+            if (inner.Busy)
+                Lines.Add("      (busy)");
+            Busy |= inner.Busy;
             Target last = null;
             foreach (var target in inner.Targets.Where(t => t.Tap != null ? t.Tap != rowTap : t.Type != null || t.Kind == "picker"))
             {
