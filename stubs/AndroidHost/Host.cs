@@ -158,10 +158,18 @@ namespace AndroidHost
                     case "back":
                         message = rest.Length > 0 ? Usage : Back();
                         break;
-                    case "pair": message = Pair(rest); break;
-                    case "reader": message = Reader(rest); break;
-                    case "meter": message = Meter(rest); break;
-                    case "scanner": message = Scanner(rest); break;
+                    case "pair":
+                        message = Pair(rest);
+                        break;
+                    case "reader":
+                        message = Reader(rest);
+                        break;
+                    case "meter":
+                        message = Meter(rest);
+                        break;
+                    case "scanner":
+                        message = Scanner(rest);
+                        break;
                     case "quit":
                         Stop();
                         return "";
