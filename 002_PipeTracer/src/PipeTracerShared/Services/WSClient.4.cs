@@ -306,13 +306,17 @@ namespace PipeTracerShared.Services
             return true;
         }
 
+        // The Microsoft identity platform; a run points it elsewhere with the setting LOGIN_URL.
+        public const string LOGIN_URL = "https://login.microsoftonline.com/";
+        public static string LoginUrl => string.IsNullOrEmpty(Settings.GetString("LOGIN_URL")) ? LOGIN_URL : Settings.GetString("LOGIN_URL");
+
         public static Task<Model.Token.TokenResponse> GetToken(string clientID, string clientSecret, string scope)
         {
             var resultBaptizerTask = new TaskCompletionSource<Model.Token.TokenResponse>();
              
             var dateInit = DateTime.Now;
 
-            string urlToken = $"https://login.microsoftonline.com/{Settings.GetString("TENAND_ID")}/oauth2/v2.0/token";
+            string urlToken = $"{LoginUrl}{Settings.GetString("TENAND_ID")}/oauth2/v2.0/token";
             string body = "grant_type=client_credentials";
             body += "&client_id=" + clientID;
             body += "&client_secret=" + clientSecret;
