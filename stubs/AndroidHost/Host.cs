@@ -21,9 +21,9 @@ using FormsApplication = Xamarin.Forms.Application;
 
 namespace AndroidHost
 {
-    public class Host
+    public partial class Host
     {
-        public const string Usage = "commands: tap TEXT|NAME, type NAME|PLACEHOLDER TEXT, pick N, key TEXT, volume, back, quit";
+        public const string Usage = "commands: tap TEXT|NAME, type NAME|PLACEHOLDER TEXT, pick N, key TEXT, volume, back, certificate FILE|URL, quit";
 
         private readonly string _dataDir;
         private readonly IDictionary<string, string> _settings;
@@ -140,6 +140,7 @@ namespace AndroidHost
                     case "back":
                         message = rest.Length > 0 ? Usage : Back();
                         break;
+                    case "certificate": message = rest.Length == 0 ? Usage : Certificate(rest); break;
                     case "quit":
                         Stop();
                         return "";

@@ -1,9 +1,10 @@
 /*
  * Company-account sign-in over the Microsoft Identity Client (MSAL): Initialize() sets up the
- * public client from the settings TENAND_ID, !ClientID and RedirectUri; OnSignInAsync() signs in
- * (silently when an account is cached, else interactively over ParentWindow, which the Android
- * activity sets) and reads the user's profile from Microsoft Graph. It gives null when the
- * sign-in fails.
+ * public client from the settings TENAND_ID, !ClientID and RedirectUri, at the identity platform
+ * WSClient.LoginUrl names; OnSignInAsync() signs in (silently when an account is cached, else
+ * interactively over ParentWindow, which the Android activity sets; MSAL's Android part opens the
+ * system browser from it) and reads the user's profile from Microsoft Graph (the setting GRAPH_URL,
+ * else Microsoft's). It gives null when the sign-in fails.
  */
 using System;
 using System.Linq;
@@ -11,6 +12,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Microsoft.Identity.Client;
+using Microsoft.Identity.Client.Extensibility;
 using Newtonsoft.Json;
 using PipeTracerShared.Utilities;
 
@@ -18,7 +20,7 @@ namespace PipeTracer
 {
     public class MicrosoftAuthService
     {
-        private const string GraphProfileUrl = "https://graph.microsoft.com/v1.0/me";
+        private const string GRAPH_URL = "https://graph.microsoft.com/";
         private static readonly string[] Scopes = { "User.Read" };
 
         public static object ParentWindow { get; set; }
@@ -30,7 +32,9 @@ namespace PipeTracer
             try
             {
                 _application = PublicClientApplicationBuilder.Create(Settings.GetString("!ClientID"))
-                    .WithTenantId(Settings.GetString("TENAND_ID"))
+                    .WithAuthority(PipeTracerShared.Services.WSClient.LoginUrl, Settings.GetString("TENAND_ID"))
+                    // Instance discovery asks Microsoft's cloud about the authority: another platform is taken as it is.
+                    .WithInstanceDiscovery(PipeTracerShared.Services.WSClient.LoginUrl == PipeTracerShared.Services.WSClient.LOGIN_URL)
                     .WithRedirectUri(Settings.GetString("RedirectUri"))
                     .Build();
             }
@@ -59,13 +63,16 @@ namespace PipeTracer
                 {
                     result = await _application.AcquireTokenInteractive(Scopes)
                         .WithParentActivityOrWindow(ParentWindow)
+                        // The served MSAL is its .NET build: the browser step of its Android part is handed in.
+                        .WithCustomWebUi(new AndroidWebUi(ParentWindow))
                         .ExecuteAsync();
                 }
 
                 using (var client = new HttpClient())
                 {
                     client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", result.AccessToken);
-                    var profile = await client.GetStringAsync(GraphProfileUrl);
+                    string graph = Settings.GetString("GRAPH_URL");
+                    var profile = await client.GetStringAsync((string.IsNullOrEmpty(graph) ? GRAPH_URL : graph) + "v1.0/me");
                     return JsonConvert.DeserializeObject<MicrosoftAdUser>(profile);
                 }
             }
