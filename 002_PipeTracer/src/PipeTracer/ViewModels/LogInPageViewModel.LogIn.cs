@@ -1,7 +1,8 @@
 /*
  * Signs a user in: Firebase checks the e-mail and password, the user's profile is read from the
  * user portal (WSClient.GetOutSystemUser) and kept as the current user and in secure storage
- * (for the off-line log-in). A pending request offers to change it, a denied or expired one
+ * (for the off-line log-in), the user's e-mail and id in the settings USER_EMAIL and USER_ID.
+ * A pending request offers to change it, a denied or expired one
  * stops, an app that is not activated goes to RequestActivationPage, and otherwise the
  * activation check goes on to the terms, the introduction or HomePage. An account without a
  * profile gives false: the company sign-in then registers the user, an external user is asked
@@ -104,6 +105,9 @@ namespace PipeTracer.ViewModels
                 }
 
                 await SaveUser(details, email.Trim(), password);
+                // The signed-in user, as AdvanceSettingsPage shows it.
+                Settings.Put("USER_EMAIL", firebaseInfo.Email);
+                Settings.Put("USER_ID", firebaseInfo.LocalId);
 
                 if (!ActivationManager.IsAppActivated(DeviceId))
                 {
