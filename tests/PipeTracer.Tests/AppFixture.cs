@@ -58,6 +58,53 @@ namespace PipeTracer.Tests
         }
 
         public void Dispose() => Host.Stop();
+
+        static string cloudUrl, identityUrl;
+
+        // The cloud stand-in's data folder: what it keeps, and the master data it reads on each request.
+        public static string CloudData { get; private set; }
+
+        // The cloud stand-in (stubs/CloudServer) started once in this process, as the README starts it, on free ports;
+        // the app's settings point at it as the README's --set lines do, and the phone has installed its certificate
+        // (the README's `certificate` command). Gives its http address.
+        public string UseCloud()
+        {
+            if (cloudUrl == null)
+            {
+                string Free()
+                {
+                    var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                    listener.Start();
+                    int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+                    listener.Stop();
+                    return "127.0.0.1:" + port;
+                }
+                string url = "http://" + Free(), identity = "https://" + Free();
+                CloudData = Path.Combine(Path.GetTempPath(), "pt-cloud-" + Guid.NewGuid().ToString("N"));
+                new System.Threading.Thread(() => CloudServer.Program.Main(new[] { "--urls", url, "--identity", identity, "--data", CloudData })) { IsBackground = true }.Start();
+                using (var http = new System.Net.Http.HttpClient())
+                    for (int i = 0; i < 100; i++)
+                    {
+                        try { http.GetAsync(url + "/identity.crt").Wait(); break; }
+                        catch { System.Threading.Thread.Sleep(100); }
+                    }
+                Assert.StartsWith("certificate installed", Do("certificate " + url + "/identity.crt"));
+                (cloudUrl, identityUrl) = (url, identity);
+            }
+            var settings = new Dictionary<string, string>
+            {
+                { "URL_BASE_CYVAREL", cloudUrl }, { "URL_BASE_TDP", cloudUrl }, { "URL_BASE_ZENNOZA", cloudUrl + "/" },
+                { "F5_SERVICE_BASE_URL", cloudUrl + "/" }, { "IWC_SERVICE_URL", cloudUrl + "/" }, { "TMAP_URL", cloudUrl + "/" },
+                { "!FILE_SERVER_URL", cloudUrl + "/files/" }, { "!DB_FILE_URL", cloudUrl + "/db/ProductAttribute2.zip" },
+                { "AuthUrl", cloudUrl + "/oauth/authorize" }, { "AccessTokenUrl", cloudUrl + "/oauth/token" }, { "OUTSYSTEM_URL", cloudUrl + "/ssp/" },
+                { "LOGIN_URL", identityUrl + "/" }, { "GRAPH_URL", identityUrl + "/" }, { "TENAND_ID", "company" },
+                { "!ClientID", "11111111-2222-3333-4444-555555555555" }, { "RedirectUri", "msal11111111-2222-3333-4444-555555555555://auth" },
+                { "QUADEBEX_USER_PASSWORD", "Company-Secret-1" },
+            };
+            foreach (var setting in settings)
+                PipeTracerShared.Utilities.Settings.Put(setting.Key, setting.Value);
+            return cloudUrl;
+        }
     }
 
     [CollectionDefinition("App")]

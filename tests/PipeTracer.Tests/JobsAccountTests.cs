@@ -1,14 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using Firebase.Auth;
 using Newtonsoft.Json;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.Token;
 using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using Xamarin.Essentials;
@@ -27,42 +23,12 @@ namespace PipeTracer.Tests
             _app = app;
         }
 
-        static string cloudUrl;
-
-        // The cloud stand-in (stubs/CloudServer) started in this process, as its Program starts, on a free port; the
-        // app's user-portal setting points at it. The client-credentials token comes from the Microsoft identity
-        // platform, a sign-in host that is not rebuilt: the app's token cache holds the token that host hands out.
-        // (On the first launch ever, each new LogInPage clears the secure storage, where the token's date is kept:
-        // call it again after the page is shown.)
-        static void UseCloud()
-        {
-            if (cloudUrl == null)
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                string url = "http://127.0.0.1:" + port;
-                string data = Path.Combine(Path.GetTempPath(), "pt-cloud-" + Guid.NewGuid().ToString("N"));
-                new Thread(() => CloudServer.Program.Main(new[] { "--urls", url, "--data", data })) { IsBackground = true }.Start();
-                using (var http = new System.Net.Http.HttpClient())
-                    for (int i = 0; i < 100; i++)
-                    {
-                        try { http.GetAsync(url + "/files/none").Wait(); break; }
-                        catch { Thread.Sleep(100); }
-                    }
-                cloudUrl = url;
-            }
-            Settings.Put("URL_BASE_CYVAREL", cloudUrl);
-            WSClient.TokenCYVAREL = new TokenResponse { Token_type = "Bearer", Access_token = "token", Expires_in = 3600 };
-            SecureStorage.SetAsync(WSClient.tokenKeyCYVAREL, DateTime.UtcNow.ToString()).Wait();
-        }
-
         // A fresh phone: online, nobody signed in, terms and introduction not yet seen, the in-house app.
         static void FreshPhone()
         {
             Connectivity.NetworkAccess = NetworkAccess.Internet;
             SecureStorage.RemoveAll();
+            FirebaseUser.SetCurrentUser(null);
             Settings.Put("DISCLAIMER_ACCEPTED", "");
             Settings.Put("INTRODUCTION_SKIPPED", "");
             Settings.Put("PUBLIC_APP", "false");
@@ -103,24 +69,54 @@ namespace PipeTracer.Tests
             return Do("tap Are you not a PipeTracer account user?");
         }
 
-        // J2: an external user logs in with e-mail and password, accepts the terms, skips the introduction and reaches HomePage.
+        // Fills RegisterExternalUsersPage for a yard user who asks for manual approval and sends it.
+        void Register(string name, string email, string password)
+        {
+            Assert.Contains("== RegisterExternalUsersPage ==", Do("tap Register"));
+            // phase2: the host types into each entry of the form (issue 13) instead of setting its view model.
+            var vm = (PipeTracer.ViewModels.RegisterExternalUsersPageViewModel)((Xamarin.Forms.NavigationPage)_app.App.MainPage).CurrentPage.BindingContext;
+            vm.UserName.Value = name;
+            vm.UserCompany.Value = "EXAMPLE CO";
+            vm.UserCountry.Value = vm.CountryList.First();
+            vm.UserEmail.Value = email;
+            vm.IntentMail.Value = email;
+            vm.UserPassword.Value = password;
+            vm.IntentPassword.Value = password;
+            vm.IsYardOperationsCheck = true;
+            Do("tap ManualApprovalCheckBox", "tap Submit");
+        }
+
+        // J2: an external user registers, the company's portal approves the account (on the stand-in, by the README's
+        // command), and the user logs in with e-mail and password, accepts the terms, skips the introduction and
+        // reaches HomePage.
         [Fact]
-        public async Task J02_ExternalUserLogsInThroughTermsAndIntroductionToHome()
+        public async Task J02_RegisteredUserApprovedLogsInThroughTermsAndIntroductionToHome()
         {
             FreshPhone();
-            UseCloud();
-            string email = await ApprovedUser("Secret-123");
-            ShowExternalLogIn();
-            UseCloud();
+            string cloud = _app.UseCloud();
+            string previousConfig = Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile;
+            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = RemoteConfig("NO");
+            try
+            {
+                string email = "reg" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+                ShowExternalLogIn();
+                Register("Ann Example", email, "Secret-123");
+                WaitFor("approval request has been sent");
+                Do("tap Ok");
+                using (var http = new System.Net.Http.HttpClient())
+                    (await http.PostAsync(cloud + "/Aggregator/UpdateUsers", new System.Net.Http.StringContent("{\"EMAIL\":\"" + email + "\",\"STATUS\":\"APPROVED\"}"))).EnsureSuccessStatusCode();
 
-            string screen = Do("type Email " + email, "type Password Secret-123", "tap Log In");
-            Assert.Contains("-- popup TermsAndConditionsPage --", screen);
-            Assert.Equal(email, await SecureStorage.GetAsync("email"));
-
-            screen = Do("tap [ ]", "tap Terms and Conditions");
-            Assert.Contains("== IntroductionPage ==", screen);
-            Do("tap Skip");
-            Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
+                Do("type Email " + email, "type Password Secret-123", "tap Log In");
+                Assert.Contains("-- popup TermsAndConditionsPage --", WaitFor("TermsAndConditionsPage"));
+                Assert.Equal(email, await SecureStorage.GetAsync("email"));
+                Assert.Contains("== IntroductionPage ==", Do("tap [ ]", "tap Terms and Conditions"));
+                Do("tap Skip");
+                Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
+            }
+            finally
+            {
+                Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = previousConfig;
+            }
         }
 
         // Logs the external user in through LogInPage, the terms and introduction already seen, and lands on HomePage.
@@ -129,7 +125,6 @@ namespace PipeTracer.Tests
             Settings.Put("DISCLAIMER_ACCEPTED", "true");
             Settings.Put("INTRODUCTION_SKIPPED", "true");
             ShowExternalLogIn();
-            UseCloud();
             Do("type Email " + email, "type Password " + password, "tap Log In");
             Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
         }
@@ -139,10 +134,9 @@ namespace PipeTracer.Tests
         public async Task J02_EmptyFieldOrWrongPasswordIsRefused()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             ShowExternalLogIn();
-            UseCloud();
 
             Assert.Contains("Email Address is required", Do("tap Log In"));
             Do("tap Ok", "type Email " + email);
@@ -160,7 +154,7 @@ namespace PipeTracer.Tests
         public async Task J04_OfflineLogInAfterAnOnlineOne()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             LogInToHome(email, "Secret-123");
 
@@ -218,7 +212,7 @@ namespace PipeTracer.Tests
         public async Task J06_ResetPassword()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             ShowExternalLogIn();
 
@@ -233,36 +227,61 @@ namespace PipeTracer.Tests
             Do("tap Ok");
         }
 
-        // J3: the company account signs in through MicrosoftAuthService, which hands the sign-in to MSAL; the
-        // Microsoft identity host can't be reached here, so the page refuses with its message.
+        // The company sign-in from LogInPage: MSAL's interactive sign-in opens the phone's browser at the identity
+        // platform's page, which asks for the account.
+        string OpenCompanySignIn()
+        {
+            _app.Show("myapp:///NavigationPage/LogInPage");
+            Do("tap Quadebex User", "tap Quadebex Email Address");
+            return WaitFor("-- dialog: Sign in --");
+        }
+
+        // J3: a company account signs in (MSAL, the identity platform's page in the browser, the Graph profile); on its
+        // first log-in it declares its usage (UsingForPage), which makes the account, and it reaches HomePage; Advance
+        // Settings shows the account's mail and id, and no account deletion (that is for external users).
         [Fact]
-        public void J03_CompanyAccountSignInReachesMsal()
+        public async Task J03_CompanyAccountSignsInDeclaresUsageAndReachesHome()
         {
             FreshPhone();
-            Settings.Put("!ClientID", "11111111-2222-3333-4444-555555555555");
-            Settings.Put("TENAND_ID", "contoso.example");
-            Settings.Put("RedirectUri", "msal11111111-2222-3333-4444-555555555555://auth");
-            var log = new StringWriter();
-            var listener = new System.Diagnostics.TextWriterTraceListener(log);
-            System.Diagnostics.Trace.Listeners.Add(listener);
+            _app.UseCloud();
+            Settings.Put("DISCLAIMER_ACCEPTED", "true");
+            Settings.Put("INTRODUCTION_SKIPPED", "true");
+            string previousConfig = Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile;
+            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = RemoteConfig("YES");
             try
             {
-                _app.Show("myapp:///NavigationPage/LogInPage");
-                Do("tap Quadebex User", "tap Quadebex Email Address");
-                string screen = WaitFor("Active Directory authentication could not be established.");
-                Assert.Contains("Active Directory authentication could not be established.", screen);
-                listener.Flush();
-                // MSAL took the interactive sign-in and refused it where the Android redirect can't be used.
-                Assert.Contains("MicrosoftAuthService: Only loopback redirect uri is supported", log.ToString());
+                string email = "emp" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@quadebex.com";
+                Assert.Contains("entry: (Email)", OpenCompanySignIn());
+                Do("type Email " + email, "tap Next");
+                Assert.Contains("-- popup UsingForPage --", WaitFor("UsingForPage"));
+                Do("tap YardOperationsRadioButton", "tap Confirm");
+                Assert.Contains("Account succesfully created.", WaitFor("Account succesfully created."));
                 Do("tap Ok");
+                Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
+
+                var link = await new FirebaseAuthProvider(new FirebaseConfig("")).SignInWithEmailAndPasswordAsync(email, "Company-Secret-1");
+                Do("tap sidebarbutton.svg", "tap Advance Settings");
+                string screen = WaitFor("== AdvanceSettingsPage ==");
+                Assert.Contains("Mail: " + email, screen);
+                Assert.Contains("User ID: " + link.User.LocalId, screen);
+                Assert.DoesNotContain("label: Delete", screen);
             }
             finally
             {
-                System.Diagnostics.Trace.Listeners.Remove(listener);
-                Settings.Put("!ClientID", "");
-                Settings.Put("TENAND_ID", "");
-                Settings.Put("RedirectUri", "");
+                Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = previousConfig;
             }
+        }
+
+        // J3: a user who leaves the identity platform's page is not signed in, and the page says so.
+        [Fact]
+        public void J03_LeavingTheCompanySignInIsRefused()
+        {
+            FreshPhone();
+            _app.UseCloud();
+            OpenCompanySignIn();
+            Do("tap Cancel");
+            Assert.Contains("Active Directory authentication could not be established.", WaitFor("Active Directory authentication"));
+            Do("tap Ok");
         }
 
         // J7: on the public app the activation check stays in force: after the log-in RequestActivationPage asks the
@@ -271,14 +290,12 @@ namespace PipeTracer.Tests
         public async Task J07_ActivationRequestedAndRefused()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             Settings.Put("PUBLIC_APP", "true");
-            Settings.Put("OUTSYSTEM_URL", cloudUrl + "/ssp/");
             try
             {
                 string email = await ApprovedUser("Secret-123");
                 ShowExternalLogIn();
-                UseCloud();
                 Do("type Email " + email, "type Password Secret-123", "tap Log In");
                 string screen = WaitFor("== RequestActivationPage ==");
                 Assert.Contains("== RequestActivationPage ==", screen);
@@ -298,7 +315,6 @@ namespace PipeTracer.Tests
             finally
             {
                 Settings.Put("PUBLIC_APP", "false");
-                Settings.Put("OUTSYSTEM_URL", "");
             }
         }
 
@@ -307,11 +323,10 @@ namespace PipeTracer.Tests
         public async Task J07_ExpiredGroupStopsTheLogIn()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123", "G-OLD");
             Settings.Put("FIREBASE_GROUP_CONFIGURATION", "[{\"GROUPID\":\"G-OLD\",\"GROUPNAME\":\"Old\",\"VALIDITY\":\"2020-01-01\",\"AUTOAPPROVE\":\"YES\"}]");
             ShowExternalLogIn();
-            UseCloud();
             Do("type Email " + email, "type Password Secret-123", "tap Log In");
             Assert.Contains("-- popup GroupExpirationPage --", WaitFor("GroupExpirationPage"));
             Assert.Null(await SecureStorage.GetAsync("lastAccess"));
@@ -325,7 +340,7 @@ namespace PipeTracer.Tests
         public async Task J08_LogOutAndDeleteAccount()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             LogInToHome(email, "Secret-123");
 
@@ -344,7 +359,7 @@ namespace PipeTracer.Tests
             Assert.Contains("Your account has been succesfully deleted.", screen);
             Do("tap Ok");
             await Assert.ThrowsAsync<FirebaseAuthException>(() => new FirebaseAuthProvider(new FirebaseConfig("")).SignInWithEmailAndPasswordAsync(email, "Secret-123"));
-            UseCloud();
+            _app.UseCloud();
             string profile = null;
             for (int i = 0; i < 50 && !(profile ?? "").Contains("REMOVED"); i++)
             {
@@ -377,20 +392,9 @@ namespace PipeTracer.Tests
             try
             {
                 string email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+                _app.UseCloud();
                 ShowExternalLogIn();
-                UseCloud();
-                Assert.Contains("== RegisterExternalUsersPage ==", Do("tap Register"));
-                var vm = (PipeTracer.ViewModels.RegisterExternalUsersPageViewModel)((Xamarin.Forms.NavigationPage)_app.App.MainPage).CurrentPage.BindingContext;
-                vm.UserName.Value = "Bob Example";
-                vm.UserCompany.Value = "EXAMPLE CO";
-                vm.UserCountry.Value = vm.CountryList.First();
-                vm.UserEmail.Value = email;
-                vm.IntentMail.Value = email;
-                vm.UserPassword.Value = "Secret-456";
-                vm.IntentPassword.Value = "Secret-456";
-                vm.IsYardOperationsCheck = true;
-                Do("tap ManualApprovalCheckBox");
-                Do("tap Submit");
+                Register("Bob Example", email, "Secret-456");
                 string screen = WaitFor("approval request has been sent");
                 Assert.Contains("== LogInPage ==", screen);
                 Assert.Contains("An approval request has been sent to PipeTracer administration", screen);
@@ -417,27 +421,15 @@ namespace PipeTracer.Tests
         public async Task J05_RegisteringATakenEmailIsRefused()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             string previousConfig = Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile;
             Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = RemoteConfig("YES");
             try
             {
                 ShowExternalLogIn();
-                UseCloud();
-                Do("tap Register");
-                var vm = (PipeTracer.ViewModels.RegisterExternalUsersPageViewModel)((Xamarin.Forms.NavigationPage)_app.App.MainPage).CurrentPage.BindingContext;
-                vm.UserName.Value = "Ann Again";
-                vm.UserCompany.Value = "EXAMPLE CO";
-                vm.UserCountry.Value = vm.CountryList.First();
-                vm.UserEmail.Value = email;
-                vm.IntentMail.Value = email;
-                vm.UserPassword.Value = "Other-789";
-                vm.IntentPassword.Value = "Other-789";
-                vm.IsYardOperationsCheck = true;
-                Do("tap ManualApprovalCheckBox");
-                string screen = Do("tap Submit");
-                screen = WaitFor("Email already exists.");
+                Register("Ann Again", email, "Other-789");
+                string screen = WaitFor("Email already exists.");
                 Assert.Contains("== RegisterExternalUsersPage ==", screen);
                 Assert.Contains("Email already exists.", screen);
                 Do("tap Ok");
@@ -453,7 +445,7 @@ namespace PipeTracer.Tests
         public async Task J05_RequestAdvancedProfile()
         {
             FreshPhone();
-            UseCloud();
+            _app.UseCloud();
             string email = await ApprovedUser("Secret-123");
             LogInToHome(email, "Secret-123");
 
@@ -485,11 +477,11 @@ namespace PipeTracer.Tests
             try
             {
                 string email = "bare" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+                _app.UseCloud();
                 var link = await new FirebaseAuthProvider(new FirebaseConfig("")).CreateUserWithEmailAndPasswordAsync(email, "Secret-123");
                 Settings.Put("DISCLAIMER_ACCEPTED", "true");
                 Settings.Put("INTRODUCTION_SKIPPED", "true");
                 ShowExternalLogIn();
-                UseCloud();
                 Do("type Email " + email, "type Password Secret-123", "tap Log In");
                 string screen = WaitFor("AzureFormExternalUsersPage");
                 Assert.Contains("-- popup AzureFormExternalUsersPage --", screen);
@@ -521,40 +513,8 @@ namespace PipeTracer.Tests
                 Assert.Contains("APPROVED", profile);
 
                 ShowExternalLogIn();
-                UseCloud();
                 Do("type Email " + email, "type Password Secret-123", "tap Log In");
                 Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
-            }
-            finally
-            {
-                Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = previousConfig;
-            }
-        }
-
-        // J5 (company account, first log-in): once the Microsoft sign-in has named the user, LogInPage opens UsingForPage
-        // with that user; declaring the usage makes the account. (The profile post and the log-in after it need the
-        // client-credentials token, which the sign-in host hands out: on the first launch ever the new LogInPageViewModel
-        // that UsingForPage makes clears the secure storage the token's date is kept in, so they stop there.)
-        [Fact]
-        public async Task J05_FirstCompanyLogInDeclaresUsage()
-        {
-            FreshPhone();
-            string previousConfig = Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile;
-            Firebase.RemoteConfig.FirebaseRemoteConfig.ConfigFile = RemoteConfig("YES");
-            try
-            {
-                Settings.Put("QUADEBEX_USER_PASSWORD", "Company-Secret-1");
-                string email = "emp" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@quadebex.com";
-                _app.Show("myapp:///NavigationPage/LogInPage");
-                var navigation = (Prism.Navigation.INavigationService)_app.App.Container.Resolve(typeof(Prism.Navigation.INavigationService));
-                var user = new MicrosoftAdUser { mail = email, givenName = "Dora", surname = "Example" };
-                Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await navigation.NavigateAsync("UsingForPage", new Prism.Navigation.NavigationParameters { { "user", user } }));
-                Assert.Contains("-- popup UsingForPage --", Do(""));
-                Do("tap YardOperationsRadioButton", "tap Confirm");
-                Assert.Contains("Account succesfully created.", WaitFor("Account succesfully created."));
-                Do("tap Ok");
-                var link = await new FirebaseAuthProvider(new FirebaseConfig("")).SignInWithEmailAndPasswordAsync(email, "Company-Secret-1");
-                Assert.Equal(email, link.User.Email);
             }
             finally
             {
