@@ -27,7 +27,7 @@ namespace AndroidHost
 {
     public partial class Host
     {
-        public const string Usage = "commands: tap TEXT|NAME [#K], type NAME|PLACEHOLDER|LABEL|#N TEXT, slide NAME|LABEL|#N VALUE, camera TEXT, network on|off, pick N, key TEXT, volume, back, quit, pair NAME ADDRESS, reader tags [EPC...]|barcode CODE|trigger, meter key METRES|off|on, scanner pair|scan CODE";
+        public const string Usage = "commands: tap TEXT|NAME [#K], type NAME|PLACEHOLDER|LABEL|#N TEXT, slide NAME|LABEL|#N VALUE, camera TEXT, network on|off, pick N, key TEXT, volume, back, certificate FILE|URL, quit, pair NAME ADDRESS, reader tags [EPC...]|barcode CODE|trigger, meter key METRES|off|on, scanner pair|scan CODE";
 
         private readonly string _dataDir;
         private readonly IDictionary<string, string> _settings;
@@ -169,6 +169,9 @@ namespace AndroidHost
                         break;
                     case "scanner":
                         message = Scanner(rest);
+                        break;
+                    case "certificate":
+                        message = rest.Length == 0 ? Usage : Certificate(rest);
                         break;
                     case "quit":
                         Stop();
