@@ -387,11 +387,14 @@ namespace Android.Webkit
         public bool JavaScriptEnabled { get; set; }
     }
 
-    // Holds the page it was told to load and tells its client, as a web view does when a page starts and ends;
-    // it draws nothing.
+    // Loads the page it is told to load as a web view does, and draws nothing: its client hears that the page has
+    // started, each redirect the server answers with is offered to the client (ShouldOverrideUrlLoading) and followed
+    // unless the client takes it or loads another page, and the client hears that the page has finished.
     public partial class WebView : Android.Views.ViewGroup
     {
+        private static readonly System.Net.Http.HttpClient _http = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
         private WebViewClient _client;
+        private int _loads;
 
         public WebView(Context context) : base(context)
         {
@@ -404,10 +407,36 @@ namespace Android.Webkit
 
         public void LoadUrl(string url)
         {
-            Url = url;
-            Console.WriteLine($"[WebView] {url}");
-            _client?.OnPageStarted(this, url, null);
-            _client?.OnPageFinished(this, url);
+            int load = ++_loads;
+            while (url != null && load == _loads)
+            {
+                Url = url;
+                Console.WriteLine($"[WebView] {url}");
+                _client?.OnPageStarted(this, url, null);
+                string next = load == _loads ? Redirect(url) : null;
+                if (next != null && (_client?.ShouldOverrideUrlLoading(this, next) ?? false))
+                    return;
+                if (next == null && load == _loads)
+                    _client?.OnPageFinished(this, url);
+                url = next;
+            }
+        }
+
+        // Fetches a web page; the address a redirect answer points at, or null.
+        private static string Redirect(string url)
+        {
+            if (!Uri.TryCreate(url, UriKind.Absolute, out Uri uri) || (uri.Scheme != "http" && uri.Scheme != "https"))
+                return null;
+            try
+            {
+                using (var response = _http.GetAsync(uri).GetAwaiter().GetResult())
+                    return (int)response.StatusCode / 100 == 3 && response.Headers.Location != null ? new Uri(uri, response.Headers.Location).ToString() : null;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine($"[WebView] {url}: {e.Message}");
+                return null;
+            }
         }
     }
 
