@@ -167,6 +167,33 @@ INSERT INTO format_details VALUES
  ('default', 'Connection', 'Connection', 0, 6, NULL, 0, 1, NULL, 0),
  ('default', 'OverallLength', 'Overall Length', 0, 7, 1, 1, 1, NULL, 0),
  ('default', 'RunningLength', 'Running Length', 0, 8, 1, 1, 1, 'cum_sum', 0);
+-- The running tally sent to WellView (WellViewModel reads the tube's row by column: 1 joint reference, 4 component,
+-- 7 grade, 9 connection, 10 icon, 11 sub-type, 22 URC).
+INSERT INTO export_formats VALUES ('wellviewv1_V3', 'WellView', '{"headerCells":[],"table":{"initCell":"A1","titleAttributes":{},"dataAttributes":{}},"widths":[],"showGrids":true,"additionalFields":[],"sort_descending":false}', 'WellView running tally');
+INSERT INTO format_details VALUES
+ ('wellviewv1_V3', 'FILE_NAME', 'Tally', 1, 1, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'LIST_SEQ', 'Joint', 0, 2, NULL, 1, 1, NULL, 1),
+ ('wellviewv1_V3', 'JOINT_NUMBER', 'Joint Number', 0, 3, NULL, 1, 1, NULL, 1),
+ ('wellviewv1_V3', 'STAND_NUMBER', 'Stand', 0, 4, NULL, 1, 1, NULL, 1),
+ ('wellviewv1_V3', 'ProductType', 'Component', 0, 5, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'OverallDiameter', 'OD', 0, 6, 2, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'MassDensity', 'Weight', 0, 7, 4, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'SteelGrade', 'Grade', 0, 8, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'Standard', 'Standard', 0, 9, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'Connection', 'Connection', 0, 10, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'ProductType', 'Icon', 0, 11, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'ProcessofManufacture', 'Sub-type', 0, 12, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'DriftType', 'Drift Type', 0, 13, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'Drift', 'Drift', 0, 14, 2, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'MakeUpLoss', 'MUL', 0, 15, 6, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'Dope', 'Dope', 0, 16, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'HeatNumber', 'Heat Number', 0, 17, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'OverallLength', 'Overall Length', 0, 18, 1, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'RunningLength', 'Running Length', 0, 19, 1, 1, 1, NULL, 0),
+ ('wellviewv1_V3', 'OriginMill', 'Mill', 0, 20, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'CD1', 'Rig', 1, 21, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'CD2', 'Well', 1, 22, NULL, 0, 1, NULL, 0),
+ ('wellviewv1_V3', 'UniqueReferenceCode', 'URC', 0, 23, NULL, 0, 1, NULL, 0);
 
 -- File manager.
 CREATE TABLE repositories (id TEXT PRIMARY KEY, repository_id INTEGER NOT NULL, name TEXT NOT NULL, url TEXT NOT NULL, local_folder TEXT NOT NULL);

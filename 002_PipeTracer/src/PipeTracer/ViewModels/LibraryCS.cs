@@ -6,5 +6,8 @@ namespace PipeTracer.ViewModels
     public class LibraryCS
     {
         public string Name { get; set; }
+
+        // The description picker shows each entry by its name.
+        public override string ToString() => Name;
     }
 }

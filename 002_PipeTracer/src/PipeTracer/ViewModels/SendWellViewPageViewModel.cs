@@ -12,6 +12,8 @@ using PipeTracerShared.Model.Cloud.WellView;
 using PipeTracerShared.Utilities;
 using Xamarin.Forms;
 using BelreTo.Controls.CustomDialogs.Services;
+using Newtonsoft.Json;
+using PipeTracerShared.Services;
 
 namespace PipeTracer.ViewModels
 {
@@ -26,6 +28,7 @@ namespace PipeTracer.ViewModels
         private const string MainProfile = "All Data";
 
         private WellViewModel _wellViewModel;
+        private List<string> _profiles;
 
         private List<WellResponse> _wells;
         public List<WellResponse> Wells
@@ -295,23 +298,86 @@ namespace PipeTracer.ViewModels
 
         private async Task SerchWell()
         {
+            try
+            {
+                Wells = await WSClient.GetWellViewWells(WellText);
+            }
+            catch (Exception ex)
+            {
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
+                return;
+            }
+
+            if (!Wells.Any())
+            {
+                WellSelected = null;
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_wellview_well_not_found);
+                return;
+            }
+
+            var parameters = new NavigationParameters
+            {
+                { "ItemsList", JsonConvert.SerializeObject(Wells.ToDictionary(k => k.IdWell, v => v.WellName)) },
+                { "RequestCode", SELECT_WELL_REQUEST_CODE },
+                { "TitleModal", LenguageResource.LabelWell }
+            };
+            await _navigationService.NavigateAsync("GenericList2Page", parameters);
         }
 
+        // The profiles are read once a day to check the one chosen, and whenever none is chosen to offer them.
         private Task GetUserProfile()
         {
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
+                if (!WithoutCallingServiceUserProfile() && !string.IsNullOrEmpty(Settings.GetString("AppProfile")))
+                    return;
+
+                try
+                {
+                    _profiles = await WSClient.GetWellViewProfiles();
+                    Settings.Put("DateGetUserProfile", DateTime.Today.ToString());
+                    if (!_profiles.Contains(Settings.GetString("AppProfile")))
+                        Settings.Put("AppProfile", string.Empty);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("GetUserProfile", ex.Message);
+                }
             });
         }
 
         private async void ShowProfiles()
         {
+            if (_profiles == null || !_profiles.Any())
+            {
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_wellview_error_gettingprofile);
+                return;
+            }
+
+            var parameters = new NavigationParameters
+            {
+                { "ItemsList", JsonConvert.SerializeObject(_profiles.ToDictionary(k => k, v => v)) },
+                { "RequestCode", SELECT_PROFILE_REQUEST_CODE },
+                { "TitleModal", LenguageResource.LabelUserProfile }
+            };
+            await _navigationService.NavigateAsync("GenericList2Page", parameters);
         }
 
         private Task GetLibraries()
         {
-            return Task.Run(() =>
+            return Task.Run(async () =>
             {
+                try
+                {
+                    var libraries = await WSClient.GetWellViewLibraries(Settings.GetString("AppProfile"));
+                    DescriptionList = libraries.Select(l => new LibraryCS { Name = l.Description }).ToList();
+                    DescriptionListSelected = DescriptionList.FirstOrDefault();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("GetLibraries", ex.Message);
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_wellview_error_gettingprofile);
+                }
             });
         }
 
@@ -363,7 +429,12 @@ namespace PipeTracer.ViewModels
                     Double.Parse(DepthValue, CultureInfo.InvariantCulture),
                     RunDate.ToString("MM/dd/yyyy"), TallyPageViewModel.Tally, tubes, DeviceId))
                 {
+                    Settings.Put("LastTallySendWellView", TallyPageViewModel.Tally.Id);
                     SuccessWellView();
+                }
+                else
+                {
+                    ErrorWellView(LenguageResource.Text_wellview_send_error);
                 }
             }
         }

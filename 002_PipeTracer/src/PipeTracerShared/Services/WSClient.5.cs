@@ -23,6 +23,7 @@ using System.Security.Cryptography;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using PipeTracerShared.Model.Auth;
+using PipeTracerShared.Model.Cloud.WellView;
 
 namespace PipeTracerShared.Services
 {
@@ -244,6 +245,76 @@ namespace PipeTracerShared.Services
                 });
                 Logger.Error("RequestNewRefreshToken", error);
             });
+        }
+
+        public static Task<List<WellResponse>> GetWellViewWells(string wellName)
+        {
+            return GetWellView<List<WellResponse>>("get_wellview_wells", $"/wells?wellname={Uri.EscapeDataString(wellName ?? string.Empty)}");
+        }
+
+        public static Task<List<string>> GetWellViewProfiles()
+        {
+            return GetWellView<List<string>>("get_wellview_profiles", "/profiles");
+        }
+
+        public static Task<List<LibraryResponse>> GetWellViewLibraries(string profile)
+        {
+            return GetWellView<List<LibraryResponse>>("get_wellview_libraries", $"/profiles/{Uri.EscapeDataString(profile)}/libraries");
+        }
+
+        private static Task<T> GetWellView<T>(string nameService, string path)
+        {
+            return Task.Run(() =>
+            {
+                var dateInit = DateTime.Now;
+                var taskSource = new TaskCompletionSource<T>();
+                RefreshToken();
+
+                var url = Settings.GetString("URL_BASE_WELLVIEW") + path;
+                Client.GetSync(url, GetWellViewHeaders(), "application/json", success =>
+                {
+                    AnalyticsLogCallWebService(nameService, dateInit, DateTime.Now, url);
+                    taskSource.TrySetResult(JsonConvert.DeserializeObject<T>(success));
+                }, error =>
+                {
+                    AnalyticsLogCallWebService(nameService, dateInit, DateTime.Now, url);
+                    Logger.Error(nameService, error);
+                    taskSource.TrySetException(new Exception(error));
+                }, false);
+
+                return taskSource.Task;
+            });
+        }
+
+        public static void ImportInfoWellView(InfoWellViewRequest request, Action<string> callbackSuccess, Action<string> callbackError)
+        {
+            var dateInit = DateTime.Now;
+            RefreshToken();
+
+            var url = Settings.GetString("URL_BASE_WELLVIEW") + "/import";
+            Client.Post(url, JsonConvert.SerializeObject(request), GetWellViewHeaders(), (success) =>
+            {
+                AnalyticsLogCallWebService("import_info_wellview", dateInit, DateTime.Now, url);
+                FirebaseLogger.LogEvent("import_info_wellview", new Dictionary<string, string>()
+                {
+                    ["Success"] = $"Device {CrossDeviceInfo.Current.Id} has sent a running tally to WellView"
+                });
+                callbackSuccess(success);
+            }, (error) =>
+            {
+                AnalyticsLogCallWebService("import_info_wellview", dateInit, DateTime.Now, url);
+                FirebaseLogger.LogEvent("import_info_wellview", new Dictionary<string, string>()
+                {
+                    ["Error"] = error
+                });
+                Logger.Error("ImportInfoWellView", error);
+                callbackError(error);
+            }, false);
+        }
+
+        private static List<KeyValuePair<string, string>> GetWellViewHeaders()
+        {
+            return new List<KeyValuePair<string, string>>() { new KeyValuePair<string, string>("Authorization", $"{Settings.GetString("TokenType")} {Settings.GetString("AccessToken")}") };
         }
 
         public static async Task<FiseJobDetail> GetFISEJob(FiseJobDataRequest fiseJobDataRequest)

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
+using PipeTracerShared.Services;
 
 namespace PipeTracerShared.Model.Cloud.WellView
 {
@@ -122,7 +124,12 @@ namespace PipeTracerShared.Model.Cloud.WellView
                         });
                     });
 
-                    task.TrySetResult(true);
+                    WSClient.ImportInfoWellView(request, success =>
+                    {
+                        var casingStrings = JsonConvert.DeserializeObject<List<CasingStringResponse>>(success);
+                        task.TrySetResult(casingStrings.Any(c => c.IdRec == casing.Idrec));
+                    }, error => task.TrySetResult(false));
+
                     return task.Task;
                 });
             }
