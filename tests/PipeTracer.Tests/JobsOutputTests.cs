@@ -356,22 +356,80 @@ namespace PipeTracer.Tests
                     Assert.Equal(new[] { ".ptr", ".xlsx" }, zip.Entries.Select(e => Path.GetExtension(e.Name)).OrderBy(e => e));
         }
 
-        // J27: "send to WellView" picked as the send method: the reminder popup, confirmed, takes the tally page on to
-        // SendWellViewPage with the tally's well.
+        // J27: a running tally sent to WellView (stubs/CloudServer stands in for it): the user signs in to WellView,
+        // saves a running tally of three tubes and picks "send to WellView"; SendWellViewPage offers the user's profiles
+        // and that profile's libraries; a well WellView doesn't hold gets the page's message, one it holds is picked and
+        // the tally sent: WellView holds the casing, its component and each tube's tally row.
         [Fact]
-        public async Task J27_WellViewReminderLeadsToSendWellViewPage()
+        public async Task J27_RunningTallySentToWellView()
         {
-            var vm = await OpenTallyWithTube(Inbound(), false);
-            Settings.Put("DontShowMessaggeWellView", "");
+            UseCloud();
+            File.WriteAllText(Path.Combine(cloudData, "wellview.json"),
+                "{\"wells\": [{\"idwell\": \"W9\", \"wellname\": \"WELL 9\"}], \"profiles\": {\"All Data\": [\"Production Casing\", \"Surface Casing\"]}}");
+            var keys = new[] { "URL_BASE_WELLVIEW", "AuthUrl", "AccessTokenUrl", "RedirectUri", "!ClientID", "IsAuthWellView", "AppProfile" };
+            var kept = keys.ToDictionary(k => k, Settings.GetString);
+            Settings.Put("URL_BASE_WELLVIEW", cloudUrl + "/wellview");
+            Settings.Put("AuthUrl", cloudUrl + "/oauth/authorize");
+            Settings.Put("AccessTokenUrl", cloudUrl + "/oauth/token");
+            Settings.Put("RedirectUri", "pipetracer://wellview");
+            Settings.Put("!ClientID", "pipetracer");
+            Settings.Put("AppProfile", "");
+            try
+            {
+                // phase2: the log-in and the menu reach AdvanceSettingsPage.
+                _app.Show("/NavigationPage/HomePage/AdvanceSettingsPage");
+                _app.Do("tap " + T("LabelLoginWellView"));
+                WaitFor(T("Text_Wellview_login_successful"));
+                Assert.True(Settings.GetBool("IsAuthWellView"));
+                _app.Do("tap Ok");
 
-            await vm._navigationService.NavigateAsync("SendWellViewReminderPage");
-            WaitFor(T("Text_message_wellview").Split('\n')[0]);
-            _app.Do("tap " + T("LabelConfirm"));
+                // phase2: the log-in, HomePage and the rig operations open a new running tally.
+                await OpenTallyWithTube(new TallyRunning("RIG 7", "WELL 9", "", "", 0));
+                string[] urcs = { Urc, "101000012346", "201000012344" };
+                for (int i = 1; i < urcs.Length; i++)
+                {
+                    _app.Host.Execute("key " + Header001 + urcs[i] + "12150");
+                    WaitFor((i + 1) + ". [");
+                }
+                _app.Do("tap " + T("LabelSaveTally"));
+                WaitFor(T("Text_confirm_archive").Split('\n')[0]);
+                _app.Do("tap " + T("LabelYes"));
+                WaitFor(T("LabelSendToWellView").ToUpper(), 30);
+                _app.Do("tap " + T("LabelSendToWellView").ToUpper());
+                WaitFor(T("Text_message_wellview").Split('\n')[0]);
+                _app.Do("tap " + T("LabelConfirm"));
+                WaitFor("== SendWellViewPage ==");
+                WaitFor("All Data");
+                _app.Do("tap All Data");
+                WaitFor("MyPicker: Production Casing");
+                _app.Do("tap Production Casing", "pick 2");
 
-            WaitFor("== SendWellViewPage ==");
-            Assert.Equal("False", Settings.GetString("DontShowMessaggeWellView"));
-            var sendPage = (SendWellViewPageViewModel)((Xamarin.Forms.NavigationPage)_app.App.MainPage).CurrentPage.BindingContext;
-            Assert.Equal(vm.ContextData.ContextDataValue_Two, sendPage.WellText);
+                _app.Do("type frame/entry NOWHERE", "tap serchimage.svg");
+                WaitFor(T("Text_wellview_well_not_found").Trim());
+                _app.Do("tap Ok", "type frame/entry well", "tap serchimage.svg");
+                WaitFor("-- popup GenericList2Page");
+                _app.Do("tap WELL 9");
+                _app.Do("type DephText 1200");
+                _app.Do("tap " + T("LabelSendWellView"));
+
+                WaitFor("== TallyPage ==");
+                Assert.Equal(TallyPageViewModel.Tally.Id, Settings.GetString("LastTallySendWellView"));
+                var well = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(cloudData, "state.json")))["wellview"]["W9"];
+                var casing = well["wvcas"].AsArray().Single();
+                Assert.Equal("Surface Casing", (string)casing["des"]);
+                Assert.Equal(1200, (double)casing["depthbtm"]);
+                var component = well["wvcascomp"].AsArray().Single();
+                Assert.Equal((string)casing["idrec"], (string)component["idrecparent"]);
+                Assert.Equal(3, (long)component["joints"]);
+                var rows = well["wvcascomptally"].AsArray();
+                Assert.Equal(urcs.OrderBy(u => u), rows.Select(r => (string)r["refid"]).OrderBy(u => u));
+                Assert.All(rows, r => Assert.Equal((string)component["idrec"], (string)r["idrecparent"]));
+            }
+            finally
+            {
+                foreach (var setting in kept)
+                    Settings.Put(setting.Key, setting.Value);
+            }
         }
     }
 }
