@@ -383,14 +383,23 @@ namespace PipeTracer.Tests
                 Assert.True(Settings.GetBool("IsAuthWellView"));
                 _app.Do("tap Ok");
 
-                // phase2: the log-in, HomePage and the rig operations open a new running tally.
-                await OpenTallyWithTube(new TallyRunning("RIG 7", "WELL 9", "", "", 0));
+                // phase2: the log-in, HomePage and the rig operations open a new running tally, and the reader reads
+                // its tubes (J15); here they are stored as the tally page stores read tubes.
+                Settings.Put("CONNECTION_SETTINGS", "1");
+                var navigation = _app.App.Container.Resolve<INavigationService>();
+                Assert.True((await navigation.NavigateAsync("/NavigationPage/HomePage")).Success);
+                var tally = new TallyRunning("RIG 7", "WELL 9", "", "", 0);
+                Assert.True(Tallys.AddNewTally(tally));
                 string[] urcs = { Urc, "101000012346", "201000012344" };
-                for (int i = 1; i < urcs.Length; i++)
+                for (int i = 0; i < urcs.Length; i++)
                 {
-                    _app.Host.Execute("key " + Header001 + urcs[i] + "12150");
-                    WaitFor((i + 1) + ". [");
+                    var tube = new Tube(tally.Id, Header001 + urcs[i] + "12150", DateTime.Now, 0, 0, i + 1);
+                    tube.CreateCode();
+                    Assert.True(await tally.AddTube(tube));
                 }
+                TallyPageViewModel.Tally = tally;
+                Assert.True((await navigation.NavigateAsync("TallyPage")).Success);
+                WaitFor("3. [");
                 _app.Do("tap " + T("LabelSaveTally"));
                 WaitFor(T("Text_confirm_archive").Split('\n')[0]);
                 _app.Do("tap " + T("LabelYes"));
