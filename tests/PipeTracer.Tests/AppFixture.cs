@@ -96,7 +96,7 @@ namespace PipeTracer.Tests
                 { "URL_BASE_CYVAREL", cloudUrl }, { "URL_BASE_TDP", cloudUrl }, { "URL_BASE_ZENNOZA", cloudUrl + "/" },
                 { "F5_SERVICE_BASE_URL", cloudUrl + "/" }, { "IWC_SERVICE_URL", cloudUrl + "/" }, { "TMAP_URL", cloudUrl + "/" },
                 { "!FILE_SERVER_URL", cloudUrl + "/files/" }, { "!DB_FILE_URL", cloudUrl + "/db/ProductAttribute2.zip" },
-                { "AuthUrl", cloudUrl + "/oauth/authorize" }, { "AccessTokenUrl", cloudUrl + "/oauth/token" }, { "OUTSYSTEM_URL", cloudUrl + "/ssp/" },
+                { "AuthUrl", cloudUrl + "/oauth/authorize" }, { "URL_BASE_WELLVIEW", cloudUrl + "/wellview" }, { "AccessTokenUrl", cloudUrl + "/oauth/token" }, { "OUTSYSTEM_URL", cloudUrl + "/ssp/" },
                 { "LOGIN_URL", identityUrl + "/" }, { "GRAPH_URL", identityUrl + "/" }, { "TENAND_ID", "company" },
                 { "!ClientID", "11111111-2222-3333-4444-555555555555" }, { "RedirectUri", "msal11111111-2222-3333-4444-555555555555://auth" },
                 { "QUADEBEX_USER_PASSWORD", "Company-Secret-1" },

@@ -226,37 +226,6 @@ namespace PipeTracer.Tests
             Assert.NotEmpty(File.ReadAllText(path));
         }
 
-        static string cloudUrl, cloudData;
-
-        // The cloud stand-in (stubs/CloudServer) run as its own program on a free port; the app's URL settings point
-        // at it. The client-credentials tokens come from the Microsoft identity platform, a sign-in host that is not
-        // rebuilt: the app's token cache holds the tokens that host hands out.
-        static void UseCloud()
-        {
-            if (cloudUrl == null)
-            {
-                cloudUrl = "http://127.0.0.1:" + FreePort();
-                cloudData = Path.Combine(Path.GetTempPath(), "pt-output-cloud-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(cloudData);
-                var start = new System.Diagnostics.ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
-                foreach (var argument in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", cloudUrl, "--data", cloudData })
-                    start.ArgumentList.Add(argument);
-                var process = System.Diagnostics.Process.Start(start);
-                process.OutputDataReceived += (sender, e) => { };
-                process.BeginOutputReadLine();
-                AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { process.Kill(); } catch { } };
-                using (var http = new System.Net.Http.HttpClient())
-                    WaitUntil(() => { try { http.GetAsync(cloudUrl + "/files/none").Wait(); return true; } catch { return false; } });
-            }
-            Settings.Put("URL_BASE_TDP", cloudUrl);
-            Settings.Put("URL_BASE_CYVAREL", cloudUrl);
-            Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet;
-            PipeTracerShared.Services.WSClient.TokenTDP = new PipeTracerShared.Model.Token.TokenResponse { Token_type = "Bearer", Access_token = "token", Expires_in = 3600 };
-            Xamarin.Essentials.SecureStorage.SetAsync(PipeTracerShared.Services.WSClient.tokenKeyTDP, DateTime.UtcNow.ToString()).Wait();
-            PipeTracerShared.Services.WSClient.TokenCYVAREL = new PipeTracerShared.Model.Token.TokenResponse { Token_type = "Bearer", Access_token = "token", Expires_in = 3600 };
-            Xamarin.Essentials.SecureStorage.SetAsync(PipeTracerShared.Services.WSClient.tokenKeyCYVAREL, DateTime.UtcNow.ToString()).Wait();
-        }
-
         static void SignedIn()
         {
             FirebaseUser.SetCurrentUser(new FirebaseUserDetails("Ann Example", "EXAMPLE CO", "ann@example.com", "Spain", "Approved", "Yard", "", "Yard", "", "", "", "", "", "", "TRUE") { FirebaseUserID = "uid-ann" });
@@ -269,7 +238,8 @@ namespace PipeTracer.Tests
         {
             var tally = new TallyOut(Catalogs.GetDestinations().First(), "Rig 7", "Yard A");
             var vm = await OpenTallyWithTube(tally);
-            UseCloud();
+            _app.UseCloud();
+            Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet;
             SignedIn();
             Settings.Put("CONNECTION_SETTINGS", "2");
             Settings.Put("ATTACHMENTS", "0");
@@ -286,7 +256,7 @@ namespace PipeTracer.Tests
             var saved = (TallyOut)Tallys.GetTally(tally.Id, tally.Type);
             Assert.True(saved.Archived);
             Assert.True(saved.IsTallyOnSap);
-            var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(cloudData, "state.json")));
+            var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppFixture.CloudData, "state.json")));
             var sent = state["tallies"].AsObject().Select(t => t.Value).Single(t => (string)t["PTR"]["name"] == saved.Name);
             Assert.Equal("True", (string)sent["integrationflag"]);
             Assert.Contains(Urc, sent["PTR"].ToJsonString());
@@ -329,16 +299,11 @@ namespace PipeTracer.Tests
         [Fact]
         public async Task J27_RunningTallySentToWellView()
         {
-            UseCloud();
-            File.WriteAllText(Path.Combine(cloudData, "wellview.json"),
+            _app.UseCloud();
+            File.WriteAllText(Path.Combine(AppFixture.CloudData, "wellview.json"),
                 "{\"wells\": [{\"idwell\": \"W9\", \"wellname\": \"WELL 9\"}], \"profiles\": {\"All Data\": [\"Production Casing\", \"Surface Casing\"]}}");
-            var keys = new[] { "URL_BASE_WELLVIEW", "AuthUrl", "AccessTokenUrl", "RedirectUri", "!ClientID", "IsAuthWellView", "AppProfile" };
+            var keys = new[] { "IsAuthWellView", "AppProfile" };
             var kept = keys.ToDictionary(k => k, Settings.GetString);
-            Settings.Put("URL_BASE_WELLVIEW", cloudUrl + "/wellview");
-            Settings.Put("AuthUrl", cloudUrl + "/oauth/authorize");
-            Settings.Put("AccessTokenUrl", cloudUrl + "/oauth/token");
-            Settings.Put("RedirectUri", "pipetracer://wellview");
-            Settings.Put("!ClientID", "pipetracer");
             Settings.Put("AppProfile", "");
             try
             {
@@ -389,7 +354,7 @@ namespace PipeTracer.Tests
 
                 WaitFor("== TallyPage ==");
                 Assert.Equal(TallyPageViewModel.Tally.Id, Settings.GetString("LastTallySendWellView"));
-                var well = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(cloudData, "state.json")))["wellview"]["W9"];
+                var well = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppFixture.CloudData, "state.json")))["wellview"]["W9"];
                 var casing = well["wvcas"].AsArray().Single();
                 Assert.Equal("Surface Casing", (string)casing["des"]);
                 Assert.Equal(1200, (double)casing["depthbtm"]);
