@@ -12,6 +12,7 @@ using FFImageLoading;
 using System.Reflection;
 using PipeTracerShared.Utilities;
 using FFImageLoading.Forms;
+using PipeTracer.Helpers.Behaviours;
 
 namespace PipeTracer.Views
 {
@@ -27,6 +28,12 @@ namespace PipeTracer.Views
         public TallyPage()
         {
             InitializeComponent();
+            TubesList.ItemTemplate = new TubeDataTemplateSelector
+            {
+                TemplateNormalTube = TubesList.ItemTemplate,
+                TemplateHeaderSubAssembly = TubesList.ItemTemplate,
+                TemplateHeaderStand = new DataTemplate(LoadSurplusTubeTemplate)
+            };
             viewModel = BindingContext as TallyPageViewModel;
             viewModel.AutoBtnOffAction += AutoBtn_Off;
 
