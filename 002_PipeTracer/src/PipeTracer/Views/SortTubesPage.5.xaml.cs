@@ -4,18 +4,20 @@ using PipeTracerShared.Model;
 using System;
 using System.Linq;
 using Xamarin.Forms;
+using Device = Xamarin.Forms.Device;
 using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SortTubesPage : ContentPage
     {
         string sequential;
+#if REPEATED_MEMBER // built once: the constructor in SortTubesPage.xaml.cs
         public SortTubesPage()
         {
             InitializeComponent();
         }
+#endif
 
         Grid CreateStandHeader()
         {
@@ -165,6 +167,7 @@ namespace PipeTracer.Views
             return header;
         }
 
+#if REPEATED_MEMBER // built once: the handlers in SortTubesPage.xaml.cs
         public void Button_Clicked(System.Object sender, System.EventArgs e)
         {
             Xamarin.Forms.View view = (Xamarin.Forms.View)sender;
@@ -207,5 +210,6 @@ namespace PipeTracer.Views
             sequential = null;
 
         }
+#endif
     }
 }

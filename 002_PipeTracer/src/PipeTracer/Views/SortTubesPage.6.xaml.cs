@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SortTubesPage : ContentPage
     {
         private static DataTemplate CreateTubeTemplate()

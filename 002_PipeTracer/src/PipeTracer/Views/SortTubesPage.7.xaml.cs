@@ -6,13 +6,14 @@ using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SortTubesPage : ContentPage
     {
+#if REPEATED_MEMBER // built once: the constructor in SortTubesPage.xaml.cs
         public SortTubesPage()
         {
             InitializeComponent();
         }
+#endif
 
         private DataTemplate CreateSubAssemblyTemplate()
         {

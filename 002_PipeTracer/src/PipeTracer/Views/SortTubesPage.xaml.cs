@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using PipeTracer.Helpers.Behaviours;
 using PipeTracer.ViewModels;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Essentials;
@@ -16,6 +17,12 @@ namespace PipeTracer.Views
         public SortTubesPage()
         {
             InitializeComponent();
+            TubesList.ItemTemplate = new TubeDataTemplateSelector
+            {
+                TemplateNormalTube = TubesList.ItemTemplate,
+                TemplateHeaderStand = new DataTemplate(CreateStandHeader),
+                TemplateHeaderSubAssembly = CreateSubAssemblyTemplate()
+            };
 
             ReggisterMessages();
 
