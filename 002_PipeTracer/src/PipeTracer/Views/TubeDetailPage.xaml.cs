@@ -3,6 +3,7 @@ using PipeTracer.ViewModels;
 using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
 using System;
+using System.Linq;
 using Xamarin.Forms;
 
 namespace PipeTracer.Views
@@ -14,6 +15,8 @@ namespace PipeTracer.Views
         public TubeDetailPage()
         {
             InitializeComponent();
+            foreach (var list in ((IElementController)this).Descendants().OfType<CollectionView>())
+                list.ItemTemplate = new DataTemplate(CreateFieldItemView);
             viewModel = BindingContext as TubeDetailPageViewModel;
         }
 
