@@ -42,7 +42,7 @@ namespace PipeTracer.ViewModels
             if (selectedTubes.Count == 0)
             {
                 var selectedTally = Tallys.GetTally(selectedTallyId, selectedTallyType);
-                selectedTubes = selectedTally.GetTubes();
+                selectedTubes = SortTubesByTubeIds(selectedTubeIds, selectedTally.GetTubes());
             }
 
             await Tally.LoadTubes(selectedTubes);

@@ -1,7 +1,7 @@
 /*
  * Lists the archived running tallies whose tubes can be imported into the open tally ("Tallies").
- * Picking one opens SelectTallyRunningItemsPage with it ("tallySelected"); the tubes chosen there
- * come back here and are handed on to the tally ("TubesToImport", "TallyId", "TallyType").
+ * Picking one closes the popup and opens SelectTallyRunningItemsPage with it ("tallySelected"), which
+ * hands the tubes chosen there back to the tally.
  */
 using System.Collections.Generic;
 using PipeTracer.Globalization;
@@ -51,22 +51,12 @@ namespace PipeTracer.ViewModels.Popups
             Title = LenguageResource.TitleImportTubes;
         }
 
-        public override async void OnNavigatedTo(INavigationParameters parameters)
+        public override void OnNavigatedTo(INavigationParameters parameters)
         {
             base.OnNavigatedTo(parameters);
             if (parameters.ContainsKey("Tallies"))
             {
                 Tallies = (List<TallyRunning>)parameters["Tallies"];
-            }
-            if (parameters.ContainsKey("TubesToImport"))
-            {
-                var navigationParams = new NavigationParameters
-                {
-                    { "TubesToImport", parameters["TubesToImport"] },
-                    { "TallyId", parameters["TallyId"] },
-                    { "TallyType", parameters["TallyType"] }
-                };
-                await _navigationService.GoBackAsync(navigationParams);
             }
         }
 
@@ -76,6 +66,7 @@ namespace PipeTracer.ViewModels.Popups
             {
                 { "tallySelected", tally }
             };
+            await _navigationService.GoBackAsync();
             await _navigationService.NavigateAsync("SelectTallyRunningItemsPage", navigationParams);
             TallySelected = null;
         }
