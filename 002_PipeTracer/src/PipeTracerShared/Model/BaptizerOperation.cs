@@ -13,5 +13,10 @@ namespace PipeTracerShared.Model
             Id = id;
             Name = name;
         }
+
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }
