@@ -302,12 +302,12 @@ namespace PipeTracer.Tests
         public async Task J26_SaveArchivesAndSendsTheTallyToCloudAndSap()
         {
             var tally = new TallyOut(Catalogs.GetDestinations().First(), "Rig 7", "Yard A");
-            var vm = await OpenTallyWithTube(tally);
+            await OpenTallyWithTube(tally);
             UseCloud();
             SignedIn();
             Settings.Put("CONNECTION_SETTINGS", "2");
             Settings.Put("ATTACHMENTS", "0");
-            vm.SendToSapEnabled = true;
+            _app.Do("tap arrorright.svg", "tap SendToSapSwitch");
 
             _app.Do("tap " + T("LabelSaveTally"));
             WaitFor(T("Text_confirm_archive").Split('\n')[0]);

@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using PipeTracer.ViewModels;
@@ -7,6 +11,8 @@ using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
 using PipeTracerShared.Model.DataBase;
 using Prism.Navigation;
+using PipeTracerShared.Model.Token;
+using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using Xunit;
 using Xunit.Abstractions;
@@ -134,6 +140,37 @@ namespace PipeTracer.Tests
             _app.Do("");
         }
 
+        static string cloudUrl, cloudData;
+
+        // phase2: the fixture's cloud stand-in, the aggregator's token and a signed-in user (issue 12) serve this. The
+        // cloud stand-in started as its program, on a free port; the token and user as a signed-in phone holds them.
+        static void UseCloud()
+        {
+            if (cloudUrl == null)
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                cloudUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                cloudData = Path.Combine(Path.GetTempPath(), "pt-tally-cloud-" + Guid.NewGuid().ToString("N"));
+                var start = new ProcessStartInfo("dotnet") { UseShellExecute = false };
+                foreach (var argument in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", cloudUrl, "--data", cloudData })
+                    start.ArgumentList.Add(argument);
+                var process = Process.Start(start);
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { process.Kill(); } catch { } };
+                using (var http = new System.Net.Http.HttpClient())
+                    for (int i = 0; i < 100; i++)
+                    {
+                        try { http.GetAsync(cloudUrl + "/files/none").Wait(); break; }
+                        catch { Thread.Sleep(100); }
+                    }
+            }
+            Settings.Put("URL_BASE_CYVAREL", cloudUrl);
+            WSClient.TokenCYVAREL = new TokenResponse { Token_type = "Bearer", Access_token = "token", Expires_in = 3600 };
+            Xamarin.Essentials.SecureStorage.SetAsync(WSClient.tokenKeyCYVAREL, DateTime.UtcNow.ToString()).Wait();
+            FirebaseUser.SetCurrentUser(new FirebaseUserDetails("Ann Example", "EXAMPLE CO", "ann@example.com", "Spain", "Approved", "Yard", "", "Yard", "", "", "", "", "", "", "TRUE") { FirebaseUserID = "uid-ann" });
+        }
+
         // J15: the DPM reader's keyboard wedge types the URC into MainActivity.OnKeyDown; the tube is read, filled and stored.
         // (Cloud attributes: with the cloud connection the read waits on the Microsoft token host, which is not rebuilt.)
         [Fact]
@@ -192,31 +229,47 @@ namespace PipeTracer.Tests
             Assert.Equal(new[] { ManualUrc }, StoredUrcs(tally));
         }
 
-        // J19: a row opens TubeDetailPage for its tube.
+        // J19: TubeDetailPage lists the tube's fields; Reference, Run Ready and Centralizers are each tapped and typed in
+        // SingleTextEnterPage: the reference is stored with the tube, the other two are saved in the cloud for its URC.
         [Fact]
-        public void J19_TubeDetailOpensFromItsRow()
+        public void J19_TubeDetailFieldsAreEdited()
         {
-            OpenInboundTallyWithTubes(ValidUrc, ManualUrc);
+            var tally = OpenInboundTallyWithTubes(ValidUrc);
+            UseCloud();
             var vm = Vm<TallyPageViewModel>();
-            vm.TubeDetailCommand.Execute(vm.TubesList.First(t => t.Id == ValidUrc));
-            Assert.Contains("== TubeDetailPage ==", WaitFor("== TubeDetailPage =="));
-            Assert.Equal(ValidUrc, Vm<TubeDetailPageViewModel>().Tube.Id);
+            // phase2: the host taps the row's code (issue 13); `pick` reaches the row's checkbox today.
+            vm.TubeDetailCommand.Execute(vm.TubesList.Single());
+            Assert.Contains("URC | " + ValidUrc, WaitFor("URC | " + ValidUrc));
+            foreach (var (field, value) in new[] { ("Reference", "REF-7"), ("Run Ready Number", "RR-9"), ("Centralizers", "4") })
+            {
+                _app.Do("tap " + field);
+                Assert.Contains("-- popup SingleTextEnterPage", WaitFor("-- popup SingleTextEnterPage"));
+                _app.Do("type entry " + value, "tap Confirm");
+                for (int i = 0; i < 40 && Vm<TubeDetailPageViewModel>().IsBusy; i++) Thread.Sleep(250);
+            }
+            var tube = tally.GetTubes().Single();
+            Assert.Equal("REF-7", tube.Reference);
+            var pipe = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(cloudData, "state.json")))["pipes"][ValidUrc];
+            Assert.Equal(new[] { "Centralizers=4", "run_ready#=RR-9" }, pipe["additionalData"].AsArray()
+                .Select(d => (string)d["additionalDataName"] + "=" + (string)d["additionalDataValue"]).OrderBy(d => d, StringComparer.Ordinal));
         }
 
-        // J20: the header edited in EditContextDataPage (unit picker, final location) is stored with the tally.
+        // J20: the header's Edit opens EditContextDataPage; the header edited there (unit picker, final location) is
+        // stored with the tally and shown in its header.
         [Fact]
         public void J20_EditedHeaderIsStored()
         {
             var tally = OpenNewInboundTally(((int)DeviceScan.dpm_scanner).ToString());
-            Vm<TallyPageViewModel>().EditCommand.Execute(null);
+            _app.Do("tap Edit");
             WaitFor("== EditContextDataPage ==");
             Settle();
-            // What the final location entry's binding sets; then the unit picker and the Edit button.
+            // phase2: the host types into the final location entry by its label (issue 13); then the unit picker and Edit.
             Vm<EditContextDataPageViewModel>().ContextData.FinalLocation.Value = "YARD B";
             _app.Do("tap MyPicker");
             _app.Do("tap TRAIN");
             _app.Do("tap Edit");
             Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+            Assert.Contains("YARD B", _app.Do("tap arrorright.svg"));
             var stored = (TallyIn)Tallys.GetTally(tally.Id, tally.Type);
             Assert.Equal("YARD B", stored.FinalLocation);
             Assert.Equal(2, stored.Transport.Id);
@@ -228,7 +281,8 @@ namespace PipeTracer.Tests
         {
             var tally = OpenInboundTallyWithTubes(ValidUrc, ManualUrc);
             _app.Do("tap Sort");
-            WaitFor("== SortTubesPage ==");
+            Assert.Contains(ValidUrc, WaitFor("== SortTubesPage =="));
+            // phase2: the host taps the row's up arrow (issue 13).
             var sort = Vm<object>();
             ((System.Windows.Input.ICommand)sort.GetType().GetProperty("SequentialToUpCommand").GetValue(sort)).Execute(1);
             Thread.Sleep(500);
@@ -251,9 +305,10 @@ namespace PipeTracer.Tests
             Assert.Equal(new[] { ManualUrc }, StoredUrcs(tally));
         }
 
-        // J21: with stands on, CreateStandPage gives the stand number and the tubes read next make up the stand.
+        // J21: with stands on, CreateStandPage gives the stand number and the tubes read next make up the stand, shown
+        // as its header row; the stand is broken once the user confirms.
         [Fact]
-        public void J21_TubesReadWithStandsOnMakeAStand()
+        public void J21_StandIsMadeShownAndBroken()
         {
             var tally = OpenNewRunningTally();
             _app.Do("tap Stands Off");
@@ -270,46 +325,51 @@ namespace PipeTracer.Tests
             var tubes = tally.GetTubes();
             Assert.Contains(tubes, t => t.IsStandHeader);
             Assert.Equal(2, tubes.Count(t => !t.IsStandHeader && t.StandNumber == 1));
+            Assert.Matches(@"1\. \[ \] \| Stand \| 1 \| .*X", WaitFor("Stand | 1"));
+
+            // phase2: the host taps the header row's X (issue 13).
+            Vm<TallyPageViewModel>().BreakStandCommand.Execute(1);
+            WaitFor("Yes");
+            Assert.DoesNotContain("Stand | 1", _app.Do("tap Yes"));
+            Assert.All(tally.GetTubes(), t => Assert.Equal(0, t.StandNumber));
         }
 
-        // J25: tubes of an archived reception tally, picked in ImportTubesPage and SelectTallyRunningItemsPage, join the running tally.
+        // J25: an archived reception tally picked in ImportTubesPage, two of its three tubes ticked in
+        // SelectTallyRunningItemsPage: those two join the running tally.
         [Fact]
-        public void J25_TubesImportedFromAReceptionTally()
+        public void J25_ChosenTubesAreImportedFromAReceptionTally()
         {
-            var reception = new TallyRunning("RIG 1", "WELL 1", string.Empty, string.Empty, 0, "CUSTOMER",
+            const string OtherUrc = "701000099990";
+            var reception = new TallyRunning("RIG 25", "WELL 1", string.Empty, string.Empty, 0, "CUSTOMER",
                 DbAdapter.Instance.GetTallyRunningTypes().First(r => r.Id == 1), string.Empty, 0, string.Empty);
             Assert.True(Tallys.AddNewTally(reception));
-            AddTubes(reception, new[] { ValidUrc, ManualUrc });
+            AddTubes(reception, new[] { ValidUrc, ManualUrc, OtherUrc });
             Assert.True(reception.Archive());
 
             var tally = OpenNewRunningTally();
             _app.Do("tap Import");
-            WaitFor("ImportTubesPage");
-            Settle();
-            _app.Do("pick 1");
-            WaitFor("SelectTallyRunningItemsPage");
-            Settle();
-            // The page sits under the ImportTubesPage popup in the Prism stand-in, so its checkboxes and Accept are reached through its view model.
-            var select = (SelectTallyRunningItemsPageViewModel)((Xamarin.Forms.NavigationPage)Xamarin.Forms.Application.Current.MainPage).CurrentPage.BindingContext;
-            foreach (var tube in select.Tubes)
-                tube.IsMarked = true;
-            select.ImportTubesCommand.Execute(null);
+            WaitFor("RIG 25");
+            Assert.Contains("== SelectTallyRunningItemsPage ==", _app.Do("tap RIG 25"));
+            _app.Do("tap " + ValidUrc, "tap " + OtherUrc, "tap Accept");
             for (int i = 0; i < 40 && StoredUrcs(tally).Length < 2; i++) Thread.Sleep(250);
-            Assert.Equal(new[] { ValidUrc, ManualUrc }, StoredUrcs(tally).OrderBy(u => u));
+            Assert.Equal(new[] { ValidUrc, OtherUrc }, StoredUrcs(tally).OrderBy(u => u));
+            Assert.Contains(OtherUrc, WaitFor(OtherUrc));
         }
 
-        // J24: a marked tube of a running tally is marked as surplus and stored so.
+        // J24: a tube ticked in a running tally is marked as surplus, stored so and shown in the surplus list.
         [Fact]
         public void J24_MarkedTubeBecomesSurplus()
         {
             var tally = OpenNewRunningTally(ValidUrc, ManualUrc);
-            Vm<TallyPageViewModel>().TubesList.First(t => t.Id == ValidUrc).IsMarked = true;
+            Settle();
+            Assert.Contains("2. [ ] | 0 | " + ValidUrc, _app.Do(""));
+            Assert.Contains("2. [x]", _app.Do("pick 2"));
             _app.Do("tap Mark as Surplus");
             for (int i = 0; i < 20 && !tally.GetTubes().Any(t => t.IsSurplus); i++) Thread.Sleep(250);
             var tubes = tally.GetTubes();
             tubes.ForEach(t => t.CreateCode());
             Assert.Equal(new[] { ValidUrc }, tubes.Where(t => t.IsSurplus).Select(t => t.Id));
-            Assert.Contains(Vm<TallyPageViewModel>().SurplusList, t => t.Id == ValidUrc);
+            Assert.Matches(@"2\. .*Surplus \| 1 \| .*" + ValidUrc, WaitFor("Surplus | 1"));
         }
 
         // J18: editing a tube's length needs the cloud connection, then the UPDATE permission of the activation,

@@ -42,10 +42,11 @@ namespace PipeTracer.ViewModels
             if (selectedTubes.Count == 0)
             {
                 var selectedTally = Tallys.GetTally(selectedTallyId, selectedTallyType);
-                selectedTubes = SortTubesByTubeIds(selectedTubeIds, selectedTally.GetTubes());
+                selectedTubes = selectedTally.GetTubes();
             }
 
             await Tally.LoadTubes(selectedTubes);
+            selectedTubes = SortTubesByTubeIds(selectedTubeIds, selectedTubes);
 
             await RefreshSubAssemblies(selectedTubes, false, false);
 
