@@ -46,6 +46,7 @@ namespace PipeTracer.ViewModels
             }
 
             await Tally.LoadTubes(selectedTubes);
+            selectedTubes = SortTubesByTubeIds(selectedTubeIds, selectedTubes);
 
             await RefreshSubAssemblies(selectedTubes, false, false);
 
