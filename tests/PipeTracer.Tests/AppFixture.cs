@@ -57,6 +57,62 @@ namespace PipeTracer.Tests
             return Do("");
         }
 
+        // A text of the app's language resource, in the language the app shows.
+        public static string T(string key)
+        {
+            var type = typeof(App).Assembly.GetType("PipeTracer.Globalization.LenguageResource");
+            var culture = (System.Globalization.CultureInfo)type.GetProperty("Culture", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            return new System.Resources.ResourceManager(type).GetString(key, culture);
+        }
+
+        static string homeEmail;
+        public const string HomePassword = "Home-Secret-1";
+
+        // HomePage as a user reaches it: the app started anew at its first page (LogInPage, as App.OnInitialized shows
+        // it), the network on, an approved external user's e-mail and password typed, the terms and the introduction
+        // passed where they show. The account is made once, on the sign-in stand-in, and approved on the cloud
+        // stand-in, as the company's portal makes and approves one (README). Gives the screen.
+        public string Home()
+        {
+            string cloud = UseCloud();
+            if (homeEmail == null)
+            {
+                string email = "home" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+                var link = new Firebase.Auth.FirebaseAuthProvider(new Firebase.Auth.FirebaseConfig(PipeTracerShared.Utilities.Settings.GetString("FIREBASE_API_KEY")))
+                    .CreateUserWithEmailAndPasswordAsync(email, HomePassword).Result;
+                string user = Newtonsoft.Json.JsonConvert.SerializeObject(new PipeTracerShared.Model.FirebaseUserDetails("Ann Example", "EXAMPLE CO", email, "Spain", "APPROVED", "Yard", "", "", "", "", "", "", "", "", "TRUE")
+                {
+                    FirebaseUserUID = link.User.LocalId,
+                    FirebaseUserID = email
+                });
+                using (var http = new System.Net.Http.HttpClient())
+                    http.PostAsync(cloud + "/Aggregator/UpdateUsers", new System.Net.Http.StringContent(user)).Result.EnsureSuccessStatusCode();
+                homeEmail = email;
+            }
+            Do("network on");
+            Show("myapp:///NavigationPage/LogInPage");
+            WaitFor(T("LabelExternalUser"), 15);
+            Do("tap " + T("LabelExternalUser"), "type Email " + homeEmail, "type Password " + HomePassword, "tap Log In");
+            var until = DateTime.Now.AddSeconds(60);
+            string screen = Do("");
+            while (DateTime.Now < until)
+            {
+                if (screen.Contains("-- popup TermsAndConditionsPage"))
+                    screen = Do("tap [ ]", "tap Terms and Conditions");
+                else if (screen.Contains("== IntroductionPage =="))
+                    screen = Do("tap Skip");
+                else if (screen.Contains("== HomePage ==") && !screen.Contains("-- popup") && !screen.Contains("-- dialog"))
+                    return screen;
+                else
+                {
+                    System.Threading.Thread.Sleep(250);
+                    screen = Do("");
+                }
+            }
+            Assert.Fail("The log-in did not reach HomePage:\n" + screen);
+            return screen;
+        }
+
         public void Dispose() => Host.Stop();
 
         static string cloudUrl, identityUrl;

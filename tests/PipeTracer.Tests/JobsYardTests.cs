@@ -1,13 +1,9 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Resources;
-using System.Threading;
 using PipeTracer.ViewModels;
 using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
@@ -42,9 +38,7 @@ namespace PipeTracer.Tests
         {
             // The yard and rig pages show the URC and FISE job choices by the permission of the activation code: none here.
             LockedActions.SavePermission("", false);
-            // phase2: a log-in from LogInPage reaches HomePage; the test taps its way there instead of showing it.
-            _app.Show("myapp:///NavigationPage/HomePage");
-            return WaitFor("== HomePage ==");
+            return _app.Home();
         }
 
         // The phone's camera is pointed at a printed code: the field's scan icon opens CammeraScannerPage, which reads it.
@@ -62,29 +56,11 @@ namespace PipeTracer.Tests
             return screen;
         }
 
-        // The cloud stand-in (stubs/CloudServer) run as its own program on a free port, with the SAP orders it is given.
-        static Process StartCloud(string sapOrders, out string url)
+        // The cloud stand-in of the fixture, holding the SAP orders it is given.
+        void SapOrdersOnCloud(string sapOrders)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string data = Path.Combine(Path.GetTempPath(), "pt-yard-cloud-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(data);
-            File.WriteAllText(Path.Combine(data, "sap_orders.json"), sapOrders);
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
-            foreach (var argument in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", url, "--data", data })
-                start.ArgumentList.Add(argument);
-            var process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { };
-            process.BeginOutputReadLine();
-            using (var http = new System.Net.Http.HttpClient())
-                for (int i = 0; i < 100; i++)
-                {
-                    try { http.GetAsync(url + "/files/none").Wait(); break; }
-                    catch { Thread.Sleep(100); }
-                }
-            return process;
+            _app.UseCloud();
+            File.WriteAllText(Path.Combine(AppFixture.CloudData, "sap_orders.json"), sapOrders);
         }
 
         // A version 001 dataset (L80 buttress casing) of URC 701000012345.
@@ -172,29 +148,19 @@ namespace PipeTracer.Tests
         [Fact]
         public void J11_ThirdPartyOutboundTallyLooksUpItsSapOrder()
         {
-            string f5 = Settings.GetString("F5_SERVICE_BASE_URL");
-            using var cloud = StartCloud(SapOrders, out string url);
-            try
-            {
-                Settings.Put("F5_SERVICE_BASE_URL", url + "/");
-                YardTally("LabelOutboundTally");
-                _app.Do("tap " + T("LabelYes"));
-                string scanned = Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123, 10");
-                Assert.Contains("\"DOC-9\"", scanned);
-                _app.Do("tap " + T("ButtonCreateTally"));
-                Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
+            SapOrdersOnCloud(SapOrders);
+            YardTally("LabelOutboundTally");
+            _app.Do("tap " + T("LabelYes"));
+            string scanned = Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123, 10");
+            Assert.Contains("\"DOC-9\"", scanned);
+            _app.Do("tap " + T("ButtonCreateTally"));
+            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
 
-                var tally = Assert.IsType<TallyOut>(TallyPageViewModel.Tally);
-                var stored = Assert.IsType<TallyOut>(Tallys.GetTally(tally.Id, tally.Type));
-                Assert.True(stored.ThirdPartyYard);
-                Assert.Equal(("DOC-9", 3000123, 10), (stored.ShipmentDocument, stored.SapOrder, stored.SapOrderItem));
-                Assert.Equal("9 5/8 in - 53.5# - L80 - BTC - SMLS", stored.ReferenceTube);
-            }
-            finally
-            {
-                cloud.Kill();
-                Settings.Put("F5_SERVICE_BASE_URL", f5);
-            }
+            var tally = Assert.IsType<TallyOut>(TallyPageViewModel.Tally);
+            var stored = Assert.IsType<TallyOut>(Tallys.GetTally(tally.Id, tally.Type));
+            Assert.True(stored.ThirdPartyYard);
+            Assert.Equal(("DOC-9", 3000123, 10), (stored.ShipmentDocument, stored.SapOrder, stored.SapOrderItem));
+            Assert.Equal("9 5/8 in - 53.5# - L80 - BTC - SMLS", stored.ReferenceTube);
         }
 
         // An outbound tally to a third-party yard is refused when the scanned code is not "document, order, item"
@@ -202,35 +168,25 @@ namespace PipeTracer.Tests
         [Fact]
         public void OutboundTallyRefusesABadThirdPartyCodeAnUnknownOrderAndEmptyFields()
         {
-            string f5 = Settings.GetString("F5_SERVICE_BASE_URL");
-            using var cloud = StartCloud(SapOrders, out string url);
-            try
-            {
-                Settings.Put("F5_SERVICE_BASE_URL", url + "/");
-                YardTally("LabelOutboundTally");
-                _app.Do("tap " + T("LabelYes"));
-                Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123");
-                Assert.Contains(T("ThirdPartyScanCodeError"), WaitFor(T("ThirdPartyScanCodeError")));
-                _app.Do("tap btnOk");
+            SapOrdersOnCloud(SapOrders);
+            YardTally("LabelOutboundTally");
+            _app.Do("tap " + T("LabelYes"));
+            Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123");
+            Assert.Contains(T("ThirdPartyScanCodeError"), WaitFor(T("ThirdPartyScanCodeError")));
+            _app.Do("tap btnOk");
 
-                Scan(T("LabelThirdPartyYard"), "DOC-9, 3000999, 10");
-                _app.Do("tap " + T("ButtonCreateTally"));
-                string unknown = WaitFor("-- popup");
-                Assert.Contains("3000999", unknown);
-                Assert.Contains("== YardOperationsPage ==", unknown);
-                _app.Do("tap btnOk");
+            Scan(T("LabelThirdPartyYard"), "DOC-9, 3000999, 10");
+            _app.Do("tap " + T("ButtonCreateTally"));
+            string unknown = WaitFor("-- popup");
+            Assert.Contains("3000999", unknown);
+            Assert.Contains("== YardOperationsPage ==", unknown);
+            _app.Do("tap btnOk");
 
-                _app.Do("tap " + T("LabelNo"));
-                _app.Do("tap " + T("ButtonCreateTally"));
-                string empty = WaitFor(T("LabelOriginLocationRequired"));
-                Assert.Contains(T("LabelDestinationNameRequired"), empty);
-                Assert.Contains("== YardOperationsPage ==", empty);
-            }
-            finally
-            {
-                cloud.Kill();
-                Settings.Put("F5_SERVICE_BASE_URL", f5);
-            }
+            _app.Do("tap " + T("LabelNo"));
+            _app.Do("tap " + T("ButtonCreateTally"));
+            string empty = WaitFor(T("LabelOriginLocationRequired"));
+            Assert.Contains(T("LabelDestinationNameRequired"), empty);
+            Assert.Contains("== YardOperationsPage ==", empty);
         }
 
         // J12: an inspection tally with its order item and comment.
