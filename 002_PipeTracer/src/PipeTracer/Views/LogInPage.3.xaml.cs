@@ -4,7 +4,9 @@ using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views
 {
+#if REPEATED_MEMBER // built once: the attribute in LogInPage.xaml.cs
 	[XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
 	public partial class LogInPage : ContentPage
 	{
 
