@@ -12,6 +12,8 @@ namespace PipeTracer.Views.Popups
 {
     public partial class AddManualTubePage : PopupPage
     {
+        private CustomEntry UrcField, ReferenceField, OvLengthField, RnLengthField, ODField, FormerCodeField, HeatField, FormerCodeSubAssemblyField, OvLengthSubAssemblyField, ComponentDescriptionField;
+
         private void InitializeComponent()
         {
             var inverseBoolConverter = new InverseBoolConverter();

@@ -3,11 +3,9 @@ using PipeTracer.CustomControllers;
 using PipeTracer.ViewModels;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views.Popups
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddManualTubePage : PopupPage
     {
         public AddManualTubePage()
