@@ -443,8 +443,8 @@ namespace PipeTracer.Tests
                 _app.Do("tap Add New Connection");
                 _app.Do("tap Zebra Printer");
                 _app.Do("tap EBS Printer");
-                _app.Do("type frame/entry Ebs One");
-                _app.Do("type NetworkConnectionContent/frame/entry 127.0.0.1:" + (port + 1));
+                _app.Do("type Name Printer Ebs One");
+                _app.Do("type Email Address 127.0.0.1:" + (port + 1));
                 _app.Do("tap Test Connection");
                 string screen = WaitFor("popup InfoDialog");
                 _out.WriteLine(screen);
@@ -456,9 +456,9 @@ namespace PipeTracer.Tests
                 _app.Do("tap Add New Connection");
                 _app.Do("tap Zebra Printer");
                 _app.Do("tap REA Jet Printer");
-                _app.Do("type frame/entry Marker One");
-                _app.Do("type NetworkConnectionContent/frame/entry 127.0.0.1");
-                _app.Do("type PortText " + port);
+                _app.Do("type Name Printer Marker One");
+                _app.Do("type Email Address 127.0.0.1");
+                _app.Do("type Port " + port);
                 screen = _app.Do("tap Connect");
                 _out.WriteLine(screen);
                 Assert.Contains("== PrintSetupPage ==", screen);
@@ -664,15 +664,15 @@ namespace PipeTracer.Tests
             _app.Do("tap +");
             _app.Do("tap +");
             string screen = _app.Do("tap -");
-            Assert.Contains("LaserBtnFrame: 2", screen);
+            Assert.Contains("label: Copies\n  label: 2", screen);
             _app.Do("tap REA Jet");
             _app.Do("tap 10x10 regular");
             screen = _app.Do("pick 2");
             _out.WriteLine(screen);
-            string font = screen.Split('\n').Last(l => l.Contains("picker ReaJetBody/MyPicker:")).Split(':')[1].Trim();
+            string font = screen.Split('\n').SkipWhile(l => !l.Contains("label: Font")).ElementAt(1).Split(':')[1].Trim();
             Assert.NotEqual("10x10 regular", font);
             _app.Do("tap CYNENIA©");
-            Assert.Contains("slider CYNENIASetupBody: 21", _app.Do("slide CYNENIASetupBody 21"));
+            Assert.Contains("label: Max\n  slider: 21", _app.Do("slide Max 21"));
             screen = _app.Do("tap Confirm");
             Assert.Equal(2, Settings.GetInt("ZEBRA_PRINT_COPIES"));
             Assert.Equal(21, Settings.GetInt("CYNENIA_POWER_WRITE"));
@@ -680,8 +680,8 @@ namespace PipeTracer.Tests
             await Go("/NavigationPage/HomePage/AdvanceSettingsPage/PrintSetupPage/PrintSettingsPage");
             screen = _app.Do("tap REA Jet");
             _out.WriteLine(screen);
-            Assert.Contains("picker ReaJetBody/MyPicker: " + font, screen);
-            Assert.Contains("LaserBtnFrame: 2", _app.Do("tap Zebra Printer"));
+            Assert.Contains("label: Font\n  picker MyPicker: " + font, screen);
+            Assert.Contains("label: Copies\n  label: 2", _app.Do("tap Zebra Printer"));
         }
     }
 }

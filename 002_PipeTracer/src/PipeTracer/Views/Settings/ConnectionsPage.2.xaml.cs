@@ -1,24 +1,30 @@
+#if REPEATED_MEMBER // the namespaces of the constructor and handlers kept out below (they exist nowhere)
 using PipeTracer.Controllers;
-using PipeTracer.CustomControllers;
-using PipeTracer.Globalization;
-using PipeTracer.Helpers.Behaviours;
 using PipeTracer.Helpers.Constants;
-using PipeTracer.Helpers.Converters;
 using PipeTracer.Resources.UsersErrors;
 using PipeTracer.Resources.Style;
 using PipeTracer.ViewModels.Settings;
+#endif
+using PipeTracer.CustomControllers;
+using PipeTracer.Globalization;
+using PipeTracer.Helpers.Behaviours;
+using PipeTracer.Helpers.Converters;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views.Settings
 {
+#if REPEATED_MEMBER // built once: the attribute in ConnectionsPage.xaml.cs
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class ConnectionsPage : ContentPage
     {
+#if REPEATED_MEMBER // built once: the constructor and handlers in ConnectionsPage.xaml.cs; these name a settings view model, theme and services that exist nowhere
         #region Attributes
         SettingsVM ViewModel;
         #endregion
+#endif
 
         #region Controls
         private Frame NetworkBtnBorder;
@@ -30,6 +36,7 @@ namespace PipeTracer.Views.Settings
         private Button SelectDeviceBtn;
         #endregion
 
+#if REPEATED_MEMBER
         public ConnectionsPage()
         {
             InitializeComponent();
@@ -42,6 +49,7 @@ namespace PipeTracer.Views.Settings
             BluetoothBtn.BackgroundColor = Color.White;
             SelectDeviceBtn.BackgroundColor = (Color)((AndroidAppTheme)DesignResources.Android).WhiteColorBackGround;
         }
+#endif
 
         #region Layout
         private void InitializeComponent()
@@ -316,6 +324,7 @@ namespace PipeTracer.Views.Settings
         }
         #endregion
 
+#if REPEATED_MEMBER
         #region Event Handlers
         private void Port_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -353,5 +362,6 @@ namespace PipeTracer.Views.Settings
             }
         }
         #endregion
+#endif
     }
 }

@@ -10,6 +10,10 @@ namespace PipeTracer.Views.Settings
 {
     public partial class PrintSettingsPage : ContentPage
     {
+        private Expander ZebraPrinterBody, ReaJetBody, CYNENIASetupBody;
+        private SvgCachedImage ZebraPrinterHeaderArrow, REAJetHeaderArrow, CYNENIASetupHeaderArrow;
+        private Frame LaserBtnFrame;
+
         private void InitializeComponent()
         {
             var stack = new StackLayout { Orientation = StackOrientation.Horizontal };
