@@ -3,24 +3,30 @@ using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using PipeTracer.CustomControllers;
 using PipeTracer.Globalization;
+#if REPEATED_MEMBER // the namespaces of the constructor kept out below (they exist nowhere)
 using PipeTracer.ViewModels.Settings;
 using PipeTracer.ViewModels.Settings.Children;
+#endif
 using Expander = Xamarin.CommunityToolkit.UI.Views.Expander;
 
 namespace PipeTracer.Views.Settings
 {
+#if REPEATED_MEMBER // built once: the attribute in IncidenReportPage.xaml.cs
     [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+#endif
     public partial class IncidenReportPage : ContentPage
     {
         private SvgCachedImage SelectProblemsArrow;
         private SvgCachedImage PicturesArrow;
         private ListView ImageList;
 
+#if REPEATED_MEMBER // built once: the constructor in IncidenReportPage.xaml.cs; this one makes a view model that exists nowhere (App registers IncidenReportPageViewModel for the page)
         public IncidenReportPage()
         {
             InitializeComponent();
             BindingContext = new IncidentReportViewModel();
         }
+#endif
 
         private void InitializeComponent()
         {
@@ -68,7 +74,7 @@ namespace PipeTracer.Views.Settings
             };
 
             var freeportEntry = new CustomEntry { Placeholder = LenguageResource.LabelFreeportPort };
-            freeportEntry.SetBinding(CustomEntry.TextProperty, "FreeportText");
+            freeportEntry.SetBinding(CustomEntry.TextProperty, "TalratoText");
             var freeportLayout = new StackLayout { Children = { freeportEntry } };
 
             var pipeLabel = new Label
@@ -233,7 +239,7 @@ namespace PipeTracer.Views.Settings
                 Children = { selectProblemsLabel, SelectProblemsArrow }
             };
             problemsHeader.SetDynamicResource(VisualElement.BackgroundColorProperty, "SecondaryColor");
-            var problemsList = new ListView { ItemTemplate = new DataTemplate(LoadProblemTemplate) };
+            var problemsList = new ListView { ItemTemplate = CreateProblemItemTemplate() };
             problemsList.SetBinding(ListView.ItemsSourceProperty, "ProblemsList");
             problemsList.SetBinding(VisualElement.HeightRequestProperty, "ProblemsListHeigth");
             problemsList.SetDynamicResource(VisualElement.BackgroundColorProperty, "PrimaryColor");
@@ -279,7 +285,7 @@ namespace PipeTracer.Views.Settings
                 Children = { picturesLabel, PicturesArrow }
             };
             picturesHeader.SetDynamicResource(VisualElement.BackgroundColorProperty, "SecondaryColor");
-            ImageList = new ListView { ItemTemplate = new DataTemplate(LoadImageTemplate) };
+            ImageList = new ListView { ItemTemplate = new DataTemplate(LoadDataTemplate) };
             ImageList.SetBinding(ListView.ItemsSourceProperty, "TakenImages");
             ImageList.SetBinding(VisualElement.HeightRequestProperty, "ImageListHeigth");
             ImageList.SetDynamicResource(VisualElement.BackgroundColorProperty, "PrimaryColor");

@@ -1,11 +1,13 @@
 using FFImageLoading.Svg.Forms;
 using PipeTracer.CustomControllers;
+using PipeTracer.Globalization;
+#if REPEATED_MEMBER // namespaces that exist nowhere, and nothing here uses
 using PipeTracer.Domain.Entities;
 using PipeTracer.Domain.Entities.Features;
 using PipeTracer.Domain.Entities.ViewModels;
 using PipeTracer.Domain.Repositories;
-using PipeTracer.Globalization;
 using PipeTracer.Network;
+#endif
 using PipeTracer.ViewModels;
 using Prism.Modularity;
 using Rg.Plugins.Popup.Pages;
@@ -16,13 +18,17 @@ using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views.Settings
 {
+#if REPEATED_MEMBER // built once: the attribute and constructor in IncidenReportPage.xaml.cs
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class IncidenReportPage : ContentPage
     {
+#if REPEATED_MEMBER
         public IncidenReportPage()
         {
             InitializeComponent();
         }
+#endif
 
         private static DataTemplate CreateProblemItemTemplate()
         {
