@@ -128,8 +128,8 @@ namespace PipeTracer.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");   // phase2: the log-in reaches HomePage
-            _app.Do("tap Print Setup", "tap Add New Connection", "type frame/entry Zebra One",
-                "type NetworkConnectionContent/frame/entry 127.0.0.1", "type PortText " + port, "tap Test Connection");
+            _app.Do("tap Print Setup", "tap Add New Connection", "type Name Printer Zebra One",
+                "type Email Address 127.0.0.1", "type Port " + port, "tap Test Connection");
             WaitFor(T("Text_PrintConnectionTest_fail"));
             _app.Do("tap Ok");
             _ = Markers.Program.ServeZebra(port);
