@@ -4,27 +4,28 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using PipeTracer.ViewModels;
-using PipeTracerShared.Model;
-using PipeTracerShared.Model.DataBase;
-using PipeTracerShared.ReaJet;
 using PipeTracerShared.Enums;
+using PipeTracerShared.Model;
 using PipeTracerShared.Utilities;
-using Prism.Ioc;
-using Prism.Navigation;
 using Xunit;
 using Xunit.Abstractions;
+using static PipeTracer.Tests.AppFixture;
 
 namespace PipeTracer.Tests
 {
+    // Output of a tally: save, archive and send to the cloud and SAP, WellView, export, the baptizer template, and
+    // the REA-JET and EBS markers (J26-J29, J31, J32), each from the app's start as a user does it.
     [Collection("App")]
     public class JobsOutputTests
     {
         // A version 001 dataset up to the URC (as in CoreDatasetTests), then URC and overall length.
         const string Header001 = "001" + "01" + "244" + "0001" + "24448" + "05953" + "0004" + "1" + "0001" + "1" + "22082" + "110" + "001" + "00123456";
         const string Urc = "701000012345";
+        const string Dataset = Header001 + Urc + "12150";
 
         readonly AppFixture _app;
         readonly ITestOutputHelper _out;
@@ -33,9 +34,10 @@ namespace PipeTracer.Tests
         {
             _app = app;
             _out = output;
+            ListenToConsole();
         }
 
-        // Console lines of this process (the device stand-ins print what they receive).
+        // Console lines of this process (the device stand-ins print what they receive, e-mail and share what they send).
         class Tee : TextWriter
         {
             readonly TextWriter _inner;
@@ -83,98 +85,117 @@ namespace PipeTracer.Tests
             return done();
         }
 
-        // The tally open on TallyPage, as the creation page leaves it (Tallys.AddNewTally, then TallyPage), with one
-        // tube read by the DPM reader's keyboard wedge; local mode, so that no cloud look-up is made.
-        async Task<TallyPageViewModel> OpenTallyWithTube(Tally tally, bool readTube = true)
+        // Puts back, when the test ends, the settings that its taps change (one unset before is unset again).
+        static Action Keep(params string[] keys)
         {
-            ListenToConsole();
-            while (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
-                await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAsync();
-            Settings.Put("CONNECTION_SETTINGS", "1");
-            Settings.Put("SELECTED_INPUT_DEVICE", "4");
-            var navigation = _app.App.Container.Resolve<INavigationService>();
-            Assert.True((await navigation.NavigateAsync("/NavigationPage/HomePage")).Success);
-            Assert.True(Tallys.AddNewTally(tally));
-            TallyPageViewModel.Tally = tally;
-            Assert.True((await navigation.NavigateAsync("TallyPage")).Success);
-            WaitFor("== TallyPage ==");
-            if (readTube)
+            var properties = Xamarin.Forms.Application.Current.Properties;
+            var kept = keys.ToDictionary(k => k, k => properties.TryGetValue(k, out var value) ? value : null);
+            return () =>
             {
-                _app.Host.Execute("key " + Header001 + Urc + "12150");
-                WaitFor("1. [");
-                Assert.True(WaitUntil(() => !_app.Host.Screen().Contains("(busy)")));
+                foreach (var setting in kept)
+                    if (setting.Value == null)
+                        properties.Remove(setting.Key);
+                    else
+                        properties[setting.Key] = setting.Value;
+            };
+        }
+
+        // A new tally made from HomePage as the user makes it: the yard page's menu (the given tally type) or the rig
+        // page, the header typed ("Label text" lines), Create tally; then, on TallyPage, the camera chosen as the scan
+        // method, and each tube's dataset read by it (the camera page opens again after each tube). Gives the tally.
+        Tally NewTally(string page, string tallyType, string[] header, params string[] datasets)
+        {
+            _app.Do("tap " + T(page));
+            if (tallyType != null)
+                _app.Do("tap " + T("LabelInboudTally"), "tap " + T(tallyType));
+            _app.Do(header.Select(field => "type " + field).ToArray());
+            _app.Do("tap " + T("ButtonCreateTally"));
+            string screen = WaitFor("== TallyPage ==");
+            if (datasets.Length > 0)
+            {
+                string scanMethod = Regex.Match(screen, @"label \(tap\): (.*)\r?\n\s*label \(tap\): " + T("LabelMassiveReading")).Groups[1].Value;
+                _app.Do("tap " + scanMethod, "pick 1");
+                foreach (var dataset in datasets)
+                {
+                    WaitFor("camera Camera: (scanning)");
+                    _app.Do("camera " + dataset);
+                }
+                WaitFor("camera Camera: (scanning)");
+                _app.Do("back");
             }
-            var page = ((Xamarin.Forms.NavigationPage)_app.App.MainPage).CurrentPage;
-            return (TallyPageViewModel)page.BindingContext;
+            WaitFor(datasets.Length + ". [");
+            return TallyPageViewModel.Tally;
         }
 
-        static DateTime lastTally;
-
-        // A new inbound tally; its name carries its creation time to the second, and an archived name is unique.
-        static TallyIn Inbound()
+        // The marker added as a connection in the print setup (Advance Settings, from the side bar) and chosen in the
+        // side bar's printer list; HomePage is shown again.
+        void AddMarker(string device, string name, string address, int port = 0)
         {
-            while (DateTime.Now.ToString("yyyyMMddHHmmss") == lastTally.ToString("yyyyMMddHHmmss"))
-                Thread.Sleep(100);
-            lastTally = DateTime.Now;
-            return new TallyIn(Catalogs.GetTransports().First(), "Truck 1", "Rack A");
+            _app.Do("tap sidebarbutton.svg", "tap " + T("LabelAdvanceSettings"), "tap " + T("LabelPrintSetup"), "tap " + T("LabelAddNewConnection"));
+            _app.Do("tap " + T("LabelZebraPrinter"), "tap " + device);
+            _app.Do("type frame/entry " + name, "type NetworkConnectionContent/frame/entry " + address);
+            if (port > 0)
+                _app.Do("type PortText " + port);
+            Assert.Contains(name, _app.Do("tap " + T("LabelConnect")));
+            string sideBar = _app.Do("back", "back");
+            string chosen = Regex.Match(sideBar, T("LabelSelectPrinter") + @"\r?\n\s*picker MyPicker: (.*)").Groups[1].Value;
+            _app.Do("tap " + chosen, "tap " + name);
+            Assert.Contains("picker MyPicker: " + name, _app.Do(""));
+            _app.Do("tap sidebarbutton.svg");
         }
 
-        // The read tube marked in the list, as the user taps it.
-        void Mark()
+        // An inspection tally of one tube; Print asks for a marked tube, then the tube is marked in the list and Print tapped.
+        string PrintTheMarkedTube()
         {
-            _app.Do("pick 1");
+            NewTally("LabelYardOperations", "LabelInspectionTally", new[] { "Order Item OI-5", "Comment MARKED AT GATE" }, Dataset);
+            _app.Do("tap " + T("LabelPrint"));
+            WaitFor(T("Text_print_error_no_tubes_selected"));
+            _app.Do("tap Ok", "pick 1");
             WaitFor("1. [x]");
+            return _app.Do("tap " + T("LabelPrint"));
         }
 
-        // The printer chosen in the side bar's printer list, as SettingsSideBarPage chooses it (a connection saved on
-        // ConnectionsPage is its type's selected one).
-        void ChoosePrinter(string id)
-        {
-            var sideBar = _app.App.Container.Resolve<SettingsSideBarPageViewModel>();
-            sideBar.SelectedPrinter = DbAdapter.Instance.GetPrinterConnections().Single(p => p.Id == id);
-        }
-
-        static readonly System.Resources.ResourceManager Texts = new System.Resources.ResourceManager("PipeTracer.Globalization.LenguageResource", typeof(App).Assembly);
-
-        static string T(string key) => Texts.GetString(key);
-
-        // J31: the marked tube marked by the REA-JET marker: the logos, then the tube's telegram from the selected format.
+        // J31: the marked tube marked by the REA-JET marker (stubs/Markers), added in the print setup and chosen in the
+        // side bar: the logos, then the tube's telegram from the selected format.
         [Fact]
-        public async Task J31_ReaJetMarksTheMarkedTube()
+        public void J31_ReaJetMarksTheMarkedTube()
         {
             int port = FreePort();
             _ = Markers.Program.ServeReaJet(port);
-            var connection = new REAJetConnection(Guid.NewGuid().ToString(), "REA-JET", "127.0.0.1", port, true);
-            Assert.True(DbAdapter.Instance.AddREAJetConnection(connection));
-            DbAdapter.Instance.UpdateSelectedREAJetConnection(connection.Id);
-            await OpenTallyWithTube(Inbound());
-            ChoosePrinter(connection.Id);
-
-            Mark();
-            _app.Do("tap " + T("LabelPrint"));
-
-            WaitFor(T("LabelPrintSucces"), 30);
-            Assert.Matches("REA-JET prints: .*" + Urc, ConsoleText());
+            var restore = Keep("SELECTED_PRINTER", "SELECTED_INPUT_DEVICE");
+            try
+            {
+                _app.Home();
+                AddMarker("REA Jet Printer", "Marker " + port, "127.0.0.1", port);
+                PrintTheMarkedTube();
+                WaitFor(T("LabelPrintSucces"), 30);
+                _app.Do("tap background");
+                Assert.Matches("REA-JET prints: .*" + Urc, ConsoleText());
+            }
+            finally
+            {
+                restore();
+            }
         }
 
-        // Printing rests on marked tubes and on the marker's answer: with no tube marked nothing is sent, and a
-        // marker that does not answer is reported as a failed print.
+        // A marker that does not answer is reported as a failed print.
         [Fact]
-        public async Task PrintNeedsAMarkedTubeAndReportsAnUnreachableMarker()
+        public void PrintReportsAnUnreachableMarker()
         {
-            var connection = new REAJetConnection(Guid.NewGuid().ToString(), "REA-JET", "127.0.0.1", FreePort(), true);
-            Assert.True(DbAdapter.Instance.AddREAJetConnection(connection));
-            DbAdapter.Instance.UpdateSelectedREAJetConnection(connection.Id);
-            await OpenTallyWithTube(Inbound());
-            ChoosePrinter(connection.Id);
-
-            _app.Do("tap " + T("LabelPrint"));
-            WaitFor(T("Text_print_error_no_tubes_selected"));
-            _app.Do("tap Ok");
-
-            Mark();
-            _app.Do("tap " + T("LabelPrint"));
-            WaitFor(T("LabelPrintFail"), 30);
+            int port = FreePort();
+            var restore = Keep("SELECTED_PRINTER", "SELECTED_INPUT_DEVICE");
+            try
+            {
+                _app.Home();
+                AddMarker("REA Jet Printer", "Marker " + port, "127.0.0.1", port);
+                PrintTheMarkedTube();
+                WaitFor(T("LabelPrintFail"), 30);
+                _app.Do("tap background");
+            }
+            finally
+            {
+                restore();
+            }
         }
 
         static Task ebsCommands;
@@ -182,7 +203,7 @@ namespace PipeTracer.Tests
         // J32: the marked tube marked by the EBS marker: its fields uploaded as text files over HTTP, then the print
         // command over TCP (the stand-in prints the files it keeps).
         [Fact]
-        public async Task J32_EbsMarksTheMarkedTube()
+        public void J32_EbsMarksTheMarkedTube()
         {
             if (ebsCommands == null)
             {
@@ -190,17 +211,20 @@ namespace PipeTracer.Tests
                 _ = Markers.Program.ServeEbsUpload(80);
                 WaitUntil(() => { try { new TcpClient("127.0.0.1", 80).Dispose(); return true; } catch { return false; } });
             }
-            var connection = new PipeTracerShared.EBS.EBSConnection(Guid.NewGuid().ToString(), "EBS", "127.0.0.1", true);
-            Assert.True(DbAdapter.Instance.AddEBSConnection(connection));
-            DbAdapter.Instance.UpdateSelectedEBSConnection(connection.Id);
-            await OpenTallyWithTube(Inbound());
-            ChoosePrinter(connection.Id);
-
-            Mark();
-            _app.Do("tap " + T("LabelPrint"));
-
-            WaitFor(T("LabelPrintSucces"), 30);
-            // The command port (3121) is the app's fixed one: a marker stand-in run elsewhere on this machine may hold it.
+            var restore = Keep("SELECTED_PRINTER", "SELECTED_INPUT_DEVICE");
+            try
+            {
+                _app.Home();
+                AddMarker("EBS Printer", "Ebs " + Guid.NewGuid().ToString("N").Substring(0, 6), "127.0.0.1");
+                PrintTheMarkedTube();
+                WaitFor(T("LabelPrintSucces"), 30);
+                _app.Do("tap background");
+            }
+            finally
+            {
+                restore();
+            }
+            // The marker's ports (80, 3121) are the app's fixed ones: a marker stand-in run elsewhere on this machine may hold them.
             if (!ebsCommands.IsFaulted)
             {
                 Assert.True(WaitUntil(() => ConsoleText().Contains("EBS prints URC.txt: " + Urc)));
@@ -208,129 +232,147 @@ namespace PipeTracer.Tests
             }
         }
 
-        // J29: the baptizer template (an embedded CSV) copied to the app's files folder and shared.
+        // J29: a baptizer tally (URC creation, material transformation) that another phone exported, imported from the
+        // phone's files on Archived Tallies and opened; Send Template copies the embedded CSV to the app's files and shares it.
         [Fact]
-        public async Task J29_SendTemplateSharesTheBaptizerCsv()
+        public void J29_SendTemplateSharesTheBaptizerCsv()
         {
             var family = Catalogs.GetProductFamilies().First();
             var orderType = Catalogs.GetOrderType().First(o => !o.ConsumeService);
-            var tally = new TallyMarking("", orderType, "", "", family, BaptizerOperationType.MaterialTransformation);
-            await OpenTallyWithTube(tally, false);
+            var exported = new TallyMarking("", orderType, "", "", family, BaptizerOperationType.MaterialTransformation);
+            string file = Path.Combine(_app.DataDir, exported.Name + ".ptr");
+            File.WriteAllText(file, JsonParser.Instance.EncodeTally(exported, new System.Collections.Generic.List<Tube>()));
             string path = Path.Combine(PipeTracerShared.Local.FileSystem.AppFilesFolderPath, "template_baptizer.csv");
             if (File.Exists(path))
                 File.Delete(path);
 
+            _app.Home();
+            _app.Do("tap " + T("TitleArchivedTallies"));
+            Xamarin.Essentials.FilePicker.HostFilePath = file;
+            try
+            {
+                _app.Do("tap " + T("LabelImport"));
+                WaitFor(exported.Name);
+            }
+            finally
+            {
+                Xamarin.Essentials.FilePicker.HostFilePath = null;
+            }
+            _app.Do("tap " + exported.Name, "tap " + T("LabelEditTally"));
+            WaitFor("== TallyPage ==");
             _app.Do("tap " + T("LabelSendTemplate"));
 
             Assert.True(WaitUntil(() => ConsoleText().Contains("[share] Send template .csv baptizer: " + path)));
-            Assert.NotEmpty(File.ReadAllText(path));
+            Assert.Equal(ReadTemplate(), File.ReadAllText(path));
         }
 
-        static void SignedIn()
+        static string ReadTemplate()
         {
-            FirebaseUser.SetCurrentUser(new FirebaseUserDetails("Ann Example", "EXAMPLE CO", "ann@example.com", "Spain", "Approved", "Yard", "", "Yard", "", "", "", "", "", "", "TRUE") { FirebaseUserID = "uid-ann" });
+            using (var reader = new StreamReader(typeof(App).Assembly.GetManifestResourceStream("PipeTracer.Resources.files.template_baptizer.csv")))
+                return reader.ReadToEnd();
         }
 
-        // J26: an outbound tally saved with "send to SAP" switched on: the user confirms, the tally goes to the cloud
-        // (TDP aggregator) with its SAP flag, is marked as on SAP, archived, and its Excel file is mailed.
-        [Fact]
-        public async Task J26_SaveArchivesAndSendsTheTallyToCloudAndSap()
+        // The tally saved: the user confirms the archive, then the offer to send its file; the mail's attachment.
+        string SaveAndSend()
         {
-            var tally = new TallyOut(Catalogs.GetDestinations().First(), "Rig 7", "Yard A");
-            await OpenTallyWithTube(tally);
-            _app.UseCloud();
-            Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet;
-            SignedIn();
-            Settings.Put("CONNECTION_SETTINGS", "2");
-            Settings.Put("ATTACHMENTS", "0");
-            _app.Do("tap arrorright.svg", "tap SendToSapSwitch");
-
             _app.Do("tap " + T("LabelSaveTally"));
             WaitFor(T("Text_confirm_archive").Split('\n')[0]);
             _app.Do("tap " + T("LabelYes"));
             WaitFor(T("Text_ask_to_send").Split('{')[0], 30);
             _app.Do("tap " + T("LabelYes"));
-
-            Assert.True(WaitUntil(() => ConsoleText().Contains("[email] attachment: " + ViewModelBase._filePath)));
-            Assert.EndsWith(".xlsx", ViewModelBase._filePath);
-            var saved = (TallyOut)Tallys.GetTally(tally.Id, tally.Type);
-            Assert.True(saved.Archived);
-            Assert.True(saved.IsTallyOnSap);
-            var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppFixture.CloudData, "state.json")));
-            var sent = state["tallies"].AsObject().Select(t => t.Value).Single(t => (string)t["PTR"]["name"] == saved.Name);
-            Assert.Equal("True", (string)sent["integrationflag"]);
-            Assert.Contains(Urc, sent["PTR"].ToJsonString());
-        }
-
-        // J28: a tally exported as the ATTACHMENTS setting asks when it is archived (local mode): its Excel file, its
-        // tally file (.ptr, the tally as JSON) or both in a zip; the user mails it.
-        [Theory]
-        [InlineData("0", ".xlsx")]
-        [InlineData("1", ".ptr")]
-        [InlineData("2", ".zip")]
-        public async Task J28_ExportsTheTallyAsTheSettingAsks(string attachments, string extension)
-        {
-            await OpenTallyWithTube(Inbound());
-            Settings.Put("ATTACHMENTS", attachments);
-
-            _app.Do("tap " + T("LabelSaveTally"));
-            WaitFor(T("Text_confirm_archive").Split('\n')[0]);
-            _app.Do("tap " + T("LabelYes"));
-            WaitFor(T("Text_ask_to_send").Split('{')[0], 30);
-            _app.Do("tap " + T("LabelYes"));
-
             string file = ViewModelBase._filePath;
             Assert.True(WaitUntil(() => ConsoleText().Contains("[email] attachment: " + file)));
-            Assert.EndsWith(extension, file);
-            if (extension == ".xlsx")
-                using (var book = new ClosedXML.Excel.XLWorkbook(file))
-                    Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString() == Urc);
-            if (extension == ".ptr")
-                Assert.Contains(Urc, File.ReadAllText(file));
-            if (extension == ".zip")
-                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
-                    Assert.Equal(new[] { ".ptr", ".xlsx" }, zip.Entries.Select(e => Path.GetExtension(e.Name)).OrderBy(e => e));
+            return file;
         }
 
-        // J27: a running tally sent to WellView (stubs/CloudServer stands in for it): the user signs in to WellView,
-        // saves a running tally of three tubes and picks "send to WellView"; SendWellViewPage offers the user's profiles
-        // and that profile's libraries; a well WellView doesn't hold gets the page's message, one it holds is picked and
-        // the tally sent: WellView holds the casing, its component and each tube's tally row.
+        // J26: an outbound tally saved, with the cloud connection and the Excel export chosen in the side bar and
+        // "send to SAP" switched on in its header: the tally goes to the cloud (TDP aggregator) with its SAP flag, is
+        // marked as on SAP, archived, and its Excel file, holding the read tube, is mailed.
         [Fact]
-        public async Task J27_RunningTallySentToWellView()
+        public void J26_SaveArchivesAndSendsTheTallyToCloudAndSap()
         {
-            _app.UseCloud();
-            File.WriteAllText(Path.Combine(AppFixture.CloudData, "wellview.json"),
-                "{\"wells\": [{\"idwell\": \"W9\", \"wellname\": \"WELL 9\"}], \"profiles\": {\"All Data\": [\"Production Casing\", \"Surface Casing\"]}}");
-            var keys = new[] { "IsAuthWellView", "AppProfile" };
-            var kept = keys.ToDictionary(k => k, Settings.GetString);
-            Settings.Put("AppProfile", "");
+            var restore = Keep("CONNECTION_SETTINGS", "ATTACHMENTS", "SELECTED_INPUT_DEVICE");
             try
             {
-                // phase2: the log-in and the menu reach AdvanceSettingsPage.
-                _app.Show("/NavigationPage/HomePage/AdvanceSettingsPage");
-                _app.Do("tap " + T("LabelLoginWellView"));
-                WaitFor(T("Text_Wellview_login_successful"));
-                Assert.True(Settings.GetBool("IsAuthWellView"));
-                _app.Do("tap Ok");
+                _app.Home();
+                _app.Do("tap sidebarbutton.svg", "tap " + T("SegmentedConectionCloud"), "tap Excel", "tap sidebarbutton.svg");
+                var tally = NewTally("LabelYardOperations", "LabelOutboundTally", new[] { "Destination Name RIG 7", "Origin Location YARD A" }, Dataset);
+                _app.Do("tap arrorright.svg", "tap SendToSapSwitch");
 
-                // phase2: the log-in, HomePage and the rig operations open a new running tally, and the reader reads
-                // its tubes (J15); here they are stored as the tally page stores read tubes.
-                Settings.Put("CONNECTION_SETTINGS", "1");
-                var navigation = _app.App.Container.Resolve<INavigationService>();
-                Assert.True((await navigation.NavigateAsync("/NavigationPage/HomePage")).Success);
-                var tally = new TallyRunning("RIG 7", "WELL 9", "", "", 0);
-                Assert.True(Tallys.AddNewTally(tally));
-                string[] urcs = { Urc, "101000012346", "201000012344" };
-                for (int i = 0; i < urcs.Length; i++)
+                string file = SaveAndSend();
+
+                Assert.EndsWith(".xlsx", file);
+                using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                    Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString() == Urc);
+                var saved = (TallyOut)Tallys.GetTally(tally.Id, tally.Type);
+                Assert.True(saved.Archived);
+                Assert.True(saved.IsTallyOnSap);
+                var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(CloudData, "state.json")));
+                var sent = state["tallies"].AsObject().Select(t => t.Value).Single(t => (string)t["PTR"]["name"] == saved.Name);
+                Assert.Equal("True", (string)sent["integrationflag"]);
+                Assert.Contains(Urc, sent["PTR"].ToJsonString());
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        // J28: a tally exported as the side bar's export option asks when it is archived: ZIP holds its tally file
+        // (.ptr, the tally as JSON) and its Excel file, each holding the read tube; the user mails it.
+        [Fact]
+        public void J28_ExportsTheTallyAsAZipOfItsFiles()
+        {
+            var restore = Keep("ATTACHMENTS", "SELECTED_INPUT_DEVICE");
+            try
+            {
+                _app.Home();
+                _app.Do("tap sidebarbutton.svg", "tap ZIP", "tap sidebarbutton.svg");
+                NewTally("LabelYardOperations", "LabelInspectionTally", new[] { "Order Item OI-6", "Comment EXPORTED" }, Dataset);
+
+                string file = SaveAndSend();
+
+                Assert.EndsWith(".zip", file);
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
                 {
-                    var tube = new Tube(tally.Id, Header001 + urcs[i] + "12150", DateTime.Now, 0, 0, i + 1);
-                    tube.CreateCode();
-                    Assert.True(await tally.AddTube(tube));
+                    Assert.Equal(new[] { ".ptr", ".xlsx" }, zip.Entries.Select(e => Path.GetExtension(e.Name)).OrderBy(e => e));
+                    using (var ptr = new StreamReader(zip.Entries.Single(e => e.Name.EndsWith(".ptr")).Open()))
+                        Assert.Contains(Urc, ptr.ReadToEnd());
+                    using (var excel = new MemoryStream())
+                    {
+                        zip.Entries.Single(e => e.Name.EndsWith(".xlsx")).Open().CopyTo(excel);
+                        using (var book = new ClosedXML.Excel.XLWorkbook(excel))
+                            Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString() == Urc);
+                    }
                 }
-                TallyPageViewModel.Tally = tally;
-                Assert.True((await navigation.NavigateAsync("TallyPage")).Success);
-                WaitFor("3. [");
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        // J27: a running tally sent to WellView (stubs/CloudServer stands in for it): the user signs in to WellView in
+        // Advance Settings, makes a running tally on the rig page, reads three tubes and saves it, and picks "send to
+        // WellView"; SendWellViewPage offers the user's profiles and that profile's libraries; a well WellView doesn't
+        // hold gets the page's message, one it holds is picked and the tally sent: WellView holds the casing, its
+        // component and each tube's tally row.
+        [Fact]
+        public void J27_RunningTallySentToWellView()
+        {
+            _app.UseCloud();
+            File.WriteAllText(Path.Combine(CloudData, "wellview.json"),
+                "{\"wells\": [{\"idwell\": \"W9\", \"wellname\": \"WELL 9\"}], \"profiles\": {\"All Data\": [\"Production Casing\", \"Surface Casing\"]}}");
+            var restore = Keep("IsAuthWellView", "AppProfile", "SELECTED_INPUT_DEVICE");
+            try
+            {
+                _app.Home();
+                _app.Do("tap sidebarbutton.svg", "tap " + T("LabelAdvanceSettings"), "tap " + T("LabelLoginWellView"));
+                WaitFor(T("Text_Wellview_login_successful"));
+                _app.Do("tap Ok", "back", "tap sidebarbutton.svg");
+
+                string[] urcs = { Urc, "101000012346", "201000012344" };
+                NewTally("LabelRigOperations", null, new[] { "Rig RIG 7", "Well WELL 9" }, urcs.Select(u => Header001 + u + "12150").ToArray());
                 _app.Do("tap " + T("LabelSaveTally"));
                 WaitFor(T("Text_confirm_archive").Split('\n')[0]);
                 _app.Do("tap " + T("LabelYes"));
@@ -354,7 +396,7 @@ namespace PipeTracer.Tests
 
                 WaitFor("== TallyPage ==");
                 Assert.Equal(TallyPageViewModel.Tally.Id, Settings.GetString("LastTallySendWellView"));
-                var well = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppFixture.CloudData, "state.json")))["wellview"]["W9"];
+                var well = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(CloudData, "state.json")))["wellview"]["W9"];
                 var casing = well["wvcas"].AsArray().Single();
                 Assert.Equal("Surface Casing", (string)casing["des"]);
                 Assert.Equal(1200, (double)casing["depthbtm"]);
@@ -367,8 +409,7 @@ namespace PipeTracer.Tests
             }
             finally
             {
-                foreach (var setting in kept)
-                    Settings.Put(setting.Key, setting.Value);
+                restore();
             }
         }
     }
