@@ -133,9 +133,9 @@ namespace PipeTracer.Tests
         {
             _app.Do("tap sidebarbutton.svg", "tap " + T("LabelAdvanceSettings"), "tap " + T("LabelPrintSetup"), "tap " + T("LabelAddNewConnection"));
             _app.Do("tap " + T("LabelZebraPrinter"), "tap " + device);
-            _app.Do("type frame/entry " + name, "type NetworkConnectionContent/frame/entry " + address);
+            _app.Do("type Name Printer " + name, "type Email Address " + address);
             if (port > 0)
-                _app.Do("type PortText " + port);
+                _app.Do("type Port " + port);
             Assert.Contains(name, _app.Do("tap " + T("LabelConnect")));
             string sideBar = _app.Do("back", "back");
             string chosen = Regex.Match(sideBar, T("LabelSelectPrinter") + @"\r?\n\s*picker MyPicker: (.*)").Groups[1].Value;
