@@ -31,8 +31,10 @@ namespace AndroidHost
 
     public class ScreenReader
     {
-        // Item views made from a CollectionView's template, kept while its items stay the same.
+        // Item views made from a CollectionView's template, kept while its items source and items stay the same (an
+        // item equal to the one shown is bound in its place), as a phone's list keeps and rebinds them.
         private static readonly ConditionalWeakTable<ItemsView, List<(object Item, View View)>> ItemViews = new ConditionalWeakTable<ItemsView, List<(object, View)>>();
+        private static readonly ConditionalWeakTable<ItemsView, object> ItemSources = new ConditionalWeakTable<ItemsView, object>();
 
         public List<string> Lines { get; } = new List<string>();
         public List<Target> Targets { get; } = new List<Target>();
@@ -300,8 +302,10 @@ namespace AndroidHost
         {
             var items = itemsView.ItemsSource?.Cast<object>().ToList() ?? new List<object>();
             var views = ItemViews.GetValue(itemsView, _ => new List<(object, View)>());
-            if (views.Count != items.Count || views.Where((v, i) => !ReferenceEquals(v.Item, items[i]) && !Equals(v.Item, items[i])).Any())
+            if (!ItemSources.TryGetValue(itemsView, out var source) || source != itemsView.ItemsSource
+                || views.Count != items.Count || views.Where((v, i) => !ReferenceEquals(v.Item, items[i]) && !Equals(v.Item, items[i])).Any())
             {
+                ItemSources.AddOrUpdate(itemsView, itemsView.ItemsSource);
                 foreach (var old in views)
                     itemsView.RemoveLogicalChild(old.View);
                 views.Clear();
@@ -315,6 +319,10 @@ namespace AndroidHost
                     views.Add((item, view));
                 }
             }
+            else
+                for (int i = 0; i < items.Count; i++)
+                    if (!ReferenceEquals(views[i].Item, items[i]))
+                        views[i] = (views[i].View.BindingContext = items[i], views[i].View);
             if (items.Count == 0 && itemsView.EmptyView is string empty)
                 Lines.Add($"  {empty}");
             foreach (var (item, view) in views)
