@@ -1,426 +1,329 @@
 using System;
-using System.Diagnostics;
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
+using System.Net.Http;
 using System.Threading;
-using System.Threading.Tasks;
 using PipeTracer.ViewModels;
-using PipeTracerShared.Enums;
 using PipeTracerShared.Model;
-using PipeTracerShared.Model.DataBase;
-using Prism.Navigation;
-using PipeTracerShared.Model.Token;
-using PipeTracerShared.Services;
 using PipeTracerShared.Utilities;
 using Xunit;
 using Xunit.Abstractions;
 
 namespace PipeTracer.Tests
 {
-    // Tally work: TallyPage, MainTallyBarPage and their popups (J15-J25).
+    // Tally work as a user does it from HomePage: the yard's or the rig's tally made and opened, tubes read by the DPM
+    // reader's keyboard wedge, the camera, the RFID reader or typed; TallyPage, TubeDetailPage and their popups (J15-J25).
     [Collection("App")]
-    public class JobsTallyTests
+    public class JobsTallyTests : IDisposable
     {
-        const string ValidUrc = "701000012345";
+        // A version 001 dataset up to the URC (as in CoreDatasetTests); the URC and the overall length in cm follow.
+        const string Header001 = "001" + "01" + "244" + "0001" + "24448" + "05953" + "0004" + "1" + "0001" + "1" + "22082" + "110" + "001" + "00123456";
 
-        // A typed URC carries its Verhoeff check digit first (Code.Validate).
-        static readonly string ManualUrc = Verhoeff.GenerateVerhoeff("02000054321") + "02000054321";
+        // URCs carry their Verhoeff check digit first (Code.Validate); these are read by this class only.
+        static string Urc(string number) => Verhoeff.GenerateVerhoeff(number) + number;
+        static readonly string CloudUrc = Urc("01500000015"), Urc2 = Urc("01500000016"), Urc3 = Urc("01500000017"),
+            SubaUrc = Urc("01500000018"), DetailUrc = Urc("01500000019"), Urc4 = Urc("01500000020");
+        static readonly string CloudDataset = Header001 + CloudUrc + "12150";
 
         readonly AppFixture _app;
         readonly ITestOutputHelper _out;
+        readonly string _inputDevice = Settings.GetString("SELECTED_INPUT_DEVICE");
 
         public JobsTallyTests(AppFixture app, ITestOutputHelper output)
         {
             _app = app;
             _out = output;
+            // The DPM reader: on Android the scan method list leaves it out (TallyPageViewModel.SelectScanMethod), so a run
+            // gives it as the host's `--set SELECTED_INPUT_DEVICE=4` does.
+            Settings.Put("SELECTED_INPUT_DEVICE", ((int)PipeTracerShared.Enums.DeviceScan.dpm_scanner).ToString());
         }
 
-        // An inbound tally holding the given tubes (stored as ArchivedTalliesPageViewModel stores read tubes), then opened.
-        Tally OpenInboundTallyWithTubes(params string[] datasets)
-        {
-            Settings.Put("SELECTED_INPUT_DEVICE", ((int)DeviceScan.dpm_scanner).ToString());
-            Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Local).ToString());
-            var tally = new TallyIn(Catalogs.GetTransports().First(), "TRUCK 1", "YARD A");
-            Assert.True(Tallys.AddNewTally(tally));
-            AddTubes(tally, datasets);
-            TallyPageViewModel.Tally = tally;
-            Run(() => Navigation.NavigateAsync("/NavigationPage/HomePage/TallyPage"));
-            for (int i = 0; i < 40 && Vm<TallyPageViewModel>().TubesList.Count < datasets.Length; i++) Thread.Sleep(250);
-            return tally;
-        }
+        // The scan method the user chose is put back.
+        public void Dispose() => Settings.Put("SELECTED_INPUT_DEVICE", _inputDevice);
 
-        // A running tally of two tubes a stand, created as RigOperationsPageViewModel creates it, then TallyPage opened.
-        Tally OpenNewRunningTally(params string[] datasets)
+        string WaitFor(string text, int seconds = 15)
         {
-            Settings.Put("SELECTED_INPUT_DEVICE", ((int)DeviceScan.dpm_scanner).ToString());
-            Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Local).ToString());
-            var type = DbAdapter.Instance.GetTallyRunningTypes().First(r => r.Id == 2);
-            var tally = new TallyRunning("RIG 1", "WELL 1", string.Empty, string.Empty, 0, "CUSTOMER", type, string.Empty, 2, string.Empty);
-            Assert.True(Tallys.AddNewTally(tally));
-            AddTubes(tally, datasets);
-            TallyPageViewModel.Tally = tally;
-            Run(() => Navigation.NavigateAsync("/NavigationPage/HomePage/TallyPage"));
-            for (int i = 0; i < 40 && Vm<TallyPageViewModel>().TubesList.Count < datasets.Length; i++) Thread.Sleep(250);
-            return tally;
-        }
-
-        static void AddTubes(Tally tally, string[] datasets)
-        {
-            for (int i = 0; i < datasets.Length; i++)
-            {
-                var tube = new Tube(tally.Id, datasets[i], DateTime.Now, 0, 0, i + 1);
-                tube.CreateCode();
-                Assert.True(tally.AddTube(tube).Result);
-            }
-        }
-
-        // A new inbound tally, created as YardOperationsPageViewModel.GotoTally creates it, then TallyPage opened.
-        Tally OpenNewInboundTally(string inputDevice)
-        {
-            Settings.Put("SELECTED_INPUT_DEVICE", inputDevice);
-            Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Local).ToString());
-            var tally = new TallyIn(Catalogs.GetTransports().First(), "TRUCK 1", "YARD A");
-            Assert.True(Tallys.AddNewTally(tally));
-            TallyPageViewModel.Tally = tally;
-            Run(() => Navigation.NavigateAsync("/NavigationPage/HomePage/TallyPage"));
-            return tally;
-        }
-
-        INavigationService Navigation => (INavigationService)_app.App.Container.Resolve(typeof(INavigationService));
-
-        static string[] StoredUrcs(Tally tally)
-        {
-            var tubes = tally.GetTubes();
-            tubes.ForEach(t => t.CreateCode());
-            return tubes.Where(t => !t.IsStandHeader).Select(t => t.Id).ToArray();
-        }
-
-        // The view model of the page (or popup) on top.
-        static T Vm<T>() where T : class
-        {
-            var popups = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack;
-            foreach (var popup in popups.Reverse())
-                if (popup.BindingContext is T popupVm)
-                    return popupVm;
-            Xamarin.Forms.Page page = Xamarin.Forms.Application.Current.MainPage;
-            page = page.Navigation.ModalStack.LastOrDefault() ?? page;
-            while (page is Xamarin.Forms.NavigationPage navigationPage)
-                page = navigationPage.CurrentPage;
-            return page.BindingContext as T ?? throw new InvalidOperationException(page.GetType().Name + " is shown");
-        }
-
-        // The screen once it shows text (the app's reads and popups run after short delays), or as it is after 10 s.
-        string WaitFor(string text)
-        {
-            string screen = _app.WaitFor(text, 10);
+            string screen = _app.WaitFor(text, seconds);
             _out.WriteLine(screen);
+            Assert.Contains(text, screen);
             return screen;
         }
 
-        static System.Collections.Generic.IEnumerable<Xamarin.Forms.Element> Descendants(Xamarin.Forms.Element element)
+        // A tally made as a user makes it from HomePage: Yard Operations' inbound tally with its unit name and final location
+        // typed, or Rig Operations' tally with the header given; TallyPage opens on it. Gives the tally the app made.
+        Tally NewTally(params string[] rigHeader)
         {
-            yield return element;
-            foreach (var child in ((Xamarin.Forms.IElementController)element).LogicalChildren)
-                foreach (var descendant in Descendants(child))
-                    yield return descendant;
+            _app.Home();
+            bool rig = rigHeader.Length > 0;
+            _app.Do("tap " + AppFixture.T(rig ? "LabelRigOperations" : "LabelYardOperations"));
+            WaitFor(rig ? "== RigOperationsPage ==" : "== YardOperationsPage ==");
+            _app.Do(rig ? rigHeader : new[] { "type Unit Name is required UNIT 1", "type Final location YARD A" });
+            _app.Do("tap " + AppFixture.T("ButtonCreateTally"));
+            WaitFor("== TallyPage ==");
+            return TallyPageViewModel.Tally;
         }
 
-        // Lets the page finish what it started on showing (the view models' Execute waits 500 ms first).
-        void Settle()
+        // The DPM reader reads a tube's URC: TallyPage lists the tube.
+        string Read(string urc)
         {
-            Thread.Sleep(1000);
-            _app.Do("");
+            _app.Do("key " + urc);
+            return WaitFor(urc);
         }
 
-        void Run(Func<Task> action)
+        // The scan method picked in the list its label opens (the DPM reader, given by the run, shows as its label).
+        string ChooseScanMethod(string method)
         {
-            Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await action());
-            _app.Do("");
+            _app.Do("tap " + AppFixture.T("Text_using_zebra_scanner"));
+            WaitFor("-- popup GenericList2Page");
+            return _app.Do("tap " + method);
         }
 
-        static string cloudUrl, cloudData;
-
-        // phase2: the fixture's cloud stand-in, the aggregator's token and a signed-in user (issue 12) serve this. The
-        // cloud stand-in started as its program, on a free port; the token and user as a signed-in phone holds them.
-        static void UseCloud()
+        // The tally's tubes as the app stored them, with their URC.
+        static List<Tube> Stored(Tally tally)
         {
-            if (cloudUrl == null)
-            {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                cloudUrl = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                cloudData = Path.Combine(Path.GetTempPath(), "pt-tally-cloud-" + Guid.NewGuid().ToString("N"));
-                var start = new ProcessStartInfo("dotnet") { UseShellExecute = false };
-                foreach (var argument in new[] { typeof(CloudServer.Program).Assembly.Location, "--urls", cloudUrl, "--data", cloudData })
-                    start.ArgumentList.Add(argument);
-                var process = Process.Start(start);
-                AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { process.Kill(); } catch { } };
-                using (var http = new System.Net.Http.HttpClient())
-                    for (int i = 0; i < 100; i++)
-                    {
-                        try { http.GetAsync(cloudUrl + "/files/none").Wait(); break; }
-                        catch { Thread.Sleep(100); }
-                    }
-            }
-            Settings.Put("URL_BASE_CYVAREL", cloudUrl);
-            WSClient.TokenCYVAREL = new TokenResponse { Token_type = "Bearer", Access_token = "token", Expires_in = 3600 };
-            Xamarin.Essentials.SecureStorage.SetAsync(WSClient.tokenKeyCYVAREL, DateTime.UtcNow.ToString()).Wait();
-            FirebaseUser.SetCurrentUser(new FirebaseUserDetails("Ann Example", "EXAMPLE CO", "ann@example.com", "Spain", "Approved", "Yard", "", "Yard", "", "", "", "", "", "", "TRUE") { FirebaseUserID = "uid-ann" });
+            var tubes = Tallys.GetTally(tally.Id, tally.Type).GetTubes();
+            tubes.ForEach(t => t.CreateCode());
+            return tubes;
         }
 
-        // J15: the DPM reader's keyboard wedge types the URC into MainActivity.OnKeyDown; the tube is read, filled and stored.
-        // (Cloud attributes: with the cloud connection the read waits on the Microsoft token host, which is not rebuilt.)
+        static bool WaitUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 60 && !done(); i++)
+                Thread.Sleep(250);
+            return done();
+        }
+
+        // Pipes the company's cloud holds (as the mill's baptism and the URC creation put them): a casing tube, and a
+        // sub-assembly with its number and description.
+        void PipesOnCloud()
+        {
+            string baptism = $$$"""
+                {"ViewURCList": [{"ViewURC": {"URC": "{{{CloudUrc}}}", "Dataset": "{{{CloudDataset}}}"}},
+                 {"ViewURC": {"URC": "{{{SubaUrc}}}", "Dataset": "014{{{SubaUrc}}}13243021004433210044332", "AdditionalData": [
+                  {"AdditionalDataName": "SubAssNumber", "AdditionalDataValue": "SA-1"},
+                  {"AdditionalDataName": "SubAssDescription", "AdditionalDataValue": "TWO JOINTS"}]}}]}
+                """;
+            using (var http = new HttpClient())
+                http.PostAsync(_app.UseCloud() + "/Aggregator/BaptismSave", new StringContent(baptism)).Result.EnsureSuccessStatusCode();
+        }
+
+        // J15: the DPM reader's keyboard wedge reads a bare URC: the tube is added with the dataset the cloud holds for it.
+        // The camera picked as scan method, the volume key starts it, and it reads a whole dataset.
         [Fact]
-        public void J15_DpmKeyboardWedgeReadsATube()
+        public void J15_TubesReadByTheDpmReaderAndTheCamera()
         {
-            var tally = OpenNewInboundTally(((int)DeviceScan.dpm_scanner).ToString());
-            _app.Do("key " + ValidUrc);
-            for (int i = 0; i < 40 && !tally.GetTubes().Any(); i++) Thread.Sleep(250);
-            _app.Do("");
-            Assert.Contains(ValidUrc, StoredUrcs(tally));
-            Assert.Contains(Vm<TallyPageViewModel>().TubesList, t => t.Id == ValidUrc);
-        }
+            PipesOnCloud();
+            var tally = NewTally();
+            // The cloud's overall length, 12.15 m, in the units the phone shows.
+            Assert.Matches(@"\b(39\.862|12\.150?)\b", Read(CloudUrc));
+            Assert.Equal(CloudDataset, Stored(tally).Single().Dataset);
 
-        // J15: the volume key starts a camera read; the Cognex SDK's licence refuses, so the ZXing page opens.
-        [Fact]
-        public void J15_VolumeKeyWithCameraOpensTheZxingScanner()
-        {
-            OpenNewInboundTally(((int)DeviceScan.camera).ToString());
+            ChooseScanMethod("CAMERA");
+            WaitFor("camera Camera: (scanning)");
+            _app.Do("back");
+            WaitFor("== TallyPage ==");
             _app.Do("volume");
-            Assert.Contains("== CammeraScannerPage ==", WaitFor("== CammeraScannerPage =="));
+            WaitFor("camera Camera: (scanning)");
+            _app.Do("camera " + Header001 + Urc2 + "11980");
+            Assert.True(WaitUntil(() => Stored(tally).Count == 2));
+            WaitFor("camera Camera: (scanning)");
+            _app.Do("back");
+            WaitFor(Urc2);
+            Assert.Equal(new[] { CloudDataset, Header001 + Urc2 + "11980" }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Dataset));
         }
 
-        // J16: the RFID reader's tags gathered in MassiveReadingPage; "Get Data" hands them back and TallyPage adds them.
+        // J16: with the RFID reader as scan method (picked among the paired devices), Massive Reading gathers the tag each
+        // pull of the reader's trigger reads, each tag once; Get Data adds them all to the tally.
         [Fact]
         public void J16_MassiveReadingAddsEveryTagRead()
         {
-            var tally = OpenNewInboundTally(((int)DeviceScan.rfid_reader).ToString());
+            var tally = NewTally();
+            _app.Do("pair CYNENIA 00:11:22:33:44:55");
+            ChooseScanMethod("RFID READER");
+            WaitFor("CYNENIA");
+            _app.Do("tap CYNENIA");
+            WaitFor(AppFixture.T("Text_connected_to").Trim());
             _app.Do("tap Massive Reading");
-            var massive = Vm<PipeTracer.ViewModels.Popups.MassiveReadingPageViewModel>();
-            // What AddTubeCustomControlRender hands on for each tag the reader reports (the same tag twice counts once).
-            massive.HandleResult(ValidUrc);
-            massive.HandleResult(ManualUrc);
-            massive.HandleResult(ValidUrc);
-            Assert.Equal(2, massive.ReadeTubes.Count);
+            foreach (var urc in new[] { Urc2, Urc3, Urc2 })
+                _app.Do("reader tags " + urc, "reader trigger");
+            string gathered = WaitFor("2. ");
+            Assert.DoesNotContain("3. ", gathered);
             _app.Do("tap Get Data");
-            for (int i = 0; i < 40 && StoredUrcs(tally).Length < 2; i++) Thread.Sleep(250);
-            Assert.Equal(new[] { ValidUrc, ManualUrc }, StoredUrcs(tally).OrderBy(u => u));
+            Assert.Contains(Urc2, WaitFor(Urc3));
+            Assert.Equal(new[] { Urc2, Urc3 }.OrderBy(u => u), Stored(tally).Select(t => t.Id).OrderBy(u => u));
+            _app.Do("reader tags");
         }
 
-        // J17: with manual entry the add button opens AddManualTubePage; a URC typed there becomes a tube of the tally.
+        // J17: with manual entry as scan method AddManualTubePage opens; the URC typed there, by URC, becomes a tube.
         [Fact]
         public void J17_TubeAddedByHandWithItsUrc()
         {
-            var tally = OpenNewInboundTally(((int)DeviceScan.manual).ToString());
-            _app.Do("tap btnAddTubes");
-            Assert.Contains("AddManualTubePage", WaitFor("AddManualTubePage"));
-            Settle();
-            // The user picks "by attributes", then "by URC" (the segmented stand-in raises no first selection).
-            var segments = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Last().LogicalChildren
-                .SelectMany(Descendants).OfType<Plugin.Segmented.Control.SegmentedControl>().Single();
-            segments.SelectedSegment = 1;
-            segments.SelectedSegment = 0;
-            _app.Do("type UrcField " + ManualUrc);
-            _app.Do("tap Add tube");
-            for (int i = 0; i < 40 && StoredUrcs(tally).Length < 1; i++) Thread.Sleep(250);
-            Assert.Equal(new[] { ManualUrc }, StoredUrcs(tally));
+            var tally = NewTally();
+            ChooseScanMethod("MANUAL ENTRY");
+            WaitFor("-- popup AddManualTubePage");
+            _app.Do("tap " + AppFixture.T("LabelAddByAttributes"), "tap " + AppFixture.T("LabelAddByURC"));
+            _app.Do("type URC " + Urc2, "tap " + AppFixture.T("ButtonAddTube"));
+            Assert.DoesNotContain("AddManualTubePage", WaitFor("1. [ ] | 0 | " + Urc2));
+            Assert.Equal(new[] { Urc2 }, Stored(tally).Select(t => t.Id));
         }
 
-        // J19: TubeDetailPage lists the tube's fields; Reference, Run Ready and Centralizers are each tapped and typed in
-        // SingleTextEnterPage: the reference is stored with the tube, the other two are saved in the cloud for its URC.
+        // J18: a tube's length is edited from the laser meter's measurement on TubeDetailPage (or its Adjust, which only
+        // the activation's UPDATE permission shows): with no network it stops at the connection check; with it, at the
+        // permission, which this phone's activation does not grant: EditOverallLengthPage stays shut, the length as read.
+        [Fact]
+        public void J18_LengthEditStopsAtTheConnectionAndPermissionChecks()
+        {
+            PipesOnCloud();
+            var tally = NewTally();
+            Read(CloudUrc);
+            _app.Do("tap LaserBtn");
+            WaitFor("LASER-1");
+            _app.Do("tap LASER-1");
+            WaitFor(AppFixture.T("LabelPairedLaser"));
+            _app.Do("tap " + CloudUrc);
+            Assert.DoesNotContain(AppFixture.T("LabelAdjust"), WaitFor("== TubeDetailPage =="));
+
+            _app.Do("network off", "meter key 11.5");
+            WaitFor(AppFixture.T("LabelActiveInternetAndCloud"));
+            _app.Do("tap Ok", "network on", "meter key 11.5");
+            Thread.Sleep(1000);
+            Assert.DoesNotContain("EditOverallLengthPage", _app.Do(""));
+            Assert.Equal(CloudDataset, Stored(tally).Single().Dataset);
+            _app.Do("back");
+            WaitFor("== TallyPage ==");
+            _app.Do("tap LaserBtn");
+        }
+
+        // J19: TubeDetailPage of a read tube: Reference, Run Ready Number and Centralizers are each tapped and typed in
+        // SingleTextEnterPage and shown; the reference is stored with the tube, the other two are saved in the cloud.
         [Fact]
         public void J19_TubeDetailFieldsAreEdited()
         {
-            var tally = OpenInboundTallyWithTubes(ValidUrc);
-            UseCloud();
-            var vm = Vm<TallyPageViewModel>();
-            // phase2: the host taps the row's code (issue 13); `pick` reaches the row's checkbox today.
-            vm.TubeDetailCommand.Execute(vm.TubesList.Single());
-            Assert.Contains("URC | " + ValidUrc, WaitFor("URC | " + ValidUrc));
+            var tally = NewTally();
+            Read(DetailUrc);
+            _app.Do("tap " + DetailUrc);
+            WaitFor("== TubeDetailPage ==");
             foreach (var (field, value) in new[] { ("Reference", "REF-7"), ("Run Ready Number", "RR-9"), ("Centralizers", "4") })
             {
                 _app.Do("tap " + field);
-                Assert.Contains("-- popup SingleTextEnterPage", WaitFor("-- popup SingleTextEnterPage"));
+                WaitFor("-- popup SingleTextEnterPage");
                 _app.Do("type entry " + value, "tap Confirm");
-                for (int i = 0; i < 40 && Vm<TubeDetailPageViewModel>().IsBusy; i++) Thread.Sleep(250);
+                WaitFor(field + " | " + value);
             }
-            var tube = tally.GetTubes().Single();
-            Assert.Equal("REF-7", tube.Reference);
-            var pipe = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(cloudData, "state.json")))["pipes"][ValidUrc];
+            Assert.Equal("REF-7", Stored(tally).Single().Reference);
+            var pipe = System.Text.Json.Nodes.JsonNode.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(AppFixture.CloudData, "state.json")))["pipes"][DetailUrc];
             Assert.Equal(new[] { "Centralizers=4", "run_ready#=RR-9" }, pipe["additionalData"].AsArray()
                 .Select(d => (string)d["additionalDataName"] + "=" + (string)d["additionalDataValue"]).OrderBy(d => d, StringComparer.Ordinal));
         }
 
-        // J20: the header's Edit opens EditContextDataPage; the header edited there (unit picker, final location) is
-        // stored with the tally and shown in its header.
+        // J20: the header's Edit opens EditContextDataPage; the unit and final location edited there are stored and shown.
         [Fact]
-        public void J20_EditedHeaderIsStored()
+        public void J20_EditedHeaderIsStoredAndShown()
         {
-            var tally = OpenNewInboundTally(((int)DeviceScan.dpm_scanner).ToString());
+            var tally = NewTally();
             _app.Do("tap Edit");
             WaitFor("== EditContextDataPage ==");
-            Settle();
-            // phase2: the host types into the final location entry by its label (issue 13); then the unit picker and Edit.
-            Vm<EditContextDataPageViewModel>().ContextData.FinalLocation.Value = "YARD B";
-            _app.Do("tap MyPicker");
-            _app.Do("tap TRAIN");
-            _app.Do("tap Edit");
-            Assert.Contains("== TallyPage ==", WaitFor("== TallyPage =="));
-            Assert.Contains("YARD B", _app.Do("tap arrorright.svg"));
+            _app.Do("tap MyPicker", "tap TRAIN", "type Final location YARD B", "tap Edit");
+            WaitFor("== TallyPage ==");
+            string header = _app.Do("tap arrorright.svg");
+            Assert.Contains("detailContextData: TRAIN", header);
+            Assert.Contains("detailContextData: YARD B", header);
             var stored = (TallyIn)Tallys.GetTally(tally.Id, tally.Type);
-            Assert.Equal("YARD B", stored.FinalLocation);
-            Assert.Equal(2, stored.Transport.Id);
+            Assert.Equal(("YARD B", 2), (stored.FinalLocation, stored.Transport.Id));
         }
 
-        // J23: moving a tube up in SortTubesPage stores the new order.
-        [Fact]
-        public void J23_SortTubesStoresTheNewOrder()
-        {
-            var tally = OpenInboundTallyWithTubes(ValidUrc, ManualUrc);
-            _app.Do("tap Sort");
-            Assert.Contains(ValidUrc, WaitFor("== SortTubesPage =="));
-            // phase2: the host taps the row's up arrow (issue 13).
-            var sort = Vm<object>();
-            ((System.Windows.Input.ICommand)sort.GetType().GetProperty("SequentialToUpCommand").GetValue(sort)).Execute(1);
-            Thread.Sleep(500);
-            var tubes = tally.GetTubes();
-            tubes.ForEach(t => t.CreateCode());
-            Assert.Equal(2, tubes.Single(t => t.Id == ValidUrc).Sequential);
-            Assert.Equal(1, tubes.Single(t => t.Id == ManualUrc).Sequential);
-        }
-
-        // J24: marked tubes are deleted from the tally once the user confirms.
-        [Fact]
-        public void J24_MarkedTubeIsDeleted()
-        {
-            var tally = OpenInboundTallyWithTubes(ValidUrc, ManualUrc);
-            Vm<TallyPageViewModel>().TubesList.First(t => t.Id == ValidUrc).IsMarked = true;
-            _app.Do("tap Delete");
-            WaitFor("Yes");
-            _app.Do("tap Yes");
-            for (int i = 0; i < 20 && StoredUrcs(tally).Length > 1; i++) Thread.Sleep(250);
-            Assert.Equal(new[] { ManualUrc }, StoredUrcs(tally));
-        }
-
-        // J21: with stands on, CreateStandPage gives the stand number and the tubes read next make up the stand, shown
-        // as its header row; the stand is broken once the user confirms.
+        // J21: in a running tally with stands, CreateStandPage gives the stand number; the tubes read next make up the
+        // stand, shown under its header row, whose X breaks it once the user confirms.
         [Fact]
         public void J21_StandIsMadeShownAndBroken()
         {
-            var tally = OpenNewRunningTally();
-            _app.Do("tap Stands Off");
-            WaitFor("CreateStandPage");
-            Settle();
+            var tally = NewTally("type Rig rig 7", "type Well well 9", "tap " + AppFixture.T("SegmentedOn"));
+            _app.Do("tap " + AppFixture.T("LabelStandsOff"));
+            WaitFor("-- popup CreateStandPage");
             _app.Do("tap Confirm");
-            Settle();
-            foreach (var urc in new[] { ValidUrc, ManualUrc })
-            {
-                _app.Do("key " + urc);
-                for (int i = 0; i < 20 && !StoredUrcs(tally).Contains(urc); i++) Thread.Sleep(250);
-                Settle();
-            }
-            var tubes = tally.GetTubes();
-            Assert.Contains(tubes, t => t.IsStandHeader);
-            Assert.Equal(2, tubes.Count(t => !t.IsStandHeader && t.StandNumber == 1));
-            Assert.Matches(@"1\. \[ \] \| Stand \| 1 \| .*X", WaitFor("Stand | 1"));
+            Read(Urc2);
+            Assert.Matches(@"1\. \[ \] \| Stand \| 1 \| .*X", Read(Urc3));
+            var tubes = Stored(tally);
+            Assert.Equal((1, 2), (tubes.Count(t => t.IsStandHeader), tubes.Count(t => !t.IsStandHeader && t.StandNumber == 1)));
 
-            // phase2: the host taps the header row's X (issue 13).
-            Vm<TallyPageViewModel>().BreakStandCommand.Execute(1);
-            WaitFor("Yes");
+            _app.Do("tap X");
+            WaitFor("-- popup ConfirmationDialog");
             Assert.DoesNotContain("Stand | 1", _app.Do("tap Yes"));
-            Assert.All(tally.GetTubes(), t => Assert.Equal(0, t.StandNumber));
+            Assert.All(Stored(tally), t => Assert.Equal(0, t.StandNumber));
         }
 
-        // J25: an archived reception tally picked in ImportTubesPage, two of its three tubes ticked in
-        // SelectTallyRunningItemsPage: those two join the running tally.
+        // J22: a sub-assembly the cloud holds (made by the URC creation, which only the activation's URC creator permission
+        // offers) is read: its row is marked Sub-assembly, which opens SubAssembliesDetailsPage with its number and
+        // description; breaking it needs that permission too: Break is not offered.
         [Fact]
-        public void J25_ChosenTubesAreImportedFromAReceptionTally()
+        public void J22_SubAssemblyReadShowsItsDetails()
         {
-            const string OtherUrc = "701000099990";
-            var reception = new TallyRunning("RIG 25", "WELL 1", string.Empty, string.Empty, 0, "CUSTOMER",
-                DbAdapter.Instance.GetTallyRunningTypes().First(r => r.Id == 1), string.Empty, 0, string.Empty);
-            Assert.True(Tallys.AddNewTally(reception));
-            AddTubes(reception, new[] { ValidUrc, ManualUrc, OtherUrc });
-            Assert.True(reception.Archive());
+            PipesOnCloud();
+            var tally = NewTally();
+            Assert.Contains("Sub-assembly", Read(SubaUrc));
+            Assert.Equal((true, "SA-1"), Stored(tally).Select(t => (t.IsSubAssembly, t.SubAssemblyNumber)).Single());
+            _app.Do("tap Sub-assembly");
+            string details = WaitFor("== SubAssembliesDetailsPage ==");
+            Assert.Contains("label: SA-1", details);
+            Assert.Contains("\"TWO JOINTS\"", details);
+            Assert.DoesNotContain(AppFixture.T("LabelBreakSuba"), details);
+            _app.Do("back");
+        }
 
-            var tally = OpenNewRunningTally();
+        // J23: in SortTubesPage the first tube read is moved up; TallyPage lists it first and the new order is stored.
+        [Fact]
+        public void J23_SortedTubesAreStoredInTheNewOrder()
+        {
+            var tally = NewTally();
+            Read(Urc2);
+            Read(Urc3);
+            _app.Do("tap Sort");
+            Assert.Matches(Urc3 + "(.|\n)*" + Urc2, WaitFor("== SortTubesPage =="));
+            // Each row has its up arrow, then its down arrow: the third is the second row's (the first tube read) up arrow.
+            _app.Do("tap arrorright.svg #3", "back");
+            Assert.Matches(Urc2 + "(.|\n)*" + Urc3, WaitFor("== TallyPage =="));
+            Assert.Equal(new[] { Urc3, Urc2 }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Id));
+        }
+
+        // J24: in a running tally a ticked tube is marked as surplus and listed under Surplus; another ticked tube is
+        // deleted once the user confirms.
+        [Fact]
+        public void J24_MarkedTubesBecomeSurplusOrAreDeleted()
+        {
+            var tally = NewTally("type Rig rig 7", "type Well well 9");
+            Read(Urc2);
+            Read(Urc3);
+            _app.Do("tap [ ] #2", "tap Mark as Surplus");
+            Assert.Matches(@"2\. \[ \] \| Surplus \| 1 \| .*" + Urc2, WaitFor("Surplus | 1"));
+            _app.Do("tap [ ] #1", "tap Delete");
+            WaitFor("-- popup ConfirmationDialog");
+            Assert.DoesNotContain(Urc3, _app.Do("tap Yes"));
+            Assert.Equal(new[] { (Urc2, true) }, Stored(tally).Select(t => (t.Id, t.IsSurplus)));
+        }
+
+        // J25: a reception tally of three tubes is saved and archived; a running tally imports two of them, ticked in
+        // SelectTallyRunningItemsPage.
+        [Fact]
+        public void J25_TwoOfThreeTubesImportedFromAReceptionTally()
+        {
+            NewTally("tap " + AppFixture.T("LabelRunningTally"), "tap " + AppFixture.T("LabelReceptionTally"), "type Rig rig 25", "type Well well 1");
+            foreach (var urc in new[] { Urc2, Urc3, Urc4 })
+                Read(urc);
+            _app.Do("tap Save Tally");
+            WaitFor(AppFixture.T("Text_confirm_archive"));
+            _app.Do("tap Yes");
+            WaitFor("try sending");
+            _app.Do("tap No");
+            WaitFor("== HomePage ==");
+
+            var tally = NewTally("type Rig rig 26", "type Well well 1");
             _app.Do("tap Import");
             WaitFor("RIG 25");
-            Assert.Contains("== SelectTallyRunningItemsPage ==", _app.Do("tap RIG 25"));
-            _app.Do("tap " + ValidUrc, "tap " + OtherUrc, "tap Accept");
-            for (int i = 0; i < 40 && StoredUrcs(tally).Length < 2; i++) Thread.Sleep(250);
-            Assert.Equal(new[] { ValidUrc, OtherUrc }, StoredUrcs(tally).OrderBy(u => u));
-            Assert.Contains(OtherUrc, WaitFor(OtherUrc));
-        }
-
-        // J24: a tube ticked in a running tally is marked as surplus, stored so and shown in the surplus list.
-        [Fact]
-        public void J24_MarkedTubeBecomesSurplus()
-        {
-            var tally = OpenNewRunningTally(ValidUrc, ManualUrc);
-            Settle();
-            Assert.Contains("2. [ ] | 0 | " + ValidUrc, _app.Do(""));
-            Assert.Contains("2. [x]", _app.Do("pick 2"));
-            _app.Do("tap Mark as Surplus");
-            for (int i = 0; i < 20 && !tally.GetTubes().Any(t => t.IsSurplus); i++) Thread.Sleep(250);
-            var tubes = tally.GetTubes();
-            tubes.ForEach(t => t.CreateCode());
-            Assert.Equal(new[] { ValidUrc }, tubes.Where(t => t.IsSurplus).Select(t => t.Id));
-            Assert.Matches(@"2\. .*Surplus \| 1 \| .*" + ValidUrc, WaitFor("Surplus | 1"));
-        }
-
-        // J18: editing a tube's length needs the cloud connection, then the UPDATE permission of the activation,
-        // which this machine's licence check does not grant: the edit stops at each check, EditOverallLengthPage stays shut.
-        [Fact]
-        public void J18_EditLengthStopsAtTheConnectionAndLicenceChecks()
-        {
-            OpenInboundTallyWithTubes(ValidUrc);
-            var vm = Vm<TallyPageViewModel>();
-            vm.TubeDetailCommand.Execute(vm.TubesList.Single());
-            WaitFor("== TubeDetailPage ==");
-            Settle();
-            var detail = Vm<TubeDetailPageViewModel>();
-
-            detail.EditOverallLengthCommand.Execute("");
-            Assert.Contains("connected to the Internet", WaitFor("connected to the Internet"));
-            _app.Do("back");
-
-            Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Cloud).ToString());
-            try
-            {
-                detail.EditOverallLengthCommand.Execute("");
-                Settle();
-                Assert.DoesNotContain("EditOverallLengthPage", _app.Host.Screen());
-            }
-            finally
-            {
-                Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Local).ToString());
-            }
-        }
-
-        // J22: in a sub-assembly URC creation tally, "Create Sub-Assembly" opens CreationSubAssemblyPage on the tally's tubes.
-        [Fact]
-        public void J22_CreateSubAssemblyOpensOnTheTallyTubes()
-        {
-            Settings.Put("SELECTED_INPUT_DEVICE", ((int)DeviceScan.dpm_scanner).ToString());
-            Settings.Put("CONNECTION_SETTINGS", ((int)TypeConnection.Local).ToString());
-            var tally = new TallyMarking(string.Empty, Catalogs.GetOrderType().First(o => o.Id == 3), string.Empty, string.Empty,
-                new ProductFamily("13", "SUB-ASSEMBLIES", "014", true), BaptizerOperationType.MaterialTransformation);
-            Assert.True(Tallys.AddNewTally(tally));
-            // Whole version 001 datasets (see CoreDatasetTests): the page fills its ends from the tubes' connections.
-            const string header001 = "001" + "01" + "244" + "0001" + "24448" + "05953" + "0004" + "1" + "0001" + "1" + "22082" + "110" + "001" + "00123456";
-            AddTubes(tally, new[] { header001 + ValidUrc + "12150", header001 + ManualUrc + "11980" });
-            TallyPageViewModel.Tally = tally;
-            Run(() => Navigation.NavigateAsync("/NavigationPage/HomePage/TallyPage"));
-            for (int i = 0; i < 40 && Vm<TallyPageViewModel>().TubesList.Count < 2; i++) Thread.Sleep(250);
-            Settle();
-            _app.Do("tap Create sub-assembly");
-            Assert.Contains("== CreationSubAssemblyPage ==", WaitFor("== CreationSubAssemblyPage =="));
-            Settle();
-            Assert.Contains("BUTTRESS", _app.Host.Screen());
+            _app.Do("tap RIG 25");
+            WaitFor("== SelectTallyRunningItemsPage ==");
+            _app.Do("tap " + Urc2, "tap " + Urc4, "tap Accept");
+            Assert.DoesNotContain(Urc3, WaitFor(Urc4));
+            Assert.Equal(new[] { Urc2, Urc4 }.OrderBy(u => u), Stored(tally).Select(t => t.Id).OrderBy(u => u));
         }
     }
 }
