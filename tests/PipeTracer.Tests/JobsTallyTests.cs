@@ -27,7 +27,7 @@ namespace PipeTracer.Tests
 
         readonly AppFixture _app;
         readonly ITestOutputHelper _out;
-        readonly string _inputDevice = Settings.GetString("SELECTED_INPUT_DEVICE");
+        readonly string _inputDevice = Settings.GetString("SELECTED_INPUT_DEVICE"), _connection = Settings.GetString("CONNECTION_SETTINGS");
 
         public JobsTallyTests(AppFixture app, ITestOutputHelper output)
         {
@@ -38,8 +38,12 @@ namespace PipeTracer.Tests
             Settings.Put("SELECTED_INPUT_DEVICE", ((int)PipeTracerShared.Enums.DeviceScan.dpm_scanner).ToString());
         }
 
-        // The scan method the user chose is put back.
-        public void Dispose() => Settings.Put("SELECTED_INPUT_DEVICE", _inputDevice);
+        // The scan method and the connection the user chose are put back.
+        public void Dispose()
+        {
+            Settings.Put("SELECTED_INPUT_DEVICE", _inputDevice);
+            Settings.Put("CONNECTION_SETTINGS", _connection);
+        }
 
         string WaitFor(string text, int seconds = 15)
         {
@@ -49,11 +53,13 @@ namespace PipeTracer.Tests
             return screen;
         }
 
-        // A tally made as a user makes it from HomePage: Yard Operations' inbound tally with its unit name and final location
-        // typed, or Rig Operations' tally with the header given; TallyPage opens on it. Gives the tally the app made.
+        // A tally made as a user makes it from HomePage, on the side bar's cloud connection: Yard Operations' inbound tally
+        // with its unit name and final location typed, or Rig Operations' tally with the header given; TallyPage opens on
+        // it. Gives the tally the app made.
         Tally NewTally(params string[] rigHeader)
         {
             _app.Home();
+            _app.Do("tap sidebarbutton.svg", "tap " + AppFixture.T("SegmentedConectionCloud"), "tap sidebarbutton.svg");
             bool rig = rigHeader.Length > 0;
             _app.Do("tap " + AppFixture.T(rig ? "LabelRigOperations" : "LabelYardOperations"));
             WaitFor(rig ? "== RigOperationsPage ==" : "== YardOperationsPage ==");
@@ -183,15 +189,23 @@ namespace PipeTracer.Tests
             _app.Do("tap " + CloudUrc);
             Assert.DoesNotContain(AppFixture.T("LabelAdjust"), WaitFor("== TubeDetailPage =="));
 
-            _app.Do("network off", "meter key 11.5");
-            WaitFor(AppFixture.T("LabelActiveInternetAndCloud"));
-            _app.Do("tap Ok", "network on", "meter key 11.5");
-            Thread.Sleep(1000);
-            Assert.DoesNotContain("EditOverallLengthPage", _app.Do(""));
-            Assert.Equal(CloudDataset, Stored(tally).Single().Dataset);
-            _app.Do("back");
-            WaitFor("== TallyPage ==");
-            _app.Do("tap LaserBtn");
+            try
+            {
+                _app.Do("network off", "meter key 11.5");
+                WaitFor(AppFixture.T("LabelActiveInternetAndCloud"));
+                _app.Do("tap Ok", "network on", "meter key 11.5");
+                Thread.Sleep(1000);
+                string screen = _app.Do("");
+                Assert.DoesNotContain(AppFixture.T("LabelActiveInternetAndCloud"), screen);
+                Assert.DoesNotContain("EditOverallLengthPage", screen);
+                Assert.Equal(CloudDataset, Stored(tally).Single().Dataset);
+            }
+            finally
+            {
+                // The meter is let go on TallyPage.
+                _app.Do("network on", "back", "tap LaserBtn");
+                WaitFor(AppFixture.T("LabelUnpairLaser"));
+            }
         }
 
         // J19: TubeDetailPage of a read tube: Reference, Run Ready Number and Centralizers are each tapped and typed in
