@@ -95,7 +95,7 @@ INSERT INTO data_labels VALUES ('DATA SET', 'Dataset', 1), ('MANUAL LENGTH', 'Ma
 
 -- Pickers.
 CREATE TABLE transports (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
-INSERT INTO transports VALUES (1, 'Truck'), (2, 'Train'), (3, 'Ship');
+INSERT INTO transports VALUES (1, 'truck'), (2, 'train'), (3, 'ship');
 CREATE TABLE destinations (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
 INSERT INTO destinations VALUES (1, 'Rig'), (2, 'Yard'), (3, 'Customer');
 CREATE TABLE devices (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
