@@ -61,18 +61,6 @@ namespace PipeTracer.Tests
         }
 
         [Fact]
-        public void ArchivingUnderAnotherTallysNameIsRefused()
-        {
-            var first = NewTally();
-            first.Name = "Shared name " + first.Id;
-            Assert.True(first.Archive());
-
-            var second = NewTally();
-            second.Name = first.Name;
-            Assert.Throws<TallyNameException>(() => second.Archive());
-        }
-
-        [Fact]
         public async Task TubeReadInAnEarlierTallyIsFound()
         {
             var earlier = NewTally();

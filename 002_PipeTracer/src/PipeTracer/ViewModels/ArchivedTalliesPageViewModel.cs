@@ -183,6 +183,7 @@ namespace PipeTracer.ViewModels
         public override async void OnNavigatedTo(INavigationParameters parameters)
         {
             base.OnNavigatedTo(parameters);
+            RegisterMessages();
 
             if (parameters.ContainsKey("SendWellView"))
             {
@@ -202,8 +203,6 @@ namespace PipeTracer.ViewModels
                 serviceParameters.Add("Tally", TallyPageViewModel.Tally);
                 await _navigationService.NavigateAsync("RigOperationsPage", serviceParameters);
             }
-
-            RegisterMessages();
         }
 
         public override void OnNavigatedFrom(INavigationParameters parameters)

@@ -1047,7 +1047,7 @@ namespace PipeTracerShared.Model
                 throw new TallyNameException("You must enter a name to archive the tally");
             }
 
-            if (DbAdapter.Instance.TallyNameExists(this.Id, Name))
+            if (DbAdapter.Instance.TallyNameExists(Name, this.Id))
             {
                 throw new TallyNameException("Tally name already exists");
             }
