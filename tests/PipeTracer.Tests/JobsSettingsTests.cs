@@ -61,7 +61,7 @@ namespace PipeTracer.Tests
 
         // What the app writes to the console (e-mail, launcher, Android's intents) while the commands run, until it
         // shows `until`; gives the rest of the line after it.
-        string Console(string until, params string[] commands)
+        string Written(string until, params string[] commands)
         {
             var console = System.Console.Out;
             var written = new StringWriter();
@@ -129,7 +129,7 @@ namespace PipeTracer.Tests
             _app.Do("type #1 second count", "tap Confirm");
             NotSent();
             var version = Tallys.GetArchivedTallys().Single(t => t.Name == tally.Name && t.Version == 1);
-            Assert.Equal(2, version.GetTubes().Count);
+            Assert.Equal((2, "second count"), (version.GetTubes().Count, version.Comment));
             Assert.Single(tally.GetTubes());
 
             _app.Do("tap Archived Tallies", "tap " + tally.Name + " |", "tap Edit Tally");
@@ -151,7 +151,7 @@ namespace PipeTracer.Tests
             string unit = Unique("SHARE");
             var tally = Archived(unit, "tap Yard Operations", "type Unit Name is required " + unit, "type Final location LOC-2");
             _app.Do("tap sidebarbutton.svg", "tap PTR", "tap sidebarbutton.svg", "tap Archived Tallies", "type Search Pipes " + unit, "tap [ ]");
-            string file = Console("[email] attachment:", "tap Share");
+            string file = Written("[email] attachment:", "tap Share");
             Assert.EndsWith(".ptr", file);
 
             _app.Do("tap Delete", "tap No");
@@ -224,22 +224,14 @@ namespace PipeTracer.Tests
             string data = Path.Combine(_app.DataDir, "phone-" + Guid.NewGuid().ToString("N"));
             using (var phone = new Phone(data, config, sets))
             {
-                phone.Do("certificate " + cloud + "/identity.crt", "tap Are you not a PipeTracer account user?", "type Email " + email, "type Password " + AppFixture.HomePassword, "tap Log In");
-                for (string screen; !(screen = phone.WaitFor("TermsAndConditionsPage", "== IntroductionPage ==", "== HomePage ==")).Contains("== HomePage ==") || screen.Contains("-- popup");)
-                    phone.Do(screen.Contains("TermsAndConditionsPage") ? "tap [ ]\ntap Terms and Conditions" : "tap Skip");
-                phone.Do("tap File Manager", "tap Specs");
-                Assert.Contains("Casing Spec", phone.WaitFor("Casing Spec"));
+                string screen = phone.Do("certificate " + cloud + "/identity.crt", "tap Are you not a PipeTracer account user?", "type Email " + email, "type Password " + AppFixture.HomePassword, "tap Log In");
+                for (int i = 0; i < 20 && (!screen.Contains("== HomePage ==") || screen.Contains("-- popup")); i++)
+                    screen = screen.Contains("TermsAndConditionsPage") ? phone.Do("tap [ ]", "tap Terms and Conditions") : phone.Do(screen.Contains("== IntroductionPage ==") ? "tap Skip" : "");
+                Assert.Contains("Casing Spec", phone.Do("tap File Manager", "tap Specs"));
                 phone.Do("tap Download");
-                phone.WaitFor("Open");
-                phone.Do("tap Open");
-                phone.WaitFor("FileManagerPage");
-                string opened = Regex.Match(phone.Output, @"\[launcher\] open file (.*)").Groups[1].Value.Trim();
+                string opened = Regex.Match(phone.Do("tap Open"), @"\[launcher\] open file (.*)").Groups[1].Value.Trim();
                 Assert.Equal("%PDF-1.4 casing", File.ReadAllText(opened));
-                phone.Do("tap [ ]", "tap Delete");
-                phone.WaitFor("ConfirmationDialog");
-                phone.Do("tap Yes");
-                phone.WaitFor("Download");
-                _out.WriteLine(phone.Output);
+                phone.Do("tap [ ]", "tap Delete", "tap Yes");
                 Assert.False(File.Exists(opened));
             }
             using (var db = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(data, "Documents", "digitaltallyredesing.db3")))
@@ -258,7 +250,6 @@ namespace PipeTracer.Tests
         {
             readonly Process _process;
             readonly StringBuilder _output = new StringBuilder();
-            int _from;
 
             public Phone(string data, string remoteConfig, IEnumerable<string> sets)
             {
@@ -268,39 +259,35 @@ namespace PipeTracer.Tests
                 start.Environment["PT_REMOTE_CONFIG"] = remoteConfig;
                 start.Environment["PT_FIREBASE_FOLDER"] = Firebase.StandInStorage.Folder;
                 _process = Process.Start(start);
-                _process.OutputDataReceived += (s, e) => { lock (_output) _output.AppendLine(e.Data); };
+                _process.OutputDataReceived += (s, e) => { lock (_output) _output.Append(e.Data + "\n"); };
                 _process.BeginOutputReadLine();
             }
 
-            public string Output { get { lock (_output) return _output.ToString(); } }
-
-            // The last screen the host printed since the last commands.
-            string Screen
+            // Runs the commands; gives what the host printed for the last one: its echo, what the app wrote, the screen.
+            // An empty line after each marks the end of that screen with its own echo.
+            public string Do(params string[] commands)
             {
-                get
-                {
-                    string text = Output.Substring(_from);
-                    int last = text.LastIndexOf("\n> ");
-                    return last < 0 ? text : text.Substring(text.IndexOf('\n', last + 1) + 1);
-                }
-            }
-
-            public void Do(params string[] commands)
-            {
-                _from = Output.Length;
+                string shown = null;
                 foreach (var command in commands)
-                    _process.StandardInput.WriteLine(command);
-            }
-
-            // Waits, up to 30 s, until the screen shows one of the texts; gives the screen.
-            public string WaitFor(params string[] texts)
-            {
-                for (int i = 0; i < 60 && !texts.Any(Screen.Contains); i++)
                 {
-                    Thread.Sleep(500);
+                    int from;
+                    lock (_output) from = _output.Length;
+                    shown = null;
+                    _process.StandardInput.WriteLine(command);
                     _process.StandardInput.WriteLine();
+                    for (int i = 0; i < 240 && shown == null; i++)
+                    {
+                        string text;
+                        lock (_output) text = _output.ToString(from, _output.Length - from);
+                        int at = text.IndexOf("> " + command + "\n"), end = at < 0 ? -1 : text.IndexOf("\n> \n", at);
+                        if (end < 0)
+                            Thread.Sleep(250);
+                        else
+                            shown = text.Substring(at, end - at);
+                    }
+                    Assert.NotNull(shown);
                 }
-                return Screen;
+                return shown;
             }
 
             public void Dispose()
@@ -331,7 +318,7 @@ namespace PipeTracer.Tests
             var stored = Path.Combine(Firebase.StandInStorage.Folder, "storage", Settings.GetString("FIREBASE_STORAGE_BUCKET"), "Manual_PipeTracer.pdf");
             Directory.CreateDirectory(Path.GetDirectoryName(stored));
             File.WriteAllText(stored, "%PDF-1.4 manual");
-            string opened = Console("[launcher] open file", "tap Application manual");
+            string opened = Written("[launcher] open file", "tap Application manual");
             Assert.Equal("%PDF-1.4 manual", File.ReadAllText(opened));
         }
 
@@ -366,7 +353,7 @@ namespace PipeTracer.Tests
             bool alert = Settings.GetBool("DUPLICATE_TUBE_ALERT");
             _app.Do("tap Reading setup", "tap " + (alert ? "on" : "off"), "tap Save Changes");
             Assert.Equal(!alert, Settings.GetBool("DUPLICATE_TUBE_ALERT"));
-            string log = Console("[email] attachment:", "tap Technical Support", "tap Send Log File");
+            string log = Written("[email] attachment:", "tap Technical Support", "tap Send Log File");
             Assert.Contains("PipeTracer_", log);
             _app.Do("tap Technical Support", "tap on", "tap Confirm");
             Assert.False(Settings.GetBool("LOG_ENABLED"));
@@ -497,7 +484,7 @@ namespace PipeTracer.Tests
             string email = HomeEmail();
             LogInWithVersions(email, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"));
             Assert.DoesNotContain("button: Later", WaitFor("New Version Available!"));
-            Assert.Contains("https://play.google.com/store/apps/details", Console("Intent android.intent.action.VIEW", "tap Update"));
+            Assert.Contains("https://play.google.com/store/apps/details", Written("Intent android.intent.action.VIEW", "tap Update"));
 
             string limit = DateTime.Now.AddDays(5).ToString("yyyy-MM-dd HH:mm:ss");
             LogInWithVersions(email, limit);
