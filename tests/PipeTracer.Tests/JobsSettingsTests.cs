@@ -200,8 +200,9 @@ namespace PipeTracer.Tests
         }
 
         // J44, J35: the app started (the README's run of the host, in its own process) with master data in the remote
-        // configuration stores it: repositories, files, ZPL formats, data labels. The file manager shows the
-        // repository's file, downloads it from the file server (the fixture's cloud), opens it and deletes it.
+        // configuration stores it: repositories, files, ZPL formats, Excel formats, data labels. The file manager shows
+        // the repository's file, downloads it from the file server (the fixture's cloud), opens it and deletes it; the
+        // side bar offers the Excel format for export (J36).
         [Fact]
         public void J44_J35_MasterDataAtStartAndFileManager()
         {
@@ -216,6 +217,8 @@ namespace PipeTracer.Tests
                     + "\"Order\":1,\"RepositoryId\":21,\"Type\":\"pdf\",\"Label\":\"Casing Spec\",\"OffLineFlag\":false,\"Variables\":[]}]",
                 ["ZPLFormats"] = "[{\"CLAVE\":\"ZPL_REMOTE_1\",\"DATA\":{\"LABEL\":\"Remote label\",\"ZPL\":\"^XA^FD{URC}^FS^XZ\"}}]",
                 ["AddDataLabels"] = "{\"EventData\":[{\"AliasName\":\"REMOTE_ALIAS\",\"AliasValue\":\"Remote alias\",\"AliasUom\":\"\",\"_id\":\"1\",\"Type\":\"s\"}]}",
+                ["ExcelFormatsList"] = "[{\"CLAVE\":\"XLS_REMOTE\",\"DATA\":{\"EXCEL_FORMAT\":\"[{\\\"formatId\\\":\\\"remote\\\",\\\"formatName\\\":\\\"Remote format\\\",\\\"description\\\":\\\"Remote export\\\","
+                    + "\\\"fields\\\":[{\\\"id\\\":\\\"URC\\\",\\\"title\\\":\\\"URC\\\",\\\"order\\\":1,\\\"visible\\\":true}],\\\"format\\\":{\\\"headerCells\\\":[],\\\"widths\\\":[]}}]\"}}]",
             });
             // The README's --set lines, as the fixture's cloud put them.
             var sets = new[] { "URL_BASE_CYVAREL", "URL_BASE_TDP", "URL_BASE_ZENNOZA", "F5_SERVICE_BASE_URL", "IWC_SERVICE_URL", "TMAP_URL", "!FILE_SERVER_URL", "!DB_FILE_URL", "AuthUrl",
@@ -233,6 +236,8 @@ namespace PipeTracer.Tests
                 Assert.Equal("%PDF-1.4 casing", File.ReadAllText(opened));
                 phone.Do("tap [ ]", "tap Delete", "tap Yes");
                 Assert.False(File.Exists(opened));
+                // The side bar's export formats hold the remote Excel format; chosen, its description shows.
+                Assert.Contains("label: Remote export", phone.Do("back", "tap sidebarbutton.svg", "tap Default", "tap Remote format"));
             }
             using (var db = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(data, "Documents", "digitaltallyredesing.db3")))
             {
@@ -364,31 +369,42 @@ namespace PipeTracer.Tests
             Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
         }
 
-        // J38: print setup: a Zebra network printer is tested against the printer (stubs/Markers) and kept, a REA-JET
-        // marker is added, opened and renamed, one is deleted after the user confirms; the side bar chooses the Zebra
-        // printer. Print settings keep the Zebra copies, the REA-JET font and the CYNENIA write power on Confirm.
+        // J38: print setup: a Zebra network printer and an EBS marker are tested against them (stubs/Markers) and
+        // kept, a REA-JET marker is added, opened and renamed, the EBS marker is deleted after the user confirms; the
+        // side bar chooses the REA-JET marker. Print settings keep the Zebra copies, the REA-JET font and the CYNENIA
+        // write power on Confirm.
         [Fact]
         public void J38_PrinterConnectionsAndPrintSettings()
         {
-            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int Free()
+            {
+                var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                listener.Start();
+                int free = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                return free;
+            }
+            int port = Free(), ebsPort = Free();
             _ = Markers.Program.ServeZebra(port);
-            string zebra = Unique("Label"), marker = Unique("Marker");
+            _ = Markers.Program.ServeEbsUpload(ebsPort);
+            string zebra = Unique("Label"), ebs = Unique("Ebs"), marker = Unique("Marker");
             _app.Home();
             Advanced();
             _app.Do("tap Print Setup", "tap Add New Connection", "type Name Printer " + zebra, "type Email Address 127.0.0.1", "type Port " + port, "tap Test Connection");
             WaitFor(T("Text_PrintConnectionTest_Ok"));
             _app.Do("tap background", "tap Connect");
+            _app.Do("tap Add New Connection", "tap Zebra Printer", "tap EBS Printer", "type Name Printer " + ebs, "type Email Address 127.0.0.1:" + ebsPort, "tap Test Connection");
+            WaitFor(T("Text_PrintConnectionTest_Ok"));
+            _app.Do("tap background", "tap Connect");
             _app.Do("tap Add New Connection", "tap Zebra Printer", "tap REA Jet Printer", "type Name Printer " + marker, "type Email Address 127.0.0.1", "type Port " + port, "tap Connect");
             Assert.Contains("== ConnectionsPage ==", _app.Do("tap " + marker));
             Assert.Contains("== PrintSetupPage ==", _app.Do("type Name Printer " + marker + "X", "tap Connect"));
-            string screen = _app.Do("tap Delete #" + (Regex.Matches(_app.Do(""), @"^  \d+\. .*\| Delete \|", RegexOptions.Multiline).Select(m => m.Value).ToList().FindIndex(l => l.Contains(zebra)) + 1), "tap Yes");
+            string screen = _app.Do("tap Delete #" + (Regex.Matches(_app.Do(""), @"^  \d+\. .*\| Delete \|", RegexOptions.Multiline).Select(m => m.Value).ToList().FindIndex(l => l.Contains(ebs)) + 1), "tap Yes");
             Assert.Contains(marker + "X", screen);
-            Assert.DoesNotContain(zebra, screen);
+            Assert.Contains(zebra, screen);
+            Assert.DoesNotContain(ebs, screen);
             var connections = PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetPrinterConnections();
-            Assert.DoesNotContain(connections, c => c.Name == zebra);
+            Assert.DoesNotContain(connections, c => c.Name == ebs);
             var kept = connections.Single(c => c.Name == marker + "X");
 
             _app.Home();
