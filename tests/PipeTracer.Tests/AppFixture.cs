@@ -89,6 +89,11 @@ namespace PipeTracer.Tests
                     http.PostAsync(cloud + "/Aggregator/UpdateUsers", new System.Net.Http.StringContent(user)).Result.EnsureSuccessStatusCode();
                 homeEmail = email;
             }
+            // The user closes what is still open (a dialog, a popup) and the app starts anew: here a navigation in this
+            // process to the first page, as App.OnInitialized makes it, so the page left gets OnNavigatedFrom as any
+            // page a user leaves, and lets go of the reader's keys.
+            for (int i = 0; i < 5 && (Host.Screen().Contains("-- popup") || Host.Screen().Contains("-- dialog")); i++)
+                Do("back");
             Do("network on");
             Show("myapp:///NavigationPage/LogInPage");
             WaitFor(T("LabelExternalUser"), 15);
