@@ -498,9 +498,6 @@ namespace Prism.Navigation
                     Destroy(child);
             }
             Invoke<IDestructible>(page, aware => aware.Destroy());
-            // As Prism's DestroyPage: the page lets go of its behaviors and its view model.
-            page.Behaviors.Clear();
-            page.BindingContext = null;
         }
     }
 }
