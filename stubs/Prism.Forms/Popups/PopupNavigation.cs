@@ -1,5 +1,5 @@
 // Stand-in for the Prism.Plugin.Popups library: popup pages (Rg.Plugins.Popup) navigated by name like any page,
-// shown on the popup stack; ClearPopupStackAsync takes every popup away. A popup that Prism showed and that is
+// shown on the popup stack; ClearPopupStackAsync, and a page navigated to, take every popup away. A popup that Prism showed and that is
 // closed outside Prism (the device's back button) still gets its navigation calls.
 using System.Collections.Generic;
 using System.Linq;
@@ -68,6 +68,12 @@ namespace Prism.Plugin.Popups
             }
             else
             {
+                // A page takes the place of every popup shown: they are destroyed and taken away first.
+                foreach (var shown in _popupNavigation.PopupStack.Reverse().ToList())
+                {
+                    Destroy(shown);
+                    await RemovePopupAsync(shown, animated);
+                }
                 await base.ShowAsync(current, page, useModalNavigation, animated);
             }
         }
