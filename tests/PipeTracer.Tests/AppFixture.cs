@@ -68,27 +68,34 @@ namespace PipeTracer.Tests
         static string homeEmail;
         public const string HomePassword = "Home-Secret-1";
 
-        // HomePage as a user reaches it: the app started anew at its first page (LogInPage, as App.OnInitialized shows
-        // it), the network on, an approved external user's e-mail and password typed, the terms and the introduction
-        // passed where they show. The account is made once, on the sign-in stand-in, and approved on the cloud
-        // stand-in, as the company's portal makes and approves one (README). Gives the screen.
-        public string Home()
+        // An external user's account, made on the sign-in stand-in and approved on the cloud stand-in, as the company's
+        // portal makes and approves one (README); group is the group the portal assigns. Gives its e-mail.
+        public string NewAccount(string password, string group = "")
         {
-            string cloud = UseCloud();
-            if (homeEmail == null)
+            UseCloud();
+            string email = "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+            var link = new Firebase.Auth.FirebaseAuthProvider(new Firebase.Auth.FirebaseConfig(PipeTracerShared.Utilities.Settings.GetString("FIREBASE_API_KEY")))
+                .CreateUserWithEmailAndPasswordAsync(email, password).Result;
+            Portal(Newtonsoft.Json.JsonConvert.SerializeObject(new PipeTracerShared.Model.FirebaseUserDetails("Ann Example", "EXAMPLE CO", email, "Spain", "APPROVED", "Yard", group, group, "", "", "", "", "", "", "TRUE")
             {
-                string email = "home" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
-                var link = new Firebase.Auth.FirebaseAuthProvider(new Firebase.Auth.FirebaseConfig(PipeTracerShared.Utilities.Settings.GetString("FIREBASE_API_KEY")))
-                    .CreateUserWithEmailAndPasswordAsync(email, HomePassword).Result;
-                string user = Newtonsoft.Json.JsonConvert.SerializeObject(new PipeTracerShared.Model.FirebaseUserDetails("Ann Example", "EXAMPLE CO", email, "Spain", "APPROVED", "Yard", "", "", "", "", "", "", "", "", "TRUE")
-                {
-                    FirebaseUserUID = link.User.LocalId,
-                    FirebaseUserID = email
-                });
-                using (var http = new System.Net.Http.HttpClient())
-                    http.PostAsync(cloud + "/Aggregator/UpdateUsers", new System.Net.Http.StringContent(user)).Result.EnsureSuccessStatusCode();
-                homeEmail = email;
-            }
+                FirebaseUserUID = link.User.LocalId,
+                FirebaseUserID = email
+            }));
+            return email;
+        }
+
+        // The company's portal changes a user on the cloud stand-in, as the README's approval command does.
+        public void Portal(string user)
+        {
+            using (var http = new System.Net.Http.HttpClient())
+                http.PostAsync(UseCloud() + "/Aggregator/UpdateUsers", new System.Net.Http.StringContent(user)).Result.EnsureSuccessStatusCode();
+        }
+
+        // The app started anew at its first page (LogInPage, as App.OnInitialized shows it), the network on, the
+        // external user's e-mail and password typed and Log In tapped. Gives the screen.
+        public string LogIn(string email, string password)
+        {
+            UseCloud();
             // The user closes what is still open (a dialog, a popup) and the app starts anew: here a navigation in this
             // process to the first page, as App.OnInitialized makes it, so the page left gets OnNavigatedFrom as any
             // page a user leaves, and lets go of the reader's keys.
@@ -97,9 +104,15 @@ namespace PipeTracer.Tests
             Do("network on");
             Show("myapp:///NavigationPage/LogInPage");
             WaitFor(T("LabelExternalUser"), 15);
-            Do("tap " + T("LabelExternalUser"), "type Email " + homeEmail, "type Password " + HomePassword, "tap Log In");
+            return Do("tap " + T("LabelExternalUser"), "type Email " + email, "type Password " + password, "tap Log In");
+        }
+
+        // HomePage as a user reaches it: the log-in above, the terms and the introduction passed where they show. The
+        // account is made once (NewAccount), unless another approved account is given. Gives the screen.
+        public string Home(string email = null, string password = HomePassword)
+        {
+            string screen = LogIn(email ?? (homeEmail ??= NewAccount(HomePassword)), password);
             var until = DateTime.Now.AddSeconds(60);
-            string screen = Do("");
             while (DateTime.Now < until)
             {
                 if (screen.Contains("-- popup TermsAndConditionsPage"))
@@ -118,9 +131,39 @@ namespace PipeTracer.Tests
             return screen;
         }
 
+        // Another phone: the host started in its own process on a new data folder, as the README runs it, with
+        // environment (e.g. PT_NETWORK=none) and its settings pointed at this fixture's stand-ins, as the README's --set
+        // lines do (the sign-in stand-in's accounts are this fixture's). It runs the commands, then quits. Gives the
+        // screen after the start and after each command.
+        public string[] NewPhone(IEnumerable<string> commands, params (string Name, string Value)[] environment)
+        {
+            UseCloud();
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
+            foreach (var argument in new[] { Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"), "--data", Path.Combine(DataDir, "phone-" + Guid.NewGuid().ToString("N")) })
+                start.ArgumentList.Add(argument);
+            foreach (var setting in cloudSettings)
+            {
+                start.ArgumentList.Add("--set");
+                start.ArgumentList.Add(setting.Key + "=" + setting.Value);
+            }
+            start.Environment["PT_FIREBASE_FOLDER"] = Firebase.StandInStorage.Folder;
+            foreach (var (name, value) in environment)
+                start.Environment[name] = value;
+            using var host = System.Diagnostics.Process.Start(start);
+            var output = host.StandardOutput.ReadToEndAsync();
+            foreach (var command in commands)
+                host.StandardInput.WriteLine(command);
+            host.StandardInput.WriteLine("quit");
+            host.StandardInput.Close();
+            if (!output.Wait(TimeSpan.FromMinutes(2)))
+                host.Kill(true);
+            return output.Result.Split("\n> ");
+        }
+
         public void Dispose() => Host.Stop();
 
         static string cloudUrl, identityUrl;
+        static Dictionary<string, string> cloudSettings;
 
         // The cloud stand-in's data folder: what it keeps, and the master data it reads on each request.
         public static string CloudData { get; private set; }
@@ -152,7 +195,7 @@ namespace PipeTracer.Tests
                 Assert.StartsWith("certificate installed", Do("certificate " + url + "/identity.crt"));
                 (cloudUrl, identityUrl) = (url, identity);
             }
-            var settings = new Dictionary<string, string>
+            cloudSettings = new Dictionary<string, string>
             {
                 { "URL_BASE_CYVAREL", cloudUrl }, { "URL_BASE_TDP", cloudUrl }, { "URL_BASE_ZENNOZA", cloudUrl + "/" },
                 { "F5_SERVICE_BASE_URL", cloudUrl + "/" }, { "IWC_SERVICE_URL", cloudUrl + "/" }, { "TMAP_URL", cloudUrl + "/" },
@@ -162,7 +205,7 @@ namespace PipeTracer.Tests
                 { "!ClientID", "11111111-2222-3333-4444-555555555555" }, { "RedirectUri", "msal11111111-2222-3333-4444-555555555555://auth" },
                 { "QUADEBEX_USER_PASSWORD", "Company-Secret-1" },
             };
-            foreach (var setting in settings)
+            foreach (var setting in cloudSettings)
                 PipeTracerShared.Utilities.Settings.Put(setting.Key, setting.Value);
             return cloudUrl;
         }
