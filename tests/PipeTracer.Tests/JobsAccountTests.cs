@@ -141,12 +141,14 @@ namespace PipeTracer.Tests
             Do("network off");
             try
             {
+                // The app started anew, as AppFixture.Home does it.
                 _app.Show("myapp:///NavigationPage/LogInPage");
                 Assert.Contains("== HomePage ==", WaitFor("== HomePage =="));
 
                 // That online log-in 181 days ago: the date the app keeps for it is put back, as there is no shorter way
                 // than to wait.
                 await SecureStorage.SetAsync("lastAccess", DateTime.Now.AddDays(-181).ToString("MM/dd/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.GetCultureInfo("en-US")));
+                // The app started anew.
                 _app.Show("myapp:///NavigationPage/LogInPage");
                 Assert.Contains("-- popup ConectionErrorPage --", WaitFor("ConectionErrorPage"));
                 Assert.Null(await SecureStorage.GetAsync("lastAccess"));
@@ -202,7 +204,8 @@ namespace PipeTracer.Tests
             _app.Portal("{\"EMAIL\":\"" + email + "\",\"STATUS\":\"APPROVED\",\"GROUP_ASSIGNED\":\"G-OLD\"}");
             _app.LogIn(email, "Secret-456");
             Assert.Contains("-- popup GroupExpirationPage --", WaitFor("GroupExpirationPage"));
-            // Its button ends the app's process (the test's): the popup is left unanswered, and the next start closes it.
+            // Its button ends the app's process (the test's): the user closes the popup with back instead.
+            Assert.DoesNotContain("GroupExpirationPage", Do("back"));
         }
 
         // J5: an account that signs in but has no profile in the user portal is asked how it was made
