@@ -312,13 +312,12 @@ namespace PipeTracer.ViewModels
         
         private async void Confirm()
         {
-            SetCyneniaPreset?.Invoke(this, _selectedCyneniaPreset.Name);
-
             Settings.Put("CYNENIA_SELECTED_PRESET", SelectedCyneniaPreset.Name);
             Settings.Put("CYNENIA_POWER_WRITE", WritePower.ToString());
             Settings.Put("CYNENIA_POWER_READ", ReadPower.ToString());
             Settings.Put("CYNENIA_MAX_RSSI", RSSIPower.ToString());
             Settings.Put("READ_MAX_RSSI_ONLY", GetOnlyNearestTag.ToString());
+            SetCyneniaPreset?.Invoke(this, _selectedCyneniaPreset.Name);
 
             await _navigationService.GoBackAsync();
         }
