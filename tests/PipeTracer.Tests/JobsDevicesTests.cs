@@ -1,24 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
-using PipeTracer.ViewModels;
-using PipeTracerShared.Model;
-using PipeTracerShared.Model.DataBase;
 using PipeTracerShared.Utilities;
-using Prism.Ioc;
-using Prism.Navigation;
 using Xunit;
 using Xunit.Abstractions;
 
 namespace PipeTracer.Tests
 {
-    // The devices around the phone (J30, J33, J39, J40, J41): the host's device commands drive the device stand-ins,
-    // and what the devices receive is read from the console they print to.
+    // The devices around the phone (J30, J33, J39, J40, J41), each from the log-in on: the host's device commands drive
+    // the device stand-ins, and what the devices receive is read from the console they print to.
     [Collection("App")]
     public class JobsDevicesTests
     {
@@ -61,9 +56,7 @@ namespace PipeTracer.Tests
             console.Clear();
         }
 
-        static readonly System.Resources.ResourceManager Texts = new System.Resources.ResourceManager("PipeTracer.Globalization.LenguageResource", typeof(App).Assembly);
-
-        static string T(string key) => Texts.GetString(key);
+        static string T(string key) => AppFixture.T(key);
 
         string WaitFor(string text, int seconds = 15)
         {
@@ -80,176 +73,207 @@ namespace PipeTracer.Tests
             return done();
         }
 
-        async Task Navigate(string uri)
+        // The settings a test changes through the app, to be put back as it found them.
+        static Dictionary<string, string> Keep(params string[] keys) => keys.Concat(new[] { "SELECTED_INPUT_DEVICE" }).ToDictionary(k => k, Settings.GetString);
+
+        static void PutBack(Dictionary<string, string> kept)
         {
-            while (Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0)
-                await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAsync();
-            Assert.True((await _app.App.Container.Resolve<INavigationService>().NavigateAsync(uri)).Success);
+            foreach (var setting in kept)
+                Settings.Put(setting.Key, setting.Value);
         }
 
-        // A new inbound tally on TallyPage, read by the given input device (Catalogs' device ids), in local mode.
-        async Task OpenTally(string inputDevice)
+        // A new inbound tally on TallyPage, from HomePage: Yard Operations, the header typed, Create tally.
+        void NewTally()
         {
-            // phase2: the log-in reaches HomePage and the tally is created on its creation page, whose device picker
-            // chooses the input device.
-            Settings.Put("CONNECTION_SETTINGS", "1");
-            Settings.Put("SELECTED_INPUT_DEVICE", inputDevice);
-            Thread.Sleep(1100);
-            var tally = new TallyIn(Catalogs.GetTransports().First(), "DEVICE UNIT", "YARD D");
-            Assert.True(Tallys.AddNewTally(tally));
-            TallyPageViewModel.Tally = tally;
-            await Navigate("/NavigationPage/HomePage/TallyPage");
+            _app.Do("tap " + T("LabelYardOperations"), "type Unit Name is required UNIT 1", "type Final location LOC-1", "tap " + T("ButtonCreateTally"));
             WaitFor("== TallyPage ==");
         }
 
-        // The printer chosen in the side bar's printer list.
-        void ChoosePrinter(string id)
+        // The tally's scan method chosen as a user does: the label before Massive Reading tells the method in use and
+        // opens the list of methods.
+        string ScanWith(string method)
         {
-            // phase2: the side bar's printer picker.
-            _app.App.Container.Resolve<SettingsSideBarPageViewModel>().SelectedPrinter = DbAdapter.Instance.GetPrinterConnections().Single(p => p.Id == id);
+            var lines = _app.Do("").Split('\n').Select(l => l.Trim()).ToList();
+            string label = lines[lines.IndexOf("label (tap): " + T("LabelMassiveReading")) - 1];
+            return _app.Do("tap " + label.Substring(label.IndexOf(": ") + 2), "tap " + method);
         }
 
-        // The RFID reader picked among the paired devices when the app asks for it.
-        void ConnectReader()
-        {
-            WaitFor("-- popup GenericList2Page --");
-            _app.Do("tap CYNENIA");
-            WaitFor(T("Text_connected_to").Trim());
-        }
+        // Advance Settings, through the side bar of the page on show.
+        void AdvanceSettings() => _app.Do("tap sidebarbutton.svg", "tap " + T("LabelAdvanceSettings"));
 
-        // J30: a Zebra network connection is tested (no printer answers, then stubs/Markers' printer does) and kept;
-        // a marked tube printed on it reaches the printer as ZPL holding the tube's URC.
+        // J30: a Zebra network connection is tested (no printer answers, then stubs/Markers' printer does) and kept,
+        // chosen in the side bar; a tube read by the camera and marked is printed on it: the printer gets ZPL holding
+        // the tube's URC.
         [Fact]
-        public async Task J30_ZebraPrinterTestedThenPrintsTheMarkedTube()
+        public void J30_ZebraPrinterTestedChosenAndPrintsTheMarkedTube()
+        {
+            var kept = Keep("SELECTED_PRINTER");
+            try
+            {
+                Listen();
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                _app.Home();
+                AdvanceSettings();
+                _app.Do("tap " + T("LabelPrintSetup"), "tap " + T("LabelAddNewConnection"), "type " + T("LabelNamePrinter") + " Zebra One",
+                    "type " + T("LabelAddress") + " 127.0.0.1", "type " + T("LabelPort") + " " + port, "tap " + T("LsbelTestConnection"));
+                WaitFor(T("Text_PrintConnectionTest_fail"));
+                _app.Do("tap Ok");
+                _ = Markers.Program.ServeZebra(port);
+                _app.Do("tap " + T("LsbelTestConnection"));
+                WaitFor(T("Text_PrintConnectionTest_Ok"));
+                _app.Do("tap background", "tap " + T("LabelConnect"));
+                WaitFor("Zebra One");
+
+                // Back on HomePage, its side bar still open.
+                Assert.Contains("picker MyPicker: Zebra One", _app.Do("back", "back", "tap CYNENIA Printer", "tap Zebra One"));
+                _app.Do("tap sidebarbutton.svg");
+                NewTally();
+                ScanWith("CAMERA");
+                _app.Do("camera " + Dataset);
+                WaitFor("== CammeraScannerPage ==");
+                _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+
+                WaitFor(T("LabelPrintSucces"));
+                Assert.True(WaitUntil(() => ConsoleText().Contains("Zebra prints: ")));
+                Assert.Matches("Zebra prints: [^\n]*\\^XA[^\n]*" + Urc, ConsoleText());
+                _app.Do("tap background");
+            }
+            finally
+            {
+                PutBack(kept);
+            }
+        }
+
+        // J33: the read tube's dataset written as the EPC of the tag in the reader's range: the side bar's CYNENIA printer,
+        // the tube marked and Print, the reader picked among the paired devices, Print again.
+        [Fact]
+        public void J33_RfidTagWrittenWithTheMarkedTube()
+        {
+            var kept = Keep();
+            try
+            {
+                Listen();
+                _app.Do(Reader, "reader tags E28011606000020800001234");
+                _app.Home();
+                Assert.Contains("picker MyPicker: CYNENIA Printer", _app.Do("tap sidebarbutton.svg", "tap CYNENIA Printer", "tap CYNENIA Printer"));
+                _app.Do("tap sidebarbutton.svg");
+                NewTally();
+                ScanWith("CAMERA");
+                _app.Do("camera " + Dataset);
+                WaitFor("== CammeraScannerPage ==");
+                _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+                WaitFor("-- popup GenericList2Page --");
+                _app.Do("tap CYNENIA");
+                WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
+                _app.Do("tap " + T("LabelPrint"));
+
+                WaitFor(T("LabelPrintSucces"));
+                _app.Do("tap background");
+                Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", ConsoleText());
+            }
+            finally
+            {
+                PutBack(kept);
+                _app.Do("reader tags");
+            }
+        }
+
+        // J39: the reader picked for the tally reads a tube with its trigger; from the tube's side bar, CYNENIA Setup's
+        // read power slider set and confirmed becomes the connected reader's output power, which its trigger reads with.
+        [Fact]
+        public void J39_ReaderReadPowerSetOnTheConnectedReader()
+        {
+            var kept = Keep("CYNENIA_SELECTED_PRESET", "READ_MAX_RSSI_ONLY", "CYNENIA_POWER_READ", "CYNENIA_POWER_WRITE", "CYNENIA_MAX_RSSI");
+            try
+            {
+                Listen();
+                _app.Do(Reader, "reader tags " + Dataset);
+                _app.Home();
+                NewTally();
+                ScanWith("RFID READER");
+                _app.Do("tap CYNENIA");
+                WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
+                Assert.Null(_app.Host.Execute("reader trigger").Split('\n').FirstOrDefault(l => l.Contains("not connected")));
+                WaitFor("1. [");
+
+                _app.Do("tap " + Urc);
+                AdvanceSettings();
+                _app.Do("tap " + T("LabelCYNENIASetup"));
+                string screen = _app.Do("slide ReadSlide 20");
+                _out.WriteLine(screen);
+                Assert.Contains(string.Format(T("LabelReadPower"), 20), screen);
+                Assert.Contains("== AdvanceSettingsPage ==", _app.Do("tap " + T("LabelConfirm")));
+                Assert.EndsWith("RFID reader CYNENIA: output power 20", ConsoleText().Trim());
+
+                _app.Do("back", "back", "reader trigger");
+                Assert.Contains("RFID reader CYNENIA: inventory at output power 20: " + Dataset, ConsoleText());
+            }
+            finally
+            {
+                PutBack(kept);
+                _app.Do("reader tags");
+            }
+        }
+
+        // J40: the Bluetooth scanner pairs by reading the pairing barcode the phone shows; the settings page shows its
+        // name and battery; a code it scans is read into a tally; from the tube's side bar the settings page disconnects it.
+        [Fact]
+        public void J40_BluetoothScannerPairsShowsBatteryReadsATubeAndDisconnects()
+        {
+            var kept = Keep();
+            try
+            {
+                _app.Home();
+                AdvanceSettings();
+                _app.Do("tap " + T("TitleZebraScanner"), "tap " + T("LabelConnect"), "type #1 00:11:22:AA:BB:CC", "tap " + T("LabelConfirm"));
+                string screen = WaitFor("== ZebraScannerResetFactoryPage ==");
+                // The address popup stays over the page on the popup stand-in (reported): the user closes it.
+                if (screen.Contains("-- popup BluetoothAddressRequestPage"))
+                    _app.Do("tap background");
+                _app.Do("tap " + T("LabelNextCode"), "tap " + T("LabelNextCode"));
+                WaitFor("== activity ZebraScannerPairingBarcodeActivity ==");
+                screen = _app.Do("scanner pair");
+                _out.WriteLine(screen);
+                Assert.Contains("== ZebraScannerSettingsPage ==", screen);
+                Assert.Contains(T("LabelDeviceConected"), screen);
+                Assert.Contains("Bluetooth scanner", screen);
+                Assert.Contains(string.Format(T("LabelZebraScannerBatteryLife"), 100), screen);
+
+                _app.Do("back", "back", "tap sidebarbutton.svg");
+                NewTally();
+                ScanWith("ZEBRA SCANNER");
+                _app.Do("scanner scan " + Dataset);
+                WaitFor("1. [");
+                _app.Do("tap " + Urc);
+                AdvanceSettings();
+                _app.Do("tap " + T("TitleZebraScanner"), "tap " + T("LabelDisconnect"));
+                WaitFor(T("Text_no_device_conected"));
+                _app.Do("tap " + T("LabelResetBluetoothAddress"));
+            }
+            finally
+            {
+                PutBack(kept);
+            }
+        }
+
+        // J41: the laser button finds the meter and connects the one picked; a measurement reaches TallyPage, which asks
+        // for a tube first; switched off and on, the meter is reconnected; the button lets it go.
+        [Fact]
+        public void J41_LaserMeterFoundConnectedMeasuresAndReconnects()
         {
             Listen();
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");   // phase2: the log-in reaches HomePage
-            _app.Do("tap Print Setup", "tap Add New Connection", "type frame/entry Zebra One",
-                "type NetworkConnectionContent/frame/entry 127.0.0.1", "type PortText " + port, "tap Test Connection");
-            WaitFor(T("Text_PrintConnectionTest_fail"));
-            _app.Do("tap Ok");
-            _ = Markers.Program.ServeZebra(port);
-            _app.Do("tap Test Connection");
-            WaitFor(T("Text_PrintConnectionTest_Ok"));
-            _app.Do("tap background", "tap Connect");
-
-            await OpenTally("4");
-            _app.Do("key " + Dataset);
-            WaitFor("1. [");
-            ChoosePrinter(DbAdapter.Instance.GetPrinterConnections().Single(p => p.Name == "Zebra One").Id);
-            Settings.Put("ZEBRA_SELECTED_PRINT_TYPE", "");
-            _app.Do("pick 1", "tap " + T("LabelPrint"));
-
-            WaitFor(T("LabelPrintSucces"));
-            Assert.True(WaitUntil(() => ConsoleText().Contains("Zebra prints: ")));
-            Assert.Matches("Zebra prints: [^\n]*\\^XA[^\n]*" + Urc, ConsoleText());
-            _app.Do("tap Ok");
-        }
-
-        // J33: the marked tube's dataset written as the EPC of the tag in the reader's range (the reader is picked among
-        // the paired devices first), then read back into a new tally with the reader's trigger.
-        [Fact]
-        public async Task J33_RfidTagWrittenWithTheTubeAndReadBack()
-        {
-            Listen();
-            _app.Do(Reader, "reader tags E28011606000020800001234");
-            await OpenTally("4");
-            _app.Do("key " + Dataset);
-            WaitFor("1. [");
-            ChoosePrinter("cynenia");
-            _app.Do("pick 1", "tap " + T("LabelPrint"));
-            ConnectReader();
-            _app.Do("tap " + T("LabelPrint"));
-            WaitFor(T("LabelPrintSucces"));
-            _app.Do("tap Ok");
-            Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", ConsoleText());
-
-            await OpenTally("3");
-            _app.Do("tap +");
-            ConnectReader();
-            Assert.Null(_app.Host.Execute("reader trigger").Split('\n').FirstOrDefault(l => l.Contains("not connected")));
-            WaitFor(Urc);
-            _app.Do("reader tags");
-        }
-
-        // J39: with the reader connected, CYNENIA Setup offers the reader's presets; the one confirmed sets the reader's
-        // output power, which its trigger's inventory then reads with.
-        [Fact]
-        public async Task J39_ReaderPresetAppliesToTheConnectedReader()
-        {
-            var kept = new[] { "CYNENIA_SELECTED_PRESET", "READ_MAX_RSSI_ONLY", "CYNENIA_POWER_READ", "CYNENIA_POWER_WRITE" }.ToDictionary(k => k, Settings.GetString);
-            Listen();
-            _app.Do(Reader, "reader tags " + Urc);
-            await OpenTally("3");
-            _app.Do("tap +");
-            ConnectReader();
-            await Navigate("AdvanceSettingsPage");   // phase2: the side bar's settings entry
-            string screen = _app.Do("tap CYNENIA Setup", "tap MyPicker");
-            _out.WriteLine(screen);
-            _app.Do("tap Nearest tag");
-            Assert.DoesNotContain("output power 15", ConsoleText());
-            screen = _app.Do("tap Confirm");
-            _out.WriteLine(screen);
-            Assert.Equal("Nearest tag", Settings.GetString("CYNENIA_SELECTED_PRESET"));
-            Assert.EndsWith("RFID reader CYNENIA: output power 15", ConsoleText().Trim());
-            _app.Do("back");
-
-            _app.Do("reader trigger");
-            Assert.Contains("RFID reader CYNENIA: inventory at output power 15: " + Urc, ConsoleText());
-            WaitFor(Urc);
-            foreach (var setting in kept)
-                Settings.Put(setting.Key, setting.Value);
-            _app.Do("reader tags");
-        }
-
-        // J40: the Bluetooth scanner pairs by reading the pairing barcode the phone shows, the settings page shows it and
-        // its battery, a code it scans is read into a tally, and the settings page disconnects it.
-        [Fact]
-        public async Task J40_BluetoothScannerPairsShowsBatteryReadsATubeAndDisconnects()
-        {
-            Listen();
-            await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");   // phase2: the log-in reaches HomePage
-            _app.Do("tap Zebra Scanner", "tap Connect", "type frame/entry 00:11:22:AA:BB:CC", "tap Confirm");
-            WaitFor("ZebraScannerResetFactoryPage");
-            _app.Do("tap background", "tap Next code", "tap Next code");
-            WaitFor("== activity ZebraScannerPairingBarcodeActivity ==");
-            _app.Do("scanner pair");
-            Assert.DoesNotContain("ZebraScannerPairingBarcodeActivity", _app.Do(""));
-
-            await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");
-            string screen = _app.Do("tap Zebra Scanner");
-            _out.WriteLine(screen);
-            Assert.Contains(T("LabelDeviceConected"), screen);
-            Assert.Contains(T("LabelZebraScannerBatteryLife"), screen);
-
-            await OpenTally("5");
-            _app.Do("tap +", "scanner scan " + Dataset);
-            WaitFor("1. [");
-
-            await Navigate("/NavigationPage/HomePage/AdvanceSettingsPage");
-            _app.Do("tap Zebra Scanner", "tap " + T("LabelDisconnect"));
-            WaitFor(T("Text_no_device_conected"));
-            _app.Do("tap Reset Bluetooth address");
-        }
-
-        // J41: the laser button finds the meter and connects the one picked; a measurement reaches TallyPage, which, in
-        // local mode, asks for the cloud; switched off and on, the meter is reconnected; the button lets it go.
-        [Fact]
-        public async Task J41_LaserMeterFoundConnectedMeasuresAndReconnects()
-        {
-            Listen();
-            await OpenTally("4");
+            _app.Home();
+            NewTally();
             _app.Do("tap LaserBtn");
             WaitFor("-- popup GenericList2Page --", 25);
             _app.Do("tap LASER-1");
             WaitFor(T("LabelPairedLaser"));
 
             _app.Do("meter key 12.15");
-            WaitFor(T("LabelActiveInternetAndCloud"));
+            WaitFor(T("Text_Alrinor_warning_select_tubes"));
             _app.Do("tap Ok");
 
             _app.Do("meter off");
