@@ -666,6 +666,7 @@ namespace PipeTracer.ViewModels
         public void Destroy()
         {
             CyneniaDisconnect?.Invoke(this, EventArgs.Empty);
+            UrRegisterMessages();
             DisableAsReader?.Invoke(this, EventArgs.Empty);
         }
     }
