@@ -89,14 +89,19 @@ namespace PipeTracer.Tests
             WaitFor("== TallyPage ==");
         }
 
-        // The tally's scan method chosen as a user does: the label before Massive Reading tells the method in use and
-        // opens the list of methods.
-        string ScanWith(string method)
+        // Taps the control shown next to a label (before it at -1, after it at 1), whose text tells the choice in use and
+        // opens the list of choices, then the given choice: the tally's scan method (before Massive Reading), the side
+        // bar's printer (after Select Printer).
+        string Choose(string label, int next, string choice)
         {
             var lines = _app.Do("").Split('\n').Select(l => l.Trim()).ToList();
-            string label = lines[lines.IndexOf("label (tap): " + T("LabelMassiveReading")) - 1];
-            return _app.Do("tap " + label.Substring(label.IndexOf(": ") + 2), "tap " + method);
+            string control = lines[lines.FindIndex(l => l.EndsWith(": " + label)) + next];
+            return _app.Do("tap " + control.Substring(control.IndexOf(": ") + 2), "tap " + choice);
         }
+
+        string ScanWith(string method) => Choose(T("LabelMassiveReading"), -1, method);
+
+        string Printer(string name) => Choose(T("LabelSelectPrinter"), 1, name);
 
         // Advance Settings, through the side bar of the page on show.
         void AdvanceSettings() => _app.Do("tap sidebarbutton.svg", "tap " + T("LabelAdvanceSettings"));
@@ -128,7 +133,8 @@ namespace PipeTracer.Tests
                 WaitFor("Zebra One");
 
                 // Back on HomePage, its side bar still open.
-                Assert.Contains("picker MyPicker: Zebra One", _app.Do("back", "back", "tap CYNENIA Printer", "tap Zebra One"));
+                _app.Do("back", "back");
+                Assert.Contains("picker MyPicker: Zebra One", Printer("Zebra One"));
                 _app.Do("tap sidebarbutton.svg");
                 NewTally();
                 ScanWith("CAMERA");
@@ -158,7 +164,8 @@ namespace PipeTracer.Tests
                 Listen();
                 _app.Do(Reader, "reader tags E28011606000020800001234");
                 _app.Home();
-                Assert.Contains("picker MyPicker: CYNENIA Printer", _app.Do("tap sidebarbutton.svg", "tap CYNENIA Printer", "tap CYNENIA Printer"));
+                _app.Do("tap sidebarbutton.svg");
+                Assert.Contains("picker MyPicker: CYNENIA Printer", Printer("CYNENIA Printer"));
                 _app.Do("tap sidebarbutton.svg");
                 NewTally();
                 ScanWith("CAMERA");
