@@ -33,6 +33,8 @@ namespace AndroidHost
         private readonly IDictionary<string, string> _settings;
         private readonly List<OpenDialog> _dialogs = new List<OpenDialog>();
         private Picker _openPicker;
+        // Pickers whose focus opens them, as a focused picker opens its list on a phone.
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Picker, object> _watchedPickers = new System.Runtime.CompilerServices.ConditionalWeakTable<Picker, object>();
 
         public Host(string dataDir, IDictionary<string, string> settings)
         {
@@ -75,6 +77,8 @@ namespace AndroidHost
                 dialog.Answer = text => args.SetResult(text != null && text == args.Accept ? dialog.Text : null);
                 Open(dialog);
             });
+
+            ConnectChoosers();
 
             var application = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
             application.OnCreate();
@@ -461,6 +465,21 @@ namespace AndroidHost
                     layers.Add(layer);
                 }
             }
+
+            foreach (var picker in layers.SelectMany(l => l.Targets).Select(t => t.Element).OfType<Picker>())
+                if (!_watchedPickers.TryGetValue(picker, out _))
+                {
+                    _watchedPickers.Add(picker, null);
+                    var focused = picker;
+                    focused.FocusChangeRequested += (sender, args) =>
+                    {
+                        if (args.Focus && focused.IsEnabled)
+                        {
+                            _openPicker = focused;
+                            args.Result = true;
+                        }
+                    };
+                }
 
             if (_openPicker != null)
             {

@@ -1,7 +1,6 @@
-// Stand-in for Plugin.Media: the camera. There is no camera here, so the photo taken is a picture file the
-// host is given (CrossMedia.HostPhotoPath, or the PT_CAMERA_PHOTO environment variable); it is copied to
-// <temp>/<Directory>/<Name> as the camera app would save it. With no picture given, taking a photo ends
-// as when the user cancels: no file.
+// Stand-in for Plugin.Media: the camera. There is no camera here: the camera app is the host's (CrossMedia.Camera),
+// which gives a picture file as the photo taken; it is copied to <temp>/<Directory>/<Name> as the camera app would
+// save it. With no camera, or no picture taken, taking a photo ends as when the user cancels: no file.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -49,18 +48,16 @@ namespace Plugin.Media
 
         public static IMedia Current => current.Value;
 
-        public static string HostPhotoPath { get; set; }
+        public static Func<Task<string>> Camera { get; set; }
     }
 
     internal class MediaImplementation : IMedia
     {
-        public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
+        public async Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
         {
-            var source = CrossMedia.HostPhotoPath;
-            if (string.IsNullOrEmpty(source))
-                source = Environment.GetEnvironmentVariable("PT_CAMERA_PHOTO");
+            var source = CrossMedia.Camera == null ? null : await CrossMedia.Camera();
             if (string.IsNullOrEmpty(source) || !File.Exists(source))
-                return Task.FromResult<MediaFile>(null);
+                return null;
 
             var folder = Path.Combine(Path.GetTempPath(), options?.Directory ?? string.Empty);
             Directory.CreateDirectory(folder);
@@ -68,7 +65,7 @@ namespace Plugin.Media
             var target = Path.Combine(folder, name);
             File.Copy(source, target, true);
             Console.WriteLine($"[camera] photo taken: {target}");
-            return Task.FromResult(new MediaFile(target));
+            return new MediaFile(target);
         }
     }
 }

@@ -1,6 +1,5 @@
-// Stand-in for Xamarin.Essentials.FilePicker: the user's choice is the file the host is given
-// (FilePicker.HostFilePath, or the PT_PICK_FILE environment variable). With none given, picking ends as when the
-// user cancels: no file.
+// Stand-in for Xamarin.Essentials.FilePicker: the phone's file chooser is the host's (FilePicker.Chooser), which gives
+// the path the user chooses. With no chooser, or no file chosen, picking ends as when the user cancels: no file.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,17 +31,15 @@ namespace Xamarin.Essentials
 
     public static class FilePicker
     {
-        public static string HostFilePath { get; set; }
+        public static Func<Task<string>> Chooser { get; set; }
 
-        public static Task<FileResult> PickAsync()
+        public static async Task<FileResult> PickAsync()
         {
-            var path = HostFilePath;
-            if (string.IsNullOrEmpty(path))
-                path = Environment.GetEnvironmentVariable("PT_PICK_FILE");
+            var path = Chooser == null ? null : await Chooser();
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
-                return Task.FromResult<FileResult>(null);
+                return null;
             Console.WriteLine($"[file picker] picked {path}");
-            return Task.FromResult(new FileResult(Path.GetFullPath(path)));
+            return new FileResult(Path.GetFullPath(path));
         }
     }
 }

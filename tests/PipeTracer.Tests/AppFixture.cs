@@ -31,8 +31,10 @@ namespace PipeTracer.Tests
         public string Do(params string[] lines)
         {
             string screen = null;
+            // As the host's program runs them: on a thread with no synchronization context, so what the app leaves
+            // running (a dialog's await) is not the test's to wait for.
             foreach (var line in lines)
-                screen = Host.Execute(line);
+                screen = System.Threading.Tasks.Task.Run(() => Host.Execute(line)).GetAwaiter().GetResult();
             return screen ?? Host.Screen();
         }
 
@@ -53,7 +55,7 @@ namespace PipeTracer.Tests
         public string Show(string uri)
         {
             var navigation = (Prism.Navigation.INavigationService)App.Container.Resolve(typeof(Prism.Navigation.INavigationService));
-            Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await navigation.NavigateAsync(uri));
+            System.Threading.Tasks.Task.Run(() => Xamarin.Forms.Device.BeginInvokeOnMainThread(async () => await navigation.NavigateAsync(uri))).Wait();
             return Do("");
         }
 

@@ -203,7 +203,7 @@ namespace PipeTracer.Tests
                 ScanWith("RFID READER");
                 _app.Do("tap CYNENIA");
                 WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
-                Assert.Null(_app.Host.Execute("reader trigger").Split('\n').FirstOrDefault(l => l.Contains("not connected")));
+                Assert.Null(_app.Do("reader trigger").Split('\n').FirstOrDefault(l => l.Contains("not connected")));
                 WaitFor("1. [");
 
                 _app.Do("tap " + Urc);

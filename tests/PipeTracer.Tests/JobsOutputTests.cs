@@ -248,16 +248,8 @@ namespace PipeTracer.Tests
 
             _app.Home();
             _app.Do("tap " + T("TitleArchivedTallies"));
-            Xamarin.Essentials.FilePicker.HostFilePath = file;
-            try
-            {
-                _app.Do("tap " + T("LabelImport"));
-                WaitFor(exported.Name);
-            }
-            finally
-            {
-                Xamarin.Essentials.FilePicker.HostFilePath = null;
-            }
+            _app.Do("tap " + T("LabelImport"), "type file " + file, "tap Open");
+            WaitFor(exported.Name);
             _app.Do("tap " + exported.Name, "tap " + T("LabelEditTally"));
             WaitFor("== TallyPage ==");
             _app.Do("tap " + T("LabelSendTemplate"));

@@ -159,10 +159,8 @@ namespace PipeTracer.Tests
             Assert.DoesNotContain(tally.Name, _app.Do("tap Delete", "tap Yes"));
             Assert.DoesNotContain(Tallys.GetArchivedTallys(), t => t.Id == tally.Id);
 
-            Xamarin.Essentials.FilePicker.HostFilePath = file; // the file the user picks on the phone
-            _app.Do("tap Import");
+            _app.Do("tap Import", "type file " + file, "tap Open");
             WaitFor(tally.Name);
-            Xamarin.Essentials.FilePicker.HostFilePath = null;
             Assert.Contains(Tallys.GetArchivedTallys(), t => t.Name == tally.Name);
         }
 

@@ -148,7 +148,7 @@ namespace PipeTracer.Tests
             ChooseScanMethod("RFID READER");
             WaitFor("CYNENIA");
             _app.Do("tap CYNENIA");
-            WaitFor(AppFixture.T("Text_connected_to").Trim());
+            WaitFor(string.Format(AppFixture.T("Text_connected_to"), "CYNENIA"));
             _app.Do("tap Massive Reading");
             foreach (var urc in new[] { Urc2, Urc3, Urc2 })
                 _app.Do("reader tags " + urc, "reader trigger");

@@ -666,7 +666,6 @@ namespace PipeTracer.ViewModels
         public void Destroy()
         {
             CyneniaDisconnect?.Invoke(this, EventArgs.Empty);
-            UrRegisterMessages();
             DisableAsReader?.Invoke(this, EventArgs.Empty);
         }
     }
