@@ -59,6 +59,50 @@ namespace PipeTracer.Tests
             return Do("");
         }
 
+        // A port of this machine that nothing listens on.
+        public static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static bool WaitUntil(Func<bool> done, int seconds = 15)
+        {
+            for (int i = 0; i < seconds * 4 && !done(); i++)
+                System.Threading.Thread.Sleep(250);
+            return done();
+        }
+
+        // What this process prints from ListenToConsole on: the device stand-ins print what they receive, and e-mail,
+        // share and the launcher what the app hands them.
+        class Tee : TextWriter
+        {
+            readonly TextWriter _inner;
+            readonly System.Text.StringBuilder _text = new System.Text.StringBuilder();
+            public Tee(TextWriter inner) { _inner = inner; }
+            public override System.Text.Encoding Encoding => _inner.Encoding;
+            public override void Write(char value) { lock (_text) _text.Append(value); _inner.Write(value); }
+            public override void Write(string value) { lock (_text) _text.Append(value); _inner.Write(value); }
+            public override void WriteLine(string value) { Write(value + Environment.NewLine); }
+            public string Text { get { lock (_text) return _text.ToString(); } }
+            public void Clear() { lock (_text) _text.Clear(); }
+        }
+
+        static Tee console;
+
+        // Listens to the console from now on (a test run may have put its own writer in place).
+        public static void ListenToConsole()
+        {
+            if (Console.Out != console)
+                Console.SetOut(console = new Tee(Console.Out));
+            console.Clear();
+        }
+
+        public static string ConsoleText() => console.Text;
+
         // A text of the app's language resource, in the language the app shows.
         public static string T(string key)
         {
@@ -177,15 +221,7 @@ namespace PipeTracer.Tests
         {
             if (cloudUrl == null)
             {
-                string Free()
-                {
-                    var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                    listener.Start();
-                    int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-                    listener.Stop();
-                    return "127.0.0.1:" + port;
-                }
-                string url = "http://" + Free(), identity = "https://" + Free();
+                string url = "http://127.0.0.1:" + FreePort(), identity = "https://127.0.0.1:" + FreePort();
                 CloudData = Path.Combine(Path.GetTempPath(), "pt-cloud-" + Guid.NewGuid().ToString("N"));
                 new System.Threading.Thread(() => CloudServer.Program.Main(new[] { "--urls", url, "--identity", identity, "--data", CloudData })) { IsBackground = true }.Start();
                 using (var http = new System.Net.Http.HttpClient())

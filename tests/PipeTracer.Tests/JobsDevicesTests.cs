@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using PipeTracerShared.Utilities;
 using Xunit;
 using Xunit.Abstractions;
@@ -31,31 +26,6 @@ namespace PipeTracer.Tests
             _out = output;
         }
 
-        class Tee : TextWriter
-        {
-            readonly TextWriter _inner;
-            readonly StringBuilder _text = new StringBuilder();
-            public Tee(TextWriter inner) { _inner = inner; }
-            public override Encoding Encoding => _inner.Encoding;
-            public override void Write(char value) { lock (_text) _text.Append(value); _inner.Write(value); }
-            public override void Write(string value) { lock (_text) _text.Append(value); _inner.Write(value); }
-            public override void WriteLine(string value) { Write(value + Environment.NewLine); }
-            public string Text { get { lock (_text) return _text.ToString(); } }
-            public void Clear() { lock (_text) _text.Clear(); }
-        }
-
-        static Tee console;
-
-        static string ConsoleText() => console.Text;
-
-        // What the devices print from now on.
-        static void Listen()
-        {
-            if (Console.Out != console)
-                Console.SetOut(console = new Tee(Console.Out));
-            console.Clear();
-        }
-
         static string T(string key) => AppFixture.T(key);
 
         string WaitFor(string text, int seconds = 15)
@@ -64,13 +34,6 @@ namespace PipeTracer.Tests
             _out.WriteLine(screen);
             Assert.Contains(text, screen);
             return screen;
-        }
-
-        static bool WaitUntil(Func<bool> done, int seconds = 15)
-        {
-            for (int i = 0; i < seconds * 4 && !done(); i++)
-                Thread.Sleep(250);
-            return done();
         }
 
         // The settings a test changes through the app, to be put back as it found them.
@@ -115,11 +78,8 @@ namespace PipeTracer.Tests
             var kept = Keep("SELECTED_PRINTER");
             try
             {
-                Listen();
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
+                AppFixture.ListenToConsole();
+                int port = AppFixture.FreePort();
                 _app.Home();
                 AdvanceSettings();
                 _app.Do("tap " + T("LabelPrintSetup"), "tap " + T("LabelAddNewConnection"), "type " + T("LabelNamePrinter") + " Zebra One",
@@ -143,8 +103,8 @@ namespace PipeTracer.Tests
                 _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
 
                 WaitFor(T("LabelPrintSucces"));
-                Assert.True(WaitUntil(() => ConsoleText().Contains("Zebra prints: ")));
-                Assert.Matches("Zebra prints: [^\n]*\\^XA[^\n]*" + Urc, ConsoleText());
+                Assert.True(AppFixture.WaitUntil(() => AppFixture.ConsoleText().Contains("Zebra prints: ")));
+                Assert.Matches("Zebra prints: [^\n]*\\^XA[^\n]*" + Urc, AppFixture.ConsoleText());
                 _app.Do("tap background");
             }
             finally
@@ -161,7 +121,7 @@ namespace PipeTracer.Tests
             var kept = Keep();
             try
             {
-                Listen();
+                AppFixture.ListenToConsole();
                 _app.Do(Reader, "reader tags E28011606000020800001234");
                 _app.Home();
                 _app.Do("tap sidebarbutton.svg");
@@ -179,7 +139,7 @@ namespace PipeTracer.Tests
 
                 WaitFor(T("LabelPrintSucces"));
                 _app.Do("tap background");
-                Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", ConsoleText());
+                Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", AppFixture.ConsoleText());
             }
             finally
             {
@@ -196,7 +156,7 @@ namespace PipeTracer.Tests
             var kept = Keep("CYNENIA_SELECTED_PRESET", "READ_MAX_RSSI_ONLY", "CYNENIA_POWER_READ", "CYNENIA_POWER_WRITE", "CYNENIA_MAX_RSSI");
             try
             {
-                Listen();
+                AppFixture.ListenToConsole();
                 _app.Do(Reader, "reader tags " + Dataset);
                 _app.Home();
                 NewTally();
@@ -213,10 +173,10 @@ namespace PipeTracer.Tests
                 _out.WriteLine(screen);
                 Assert.Contains(string.Format(T("LabelReadPower"), 20), screen);
                 Assert.Contains("== AdvanceSettingsPage ==", _app.Do("tap " + T("LabelConfirm")));
-                Assert.EndsWith("RFID reader CYNENIA: output power 20", ConsoleText().Trim());
+                Assert.EndsWith("RFID reader CYNENIA: output power 20", AppFixture.ConsoleText().Trim());
 
                 _app.Do("back", "back", "reader trigger");
-                Assert.Contains("RFID reader CYNENIA: inventory at output power 20: " + Dataset, ConsoleText());
+                Assert.Contains("RFID reader CYNENIA: inventory at output power 20: " + Dataset, AppFixture.ConsoleText());
             }
             finally
             {
@@ -271,7 +231,7 @@ namespace PipeTracer.Tests
         [Fact]
         public void J41_LaserMeterFoundConnectedMeasuresAndReconnects()
         {
-            Listen();
+            AppFixture.ListenToConsole();
             _app.Home();
             NewTally();
             _app.Do("tap LaserBtn");
@@ -284,10 +244,10 @@ namespace PipeTracer.Tests
             _app.Do("tap Ok");
 
             _app.Do("meter off");
-            Assert.True(WaitUntil(() => ConsoleText().Contains("Disconnected. Trying to reconnect...")));
+            Assert.True(AppFixture.WaitUntil(() => AppFixture.ConsoleText().Contains("Disconnected. Trying to reconnect...")));
             _app.Do("meter on");
             WaitFor(T("LabelPairedLaser"));
-            Assert.Contains("Laser meter: reconnected", ConsoleText());
+            Assert.Contains("Laser meter: reconnected", AppFixture.ConsoleText());
             _app.Do("tap LaserBtn");
             WaitFor(T("LabelUnpairLaser"));
         }

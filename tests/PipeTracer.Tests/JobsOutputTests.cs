@@ -1,11 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Threading.Tasks;
 using PipeTracer.ViewModels;
 using PipeTracerShared.Enums;
@@ -37,52 +34,12 @@ namespace PipeTracer.Tests
             ListenToConsole();
         }
 
-        // Console lines of this process (the device stand-ins print what they receive, e-mail and share what they send).
-        class Tee : TextWriter
-        {
-            readonly TextWriter _inner;
-            readonly StringBuilder _text = new StringBuilder();
-            public Tee(TextWriter inner) { _inner = inner; }
-            public override Encoding Encoding => _inner.Encoding;
-            public override void Write(char value) { lock (_text) _text.Append(value); _inner.Write(value); }
-            public override void Write(string value) { lock (_text) _text.Append(value); _inner.Write(value); }
-            public override void WriteLine(string value) { Write(value + Environment.NewLine); }
-            public string Text { get { lock (_text) return _text.ToString(); } }
-        }
-
-        static Tee console;
-
-        // Listens to the console from now on (other tests may have put their own writer in place).
-        static void ListenToConsole()
-        {
-            if (Console.Out != console)
-                Console.SetOut(console = new Tee(Console.Out));
-        }
-
-        static string ConsoleText() => console.Text;
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         string WaitFor(string text, int seconds = 15)
         {
             string screen = _app.WaitFor(text, seconds);
             _out.WriteLine(screen);
             Assert.Contains(text, screen);
             return screen;
-        }
-
-        static bool WaitUntil(Func<bool> done, int seconds = 15)
-        {
-            for (int i = 0; i < seconds * 4 && !done(); i++)
-                Thread.Sleep(250);
-            return done();
         }
 
         // Puts back, when the test ends, the settings that its taps change (one unset before is unset again).

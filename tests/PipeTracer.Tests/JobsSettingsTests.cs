@@ -374,15 +374,7 @@ namespace PipeTracer.Tests
         [Fact]
         public void J38_PrinterConnectionsAndPrintSettings()
         {
-            int Free()
-            {
-                var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                listener.Start();
-                int free = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                return free;
-            }
-            int port = Free(), ebsPort = Free();
+            int port = AppFixture.FreePort(), ebsPort = AppFixture.FreePort();
             _ = Markers.Program.ServeZebra(port);
             _ = Markers.Program.ServeEbsUpload(ebsPort);
             string zebra = Unique("Label"), ebs = Unique("Ebs"), marker = Unique("Marker");

@@ -92,13 +92,6 @@ namespace PipeTracer.Tests
             return tubes;
         }
 
-        static bool WaitUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 60 && !done(); i++)
-                Thread.Sleep(250);
-            return done();
-        }
-
         // Pipes the company's cloud holds (as the mill's baptism and the URC creation put them): a casing tube, and a
         // sub-assembly with its number and description.
         void PipesOnCloud()
@@ -131,7 +124,7 @@ namespace PipeTracer.Tests
             _app.Do("volume");
             WaitFor("camera Camera: (scanning)");
             _app.Do("camera " + Header001 + Urc2 + "11980");
-            Assert.True(WaitUntil(() => Stored(tally).Count == 2));
+            Assert.True(AppFixture.WaitUntil(() => Stored(tally).Count == 2));
             WaitFor("camera Camera: (scanning)");
             _app.Do("back");
             WaitFor(Urc2);
