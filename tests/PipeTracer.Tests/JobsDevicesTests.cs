@@ -52,6 +52,16 @@ namespace PipeTracer.Tests
             WaitFor("== TallyPage ==");
         }
 
+        // A new tally's tube read with the camera, marked and printed with the printer in use.
+        void MarkReadTubeAndPrint()
+        {
+            NewTally();
+            ScanWith("CAMERA");
+            _app.Do("camera " + Dataset);
+            WaitFor("== CammeraScannerPage ==");
+            _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+        }
+
         // Taps the control shown next to a label (before it at -1, after it at 1), whose text tells the choice in use and
         // opens the list of choices, then the given choice: the tally's scan method (before Massive Reading), the side
         // bar's printer (after Select Printer).
@@ -96,11 +106,7 @@ namespace PipeTracer.Tests
                 _app.Do("back", "back");
                 Assert.Contains("picker MyPicker: Zebra One", Printer("Zebra One"));
                 _app.Do("tap sidebarbutton.svg");
-                NewTally();
-                ScanWith("CAMERA");
-                _app.Do("camera " + Dataset);
-                WaitFor("== CammeraScannerPage ==");
-                _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+                MarkReadTubeAndPrint();
 
                 WaitFor(T("LabelPrintSucces"));
                 Assert.True(AppFixture.WaitUntil(() => AppFixture.ConsoleText().Contains("Zebra prints: ")));
@@ -127,11 +133,7 @@ namespace PipeTracer.Tests
                 _app.Do("tap sidebarbutton.svg");
                 Assert.Contains("picker MyPicker: CYNENIA Printer", Printer("CYNENIA Printer"));
                 _app.Do("tap sidebarbutton.svg");
-                NewTally();
-                ScanWith("CAMERA");
-                _app.Do("camera " + Dataset);
-                WaitFor("== CammeraScannerPage ==");
-                _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+                MarkReadTubeAndPrint();
                 WaitFor("-- popup GenericList2Page --");
                 _app.Do("tap CYNENIA");
                 WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
