@@ -13,7 +13,8 @@ namespace PipeTracer.Tests
     public class JobsDevicesTests
     {
         // A version 001 dataset (as in CoreDatasetTests): header, URC, overall length.
-        const string Dataset = "001" + "01" + "244" + "0001" + "24448" + "05953" + "0004" + "1" + "0001" + "1" + "22082" + "110" + "001" + "00123456" + Urc + "12150";
+        const string Dataset = Header + Urc + "12150";
+        const string Header = "001" + "01" + "244" + "0001" + "24448" + "05953" + "0004" + "1" + "0001" + "1" + "22082" + "110" + "001" + "00123456";
         const string Urc = "701000012345";
         const string Reader = "pair CYNENIA 00:11:22:33:44:55";
 
@@ -52,14 +53,18 @@ namespace PipeTracer.Tests
             WaitFor("== TallyPage ==");
         }
 
-        // A new tally's tube read with the camera, marked and printed with the printer in use.
-        void MarkReadTubeAndPrint()
+        // A new tally's tubes read with the camera (the tube of Dataset first), the last row marked and printed with the
+        // printer in use.
+        void MarkReadTubeAndPrint(params string[] others)
         {
             NewTally();
             ScanWith("CAMERA");
-            _app.Do("camera " + Dataset);
-            WaitFor("== CammeraScannerPage ==");
-            _app.Do("back", "pick 1", "tap " + T("LabelPrint"));
+            foreach (string dataset in others.Prepend(Dataset))
+            {
+                _app.Do("camera " + dataset);
+                WaitFor("== CammeraScannerPage ==");
+            }
+            _app.Do("back", "pick " + (others.Length + 1), "tap " + T("LabelPrint"));
         }
 
         // Taps the control shown next to a label (before it at -1, after it at 1), whose text tells the choice in use and
@@ -119,8 +124,8 @@ namespace PipeTracer.Tests
             }
         }
 
-        // J33: the read tube's dataset written as the EPC of the tag in the reader's range: the side bar's CYNENIA printer,
-        // the tube marked and Print, the reader picked among the paired devices, Print again.
+        // J33: the marked tube's dataset written as the EPC of the tag in the reader's range: the side bar's CYNENIA
+        // printer, the last of three tubes marked and Print, the reader picked among the paired devices, Print again.
         [Fact]
         public void J33_RfidTagWrittenWithTheMarkedTube()
         {
@@ -133,7 +138,7 @@ namespace PipeTracer.Tests
                 _app.Do("tap sidebarbutton.svg");
                 Assert.Contains("picker MyPicker: CYNENIA Printer", Printer("CYNENIA Printer"));
                 _app.Do("tap sidebarbutton.svg");
-                MarkReadTubeAndPrint();
+                MarkReadTubeAndPrint(Header + "101000012346" + "11980", Header + "102000054321" + "12010");
                 WaitFor("-- popup GenericList2Page --");
                 _app.Do("tap CYNENIA");
                 WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
@@ -142,6 +147,13 @@ namespace PipeTracer.Tests
                 WaitFor(T("LabelPrintSucces"));
                 _app.Do("tap background");
                 Assert.Contains("wrote EPC " + Dataset + " to tag E28011606000020800001234", AppFixture.ConsoleText());
+
+                // Two tubes marked: a bundle of those two (count 02, each heat index, URC and length), not of the third.
+                _app.Do("pick 1", "tap " + T("LabelPrint"));
+                _app.Do("type #1 7", "tap " + T("LabelConfirm"));
+                WaitFor(T("LabelPrintSucces"));
+                _app.Do("tap background");
+                Assert.Matches("wrote EPC 009[0-9]*021102000054321120101" + Urc + "12150 to tag", AppFixture.ConsoleText());
             }
             finally
             {
@@ -151,7 +163,8 @@ namespace PipeTracer.Tests
         }
 
         // J39: the reader picked for the tally reads a tube with its trigger; from the tube's side bar, CYNENIA Setup's
-        // read power slider set and confirmed becomes the connected reader's output power, which its trigger reads with.
+        // custom powers set and confirmed (read power as the connected reader's output power, which its trigger reads
+        // with) come back each in its place when the Custom preset is chosen again.
         [Fact]
         public void J39_ReaderReadPowerSetOnTheConnectedReader()
         {
@@ -171,10 +184,20 @@ namespace PipeTracer.Tests
                 _app.Do("tap " + Urc);
                 AdvanceSettings();
                 _app.Do("tap " + T("LabelCYNENIASetup"));
+                _app.Do("slide WriteSlide 12");
                 string screen = _app.Do("slide ReadSlide 20");
                 _out.WriteLine(screen);
                 Assert.Contains(string.Format(T("LabelReadPower"), 20), screen);
                 Assert.Contains("== AdvanceSettingsPage ==", _app.Do("tap " + T("LabelConfirm")));
+                Assert.EndsWith("RFID reader CYNENIA: output power 20", AppFixture.ConsoleText().Trim());
+
+                // The custom powers come back each in its place when another preset is chosen and then Custom again.
+                _app.Do("tap " + T("LabelCYNENIASetup"), "tap Custom", "tap Standard", "tap Standard");
+                screen = _app.Do("tap Custom");
+                _out.WriteLine(screen);
+                Assert.Contains(string.Format(T("LabelWritePower"), 12), screen);
+                Assert.Contains(string.Format(T("LabelReadPower"), 20), screen);
+                _app.Do("tap " + T("LabelConfirm"));
                 Assert.EndsWith("RFID reader CYNENIA: output power 20", AppFixture.ConsoleText().Trim());
 
                 _app.Do("back", "back", "reader trigger");

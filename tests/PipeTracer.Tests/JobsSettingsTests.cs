@@ -327,7 +327,7 @@ namespace PipeTracer.Tests
 
         // J37: advanced settings: the dark theme and a language are applied (HomePage shown anew) and put back; the
         // e-mail setup keeps an address; the technical support log, once enabled, is sent by e-mail; the reading setup
-        // keeps the duplicate-tube alert; the side bar's pipe key attributes keep the attribute chosen.
+        // switches the duplicate-tube alert on; the side bar's pipe key attributes keep the attribute chosen.
         [Fact]
         public void J37_AdvanceSettings()
         {
@@ -353,13 +353,26 @@ namespace PipeTracer.Tests
             Advanced();
             _app.Do("tap Email Setup", "type New Email qa@example.com", "tap +", "tap Save Changes");
             Assert.Contains("qa@example.com", Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS"));
-            bool alert = Settings.GetBool("DUPLICATE_TUBE_ALERT");
-            _app.Do("tap Reading setup", "tap " + (alert ? "on" : "off"), "tap Save Changes");
-            Assert.Equal(!alert, Settings.GetBool("DUPLICATE_TUBE_ALERT"));
+            _app.Do("tap Reading setup", "tap off", "tap Save Changes");
             string log = Written("[email] attachment:", "tap Technical Support", "tap Send Log File");
             Assert.Contains("PipeTracer_", log);
             _app.Do("tap Technical Support", "tap on", "tap Confirm");
             Assert.False(Settings.GetBool("LOG_ENABLED"));
+
+            // The duplicate-tube alert switched on in Reading setup: Advance Settings shows it On, and a tube read twice
+            // in a tally (the DPM reader's wedge, as a run sets it) shows it.
+            _app.Home();
+            string screen = Advanced();
+            _out.WriteLine(screen);
+            Assert.Matches(T("LabelDuplicateTubeAlert") + "\n.*\n.*: On \\(selected\\)", screen);
+            Settings.Put("SELECTED_INPUT_DEVICE", "4");
+            _app.Home();
+            _app.Do("tap Yard Operations", "type Unit Name is required UNIT 37", "type Final location LOC-1", "tap Create tally");
+            _app.Do("key " + Header001 + "701000012345" + "12150");
+            WaitFor("1. [");
+            _app.Do("key " + Header001 + "701000012345" + "12150");
+            WaitFor(T("TextDuplicateTubeAlert"));
+            _app.Do("tap Ok");
 
             _app.Home();
             _app.Do("tap sidebarbutton.svg", "tap Pipe Key Attributes", "tap Drift");

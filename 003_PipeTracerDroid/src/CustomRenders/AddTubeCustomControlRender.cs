@@ -509,13 +509,13 @@ namespace PipeTracer.Droid.CustomRenders
                 var MarkedTubes = context.TubesList.Where(t => t.IsMarked == true).ToList();
                 if (MarkedTubes.Count > 1)
                 {
-                    _cyneniaHandler.Write(DataSetParser.Instance.PrepareDatasetForPrinting(context.TubesList.ToList(), context._manualBundleCode, false), target, true);
+                    _cyneniaHandler.Write(DataSetParser.Instance.PrepareDatasetForPrinting(MarkedTubes, context._manualBundleCode, false), target, true);
                     context.ShowPrintResult(true);
                     IsCYNENIAIntentToPrint = false;
                 }
                 else
                 {
-                    var tube = context.TubesList.FirstOrDefault();
+                    var tube = MarkedTubes.FirstOrDefault();
                     _cyneniaHandler.Write(DataSetParser.Instance.PrepareDatasetForPrinting(tube, context._manualBundleCode), target, DataSetParser.Instance.CodeIsBundle(tube.Code));
                     context.ShowPrintResult(true);
                     IsCYNENIAIntentToPrint = false;

@@ -2,6 +2,7 @@ using System;
 using PipeTracer.Globalization;
 using PipeTracer.Interfaces;
 using PipeTracerShared.CYNENIA;
+using PipeTracerShared.Enums;
 using PipeTracerShared.Utilities;
 using Prism.Commands;
 using Prism.Navigation;
@@ -114,9 +115,9 @@ namespace PipeTracer.ViewModels
                 _selectedCyneniaPreset = value;
                 if (_selectedCyneniaPreset != null)
                 {
-                    WritePower = SelectedCyneniaPreset.Powers[0].DefaultValue;
-                    ReadPower = SelectedCyneniaPreset.Powers[1].DefaultValue;
-                    RSSIPower = SelectedCyneniaPreset.Powers[2].DefaultValue;
+                    WritePower = SelectedCyneniaPreset.GetPowerForAction(CyneniaAction.Write).DefaultValue;
+                    ReadPower = SelectedCyneniaPreset.GetPowerForAction(CyneniaAction.Read).DefaultValue;
+                    RSSIPower = SelectedCyneniaPreset.GetPowerForAction(CyneniaAction.MaxRSSI).DefaultValue;
                     GetOnlyNearestTag = SelectedCyneniaPreset.GetNearest;
                     IsCustomPreset = _selectedCyneniaPreset.Name.Equals("Custom");
                     SetPowersText();

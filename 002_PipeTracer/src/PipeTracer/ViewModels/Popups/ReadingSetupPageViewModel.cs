@@ -69,7 +69,7 @@ namespace PipeTracer.ViewModels.Popups
         {
             _navigationService = navigationService;
             _dialogService = dialogService;
-            MixMaterialAlert = Settings.GetBool("DUPLICATE_TUBE_ALERT");
+            MixMaterialAlert = Settings.GetInt("DUPLICATE_TUBE_ALERT") == 1;
             ConfirmCommand = new Command(Confirm);
             ClosePopUpCommand = new Command(ClosePopUp);
         }
@@ -79,7 +79,7 @@ namespace PipeTracer.ViewModels.Popups
         /// </summary>
         private void Confirm()
         {
-            Settings.Put("DUPLICATE_TUBE_ALERT", MixMaterialAlert.ToString());
+            Settings.Put("DUPLICATE_TUBE_ALERT", MixMaterialAlert ? "1" : "0");
             ClosePopUp();
         }
 
