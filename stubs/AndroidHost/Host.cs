@@ -27,12 +27,14 @@ namespace AndroidHost
 {
     public partial class Host
     {
-        public const string Usage = "commands: tap TEXT|NAME [#K], type NAME|PLACEHOLDER|LABEL|#N TEXT, slide NAME|LABEL|#N VALUE, camera TEXT, network on|off, pick N, key TEXT, volume, back, certificate FILE|URL, quit, pair NAME ADDRESS, reader tags [EPC...]|barcode CODE|trigger, meter key METRES|off|on, scanner pair|scan CODE";
+        public const string Usage = "commands: tap TEXT|NAME [#K], type NAME|PLACEHOLDER|LABEL|#N TEXT, slide NAME|LABEL|#N VALUE, camera TEXT, network on|off, pick N, key TEXT, volume, back, return, certificate FILE|URL, quit, pair NAME ADDRESS, reader tags [EPC...]|barcode CODE|trigger, meter key METRES|off|on, scanner pair|scan CODE";
 
         private readonly string _dataDir;
         private readonly IDictionary<string, string> _settings;
         private readonly List<OpenDialog> _dialogs = new List<OpenDialog>();
         private Picker _openPicker;
+        // The entry the keyboard types into: typed into, it has the focus until the user goes elsewhere or presses Return.
+        private VisualElement _focused;
         // Pickers whose focus opens them, as a focused picker opens its list on a phone.
         private readonly System.Runtime.CompilerServices.ConditionalWeakTable<Picker, object> _watchedPickers = new System.Runtime.CompilerServices.ConditionalWeakTable<Picker, object>();
 
@@ -130,6 +132,8 @@ namespace AndroidHost
             string message;
             try
             {
+                if (verb == "tap" || verb == "pick" || verb == "slide" || verb == "back")
+                    Focus(null);
                 switch (verb)
                 {
                     case "":
@@ -161,6 +165,9 @@ namespace AndroidHost
                         break;
                     case "back":
                         message = rest.Length > 0 ? Usage : Back();
+                        break;
+                    case "return":
+                        message = rest.Length > 0 ? Usage : Return();
                         break;
                     case "pair":
                         message = Pair(rest);
@@ -268,6 +275,7 @@ namespace AndroidHost
                 var target = FindInput(inputs, key);
                 if (target != null)
                 {
+                    Focus(target.Element as VisualElement);
                     target.Type(text);
                     return null;
                 }
@@ -374,6 +382,25 @@ namespace AndroidHost
                 return "no activity is shown";
             activity.OnKeyDown(code, new KeyEvent(KeyEventActions.Down, code, unicodeChar));
             return null;
+        }
+
+        // The keyboard's Return key (Done): as on Android, the entry loses the focus and is completed.
+        private string Return()
+        {
+            if (!(_focused is Entry entry))
+                return "no entry has the keyboard";
+            Focus(null);
+            entry.SendCompleted();
+            return null;
+        }
+
+        private void Focus(VisualElement element)
+        {
+            if (element == _focused)
+                return;
+            _focused?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            _focused = element;
+            element?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
         }
 
         private string Back()

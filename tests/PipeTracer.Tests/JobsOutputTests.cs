@@ -221,22 +221,24 @@ namespace PipeTracer.Tests
                 return reader.ReadToEnd();
         }
 
-        // The tally saved: the user confirms the archive, then the offer to send its file; the mail's attachment.
-        string SaveAndSend()
+        // The tally saved: the user confirms the archive, then the offer to send its file (or presses back on it, which
+        // answers No); the mail's attachment.
+        string SaveAndSend(bool back = false)
         {
             _app.Do("tap " + T("LabelSaveTally"));
             WaitFor(T("Text_confirm_archive").Split('\n')[0]);
             _app.Do("tap " + T("LabelYes"));
             WaitFor(T("Text_ask_to_send").Split('{')[0], 30);
-            _app.Do("tap " + T("LabelYes"));
             string file = ViewModelBase._filePath;
-            Assert.True(WaitUntil(() => ConsoleText().Contains("[email] attachment: " + file)));
+            _app.Do(back ? "back" : "tap " + T("LabelYes"));
+            WaitFor("== HomePage ==");
+            Assert.True(back || WaitUntil(() => ConsoleText().Contains("[email] attachment: " + file)));
             return file;
         }
 
         // J26: an outbound tally saved, with the cloud connection and the Excel export chosen in the side bar and
         // "send to SAP" switched on in its header: the tally goes to the cloud (TDP aggregator) with its SAP flag, is
-        // marked as on SAP, archived, and its Excel file, holding the read tube, is mailed.
+        // marked as on SAP, archived, and its Excel file holds the read tube; back on the offer to send it goes on as No.
         [Fact]
         public void J26_SaveArchivesAndSendsTheTallyToCloudAndSap()
         {
@@ -248,7 +250,7 @@ namespace PipeTracer.Tests
                 var tally = NewTally("LabelYardOperations", "LabelOutboundTally", new[] { "Destination Name RIG 7", "Origin Location YARD A" }, Dataset);
                 _app.Do("tap arrorright.svg", "tap SendToSapSwitch");
 
-                string file = SaveAndSend();
+                string file = SaveAndSend(back: true);
 
                 Assert.EndsWith(".xlsx", file);
                 using (var book = new ClosedXML.Excel.XLWorkbook(file))

@@ -277,11 +277,13 @@ namespace PipeTracer.Tests
             _app.Do("back");
         }
 
-        // J23: in SortTubesPage the first tube read is moved up; TallyPage lists it first and the new order is stored.
+        // J23: in a running tally's SortTubesPage the first tube read is moved up; TallyPage lists it first and the new
+        // order is stored. Then the other tube's position is typed in its row's entry, and Return moves it up. On TallyPage
+        // the first row's ticked joint number is edited, and Return stores it.
         [Fact]
         public void J23_SortedTubesAreStoredInTheNewOrder()
         {
-            var tally = NewTally();
+            var tally = NewTally("type Rig rig 23", "type Well well 23");
             Read(Urc2);
             Read(Urc3);
             _app.Do("tap Sort");
@@ -290,6 +292,14 @@ namespace PipeTracer.Tests
             _app.Do("tap arrorright.svg #3", "back");
             Assert.Matches(Urc2 + "(.|\n)*" + Urc3, WaitFor("== TallyPage =="));
             Assert.Equal(new[] { Urc3, Urc2 }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Id));
+
+            _app.Do("tap Sort");
+            WaitFor("== SortTubesPage ==");
+            Assert.Matches(Urc3 + "(.|\n)*" + Urc2, _app.Do("type #2 2", "return"));
+            _app.Do("back");
+            _app.Do("tap [ ] #1", "type #1 7", "return");
+            WaitFor("1. [ ] | 7 | " + Urc3);
+            Assert.Equal(7, Stored(tally).Single(t => t.Id == Urc3).JointNumber);
         }
 
         // J24: in a running tally a ticked tube is marked as surplus and listed under Surplus; another ticked tube is

@@ -1,6 +1,7 @@
 /*
  * Shows the app's message boxes as popups on the popup stack and waits for the answer.
  */
+using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Contracts;
 using Rg.Plugins.Popup.Services;
@@ -89,7 +90,9 @@ namespace BelreTo.Controls.CustomDialogs.Services
             };
             await PopupNavigation.PushAsync(dialog);
             var result = await dialog.GetResult();
-            await PopupNavigation.PopAsync();
+            // The back button closes the dialog itself (DialogBase answers false); an answered one is popped here.
+            if (PopupNavigation.PopupStack.Contains(dialog))
+                await PopupNavigation.PopAsync();
             return result;
         }
     }
