@@ -1,5 +1,6 @@
 // Stand-in for Plugin.Segmented's SegmentedControl: a row of options of which one is selected. Tapping an
-// option selects it; a change of SelectedSegment (tap, code or binding) raises OnSegmentSelected.
+// option selects it; a change of SelectedSegment (tap, code or binding) raises OnSegmentSelected, and so does the
+// selected segment when the control is first shown (the first Appearing of the page that holds it).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -44,6 +45,19 @@ namespace Plugin.Segmented.Control
             Content = row;
             Children = new ObservableCollection<SegmentedControlOption>();
             ((ObservableCollection<SegmentedControlOption>)Children).CollectionChanged += OnOptionsChanged;
+            if (Application.Current != null)
+                Application.Current.PageAppearing += OnPageAppearing;
+        }
+
+        void OnPageAppearing(object sender, Page page)
+        {
+            for (Element element = Parent; element != null; element = element.Parent)
+                if (element == page)
+                {
+                    ((Application)sender).PageAppearing -= OnPageAppearing;
+                    OnSegmentSelected?.Invoke(this, new SegmentSelectEventArgs { NewValue = SelectedSegment });
+                    return;
+                }
         }
 
         public event EventHandler<SegmentSelectEventArgs> OnSegmentSelected;

@@ -1,6 +1,7 @@
 // Stand-in for the Android renderers of Xamarin.Forms: each shown element gets the renderer exported for its type
 // (the nearest base type that has one), which keeps a native stand-in control (see Mono.Android's views) and
-// receives OnElementChanged as on Android.
+// receives OnElementChanged as on Android. A CarouselView's current item follows its position, as the platform's
+// scrolling makes it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -248,10 +249,28 @@ namespace Xamarin.Forms.Platform.Android
                             ShowCurrentPage();
                     };
                 }
+                if (element is CarouselView carousel && !Watched.TryGetValue(carousel, out _))
+                {
+                    Watched.Add(carousel, carousel);
+                    FollowPosition(carousel);
+                    carousel.PropertyChanged += (s, e) =>
+                    {
+                        if (e.PropertyName == nameof(CarouselView.Position) || e.PropertyName == nameof(ItemsView.ItemsSource))
+                            FollowPosition(carousel);
+                    };
+                }
             }
         }
 
-        private static readonly ConditionalWeakTable<Page, Page> Watched = new ConditionalWeakTable<Page, Page>();
+        // A carousel scrolls to its position, and the item shown there becomes its current item.
+        private static void FollowPosition(CarouselView carousel)
+        {
+            var item = carousel.ItemsSource?.Cast<object>().ElementAtOrDefault(carousel.Position);
+            if (item != null)
+                ((IElementController)carousel).SetValueFromRenderer(CarouselView.CurrentItemProperty, item);
+        }
+
+        private static readonly ConditionalWeakTable<VisualElement, VisualElement> Watched = new ConditionalWeakTable<VisualElement, VisualElement>();
         private static Application _application;
         private static Page _shownRoot;
         private static Page _shownPage;

@@ -114,19 +114,21 @@ namespace PipeTracer.Tests
         static string homeEmail;
         public const string HomePassword = "Home-Secret-1";
 
-        // An external user's account, made on the sign-in stand-in and approved on the cloud stand-in, as the company's
-        // portal makes and approves one (README); group is the group the portal assigns. Gives its e-mail.
+        // An external user's account, made on the sign-in stand-in and kept pending with its e-mail unverified on the cloud
+        // stand-in, as a registration leaves it, then approved with README's command; group is the group the portal
+        // assigns. Gives its e-mail.
         public string NewAccount(string password, string group = "")
         {
             UseCloud();
             string email = "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
             var link = new Firebase.Auth.FirebaseAuthProvider(new Firebase.Auth.FirebaseConfig(PipeTracerShared.Utilities.Settings.GetString("FIREBASE_API_KEY")))
                 .CreateUserWithEmailAndPasswordAsync(email, password).Result;
-            Portal(Newtonsoft.Json.JsonConvert.SerializeObject(new PipeTracerShared.Model.FirebaseUserDetails("Ann Example", "EXAMPLE CO", email, "Spain", "APPROVED", "Yard", group, group, "", "", "", "", "", "", "TRUE")
+            Portal(Newtonsoft.Json.JsonConvert.SerializeObject(new PipeTracerShared.Model.FirebaseUserDetails("Ann Example", "EXAMPLE CO", email, "Spain", "PENDING", "Yard", group, group, "", "", "", "", "", "", "FALSE")
             {
                 FirebaseUserUID = link.User.LocalId,
                 FirebaseUserID = email
             }));
+            Portal("{\"EMAIL\":\"" + email + "\",\"STATUS\":\"APPROVED\",\"VALID_EMAIL\":\"TRUE\"}");
             return email;
         }
 

@@ -79,7 +79,7 @@ namespace PipeTracer.Tests
 
         // J2: on a new phone (a host of its own, as the README starts it) an approved external user's empty e-mail, empty
         // password and wrong password are refused with the page's messages; the right password leads through the terms
-        // and the introduction to HomePage.
+        // and the introduction, whose Next walks its flyers to the last one's Ok, to HomePage.
         [Fact]
         public void J02_LogInOnANewPhone()
         {
@@ -89,7 +89,7 @@ namespace PipeTracer.Tests
                 "certificate " + _app.UseCloud() + "/identity.crt", "tap " + T("LabelExternalUser"),
                 "tap Log In", "tap Ok", "type Email " + email, "tap Log In", "tap Ok",
                 "type Password Wrong-123", "tap Log In", "tap Ok", "type Password Secret-123", "tap Log In",
-                "tap [ ]", "tap Terms and Conditions", "tap Skip",
+                "tap [ ]", "tap Terms and Conditions", "tap Next", "tap Next", "tap Next", "tap Next", "tap Next", "tap Ok",
             });
 
             Assert.Contains("Email Address is required", screens[3]);
@@ -97,7 +97,9 @@ namespace PipeTracer.Tests
             Assert.Contains("The email or the password is incorrect.", screens[9]);
             Assert.Contains("-- popup TermsAndConditionsPage --", screens[12]);
             Assert.Contains("== IntroductionPage ==", screens[14]);
-            Assert.Contains("== HomePage ==", screens[15]);
+            Assert.Contains("NextBtn (tap): Next", screens[18]);
+            Assert.Contains("NextBtn (tap): Ok", screens[19]);
+            Assert.Contains("== HomePage ==", screens[20]);
         }
 
         // J3: on a new phone (a host of its own: a company account's first log-in is the app's first), the company

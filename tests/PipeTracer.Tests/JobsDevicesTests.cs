@@ -117,9 +117,35 @@ namespace PipeTracer.Tests
                 Assert.True(AppFixture.WaitUntil(() => AppFixture.ConsoleText().Contains("Zebra prints: ")));
                 Assert.Matches("Zebra prints: [^\n]*\\^XA[^\n]*" + Urc, AppFixture.ConsoleText());
                 _app.Do("tap background");
+
+                // The printer paired over Bluetooth, its address reaching the same printer (PT_ZEBRA_PORT): a connection to
+                // it tests, is chosen and prints the labels of two tubes read and marked.
+                Environment.SetEnvironmentVariable("PT_ZEBRA_PORT", port.ToString());
+                _app.Do("pair ZEBRA-BT AC:3F:A4:11:22:33", "back");
+                AdvanceSettings();
+                _app.Do("tap " + T("LabelPrintSetup"), "tap " + T("LabelAddNewConnection"), "tap " + T("LabelBluetooth"), "tap " + T("LabelSelecDevice"),
+                    "tap ZEBRA-BT", "tap " + T("LsbelTestConnection"));
+                WaitFor(T("Text_PrintConnectionTest_Ok"));
+                _app.Do("tap background", "tap " + T("LabelConnect"), "back", "back");
+                Printer("ZEBRA-BT");
+                AppFixture.ListenToConsole();
+                _app.Do("tap sidebarbutton.svg");
+                NewTally();
+                ScanWith("CAMERA");
+                foreach (string dataset in new[] { Dataset, Dataset.Replace(Urc, "101000012346") })
+                {
+                    _app.Do("camera " + dataset);
+                    WaitFor("== CammeraScannerPage ==");
+                }
+                _app.Do("back", "pick 1", "pick 2", "tap " + T("LabelPrint"));
+                WaitFor(T("LabelPrintSucces"));
+                foreach (string urc in new[] { Urc, "101000012346" })
+                    Assert.True(AppFixture.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(AppFixture.ConsoleText(), "Zebra prints: [^\n]*\\^XA[^\n]*" + urc)));
+                _app.Do("tap background");
             }
             finally
             {
+                Environment.SetEnvironmentVariable("PT_ZEBRA_PORT", null);
                 PutBack(kept);
             }
         }

@@ -153,14 +153,14 @@ namespace PipeTracer.Tests
             _app.Do("reader tags");
         }
 
-        // J17: with manual entry as scan method AddManualTubePage opens; the URC typed there, by URC, becomes a tube.
+        // J17: with manual entry as scan method AddManualTubePage opens on "Add by URC" with its URC field; the URC typed
+        // there becomes a tube.
         [Fact]
         public void J17_TubeAddedByHandWithItsUrc()
         {
             var tally = NewTally();
             ChooseScanMethod("MANUAL ENTRY");
-            WaitFor("-- popup AddManualTubePage");
-            _app.Do("tap " + AppFixture.T("LabelAddByAttributes"), "tap " + AppFixture.T("LabelAddByURC"));
+            Assert.Contains("entry UrcField", WaitFor("-- popup AddManualTubePage"));
             _app.Do("type URC " + Urc2, "tap " + AppFixture.T("ButtonAddTube"));
             Assert.DoesNotContain("AddManualTubePage", WaitFor("1. [ ] | 0 | " + Urc2));
             Assert.Equal(new[] { Urc2 }, Stored(tally).Select(t => t.Id));

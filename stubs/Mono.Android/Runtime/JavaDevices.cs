@@ -53,6 +53,7 @@ namespace Java.Interop
 			{ LaserMeter.Sdk + "commands/ReceivedDataPacket", LaserMeter.AnswerData },
 			{ LaserMeter.Sdk + "commands/MeasuredValue", LaserMeter.AnswerMeasuredValue },
 			{ PrinterConnection.JavaClass, PrinterConnection.Answer },
+			{ PrinterConnection.BluetoothClass, PrinterConnection.Answer },
 		};
 
 		internal static unsafe T Answer<T> (JniPeerMembers members, string encodedMember, IJavaPeerable self, JniArgumentValue* args, T fallback)
