@@ -327,7 +327,8 @@ namespace PipeTracer.Tests
 
         // J37: advanced settings: the dark theme and a language are applied (HomePage shown anew) and put back; the
         // e-mail setup keeps an address; the technical support log, once enabled, is sent by e-mail; the reading setup
-        // switches the duplicate-tube alert on; the side bar's pipe key attributes keep the attribute chosen.
+        // switches the duplicate-tube alert on, shown on a tube read twice; the side bar's pipe key attributes keep the
+        // attribute chosen, and a tube row's detail shows the two chosen with the tube's values.
         [Fact]
         public void J37_AdvanceSettings()
         {
@@ -359,25 +360,31 @@ namespace PipeTracer.Tests
             _app.Do("tap Technical Support", "tap on", "tap Confirm");
             Assert.False(Settings.GetBool("LOG_ENABLED"));
 
-            // The duplicate-tube alert switched on in Reading setup: Advance Settings shows it On, and a tube read twice
-            // in a tally (the DPM reader's wedge, as a run sets it) shows it.
+            // The duplicate-tube alert switched on in Reading setup: Advance Settings shows it On.
             _app.Home();
             string screen = Advanced();
             _out.WriteLine(screen);
             Assert.Matches(T("LabelDuplicateTubeAlert") + "\n.*\n.*: On \\(selected\\)", screen);
+
+            _app.Home();
+            Assert.Contains("Former Code(Default)", _app.Do("tap sidebarbutton.svg", "tap Pipe Key Attributes"));
+            _app.Do("tap Drift");
+            Assert.Contains("[x] | Drift", _app.Do(""));
+            Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
+            _app.Do("tap Product Type");
+            // A tally read by the DPM reader's wedge (as a run sets it): a row's detail, then the same tube read again.
             Settings.Put("SELECTED_INPUT_DEVICE", "4");
             _app.Home();
-            _app.Do("tap Yard Operations", "type Unit Name is required UNIT 37", "type Final location LOC-1", "tap Create tally");
+            _app.Do("tap Yard Operations", "type Unit Name is required KEYS", "type Final location LOC-1", "tap Create tally");
+            WaitFor("== TallyPage ==");
             _app.Do("key " + Header001 + "701000012345" + "12150");
-            WaitFor("1. [");
+            Assert.DoesNotContain("Product Type", WaitFor("1. ["));
+            string row = _app.Do("tap arrorright.svg #2").Split('\n').Single(l => l.StartsWith("  1. "));
+            Assert.Contains("| Product Type | CASING", row);
+            Assert.Matches(@"\| Drift \| \d+[.,]\d+", row);
             _app.Do("key " + Header001 + "701000012345" + "12150");
             WaitFor(T("TextDuplicateTubeAlert"));
             _app.Do("tap Ok");
-
-            _app.Home();
-            _app.Do("tap sidebarbutton.svg", "tap Pipe Key Attributes", "tap Drift");
-            Assert.Contains("[x] | Drift", _app.Do(""));
-            Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
         }
 
         // J38: print setup: a Zebra network printer and an EBS marker are tested against them (stubs/Markers) and

@@ -107,7 +107,8 @@ namespace PipeTracer.Tests
         }
 
         // J15: the DPM reader's keyboard wedge reads a bare URC: the tube is added with the dataset the cloud holds for it.
-        // The camera picked as scan method, the volume key starts it, and it reads a whole dataset.
+        // The camera picked as scan method, the volume key starts it, and it reads a whole dataset. The RFID reader picked
+        // shows its read-barcode button, which reads two codes; another scan method disconnects it and the button goes.
         [Fact]
         public void J15_TubesReadByTheDpmReaderAndTheCamera()
         {
@@ -129,6 +130,26 @@ namespace PipeTracer.Tests
             _app.Do("back");
             WaitFor(Urc2);
             Assert.Equal(new[] { CloudDataset, Header001 + Urc2 + "11980" }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Dataset));
+
+            _app.Do("pair CYNENIA 00:11:22:33:44:55", "tap " + AppFixture.T("Text_using_camera"), "tap RFID READER");
+            WaitFor("CYNENIA");
+            _app.Do("tap CYNENIA");
+            string connected = string.Format(AppFixture.T("Text_connected_to"), "CYNENIA");
+            WaitFor(connected);
+            foreach (var urc in new[] { Urc3, Urc4 })
+            {
+                WaitFor("tap-area (tap): qrcode.svg");
+                _app.Do("reader barcode " + Header001 + urc + "12150", "tap qrcode.svg");
+                WaitFor(urc);
+            }
+            Assert.Equal(new[] { Urc3, Urc4 }, Stored(tally).OrderBy(t => t.Sequential).Skip(2).Select(t => t.Id));
+            _app.Do("tap " + connected);
+            WaitFor("-- popup GenericList2Page");
+            _app.Do("tap CAMERA");
+            WaitFor("camera Camera: (scanning)");
+            _app.Do("back");
+            Assert.DoesNotContain("qrcode.svg", WaitFor("== TallyPage =="));
+            Assert.Contains("not connected", _app.Do("reader trigger"));
         }
 
         // J16: with the RFID reader as scan method (picked among the paired devices), Massive Reading gathers the tag each
