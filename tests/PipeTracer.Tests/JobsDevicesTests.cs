@@ -53,9 +53,9 @@ namespace PipeTracer.Tests
             WaitFor("== TallyPage ==");
         }
 
-        // A new tally's tubes read with the camera (the tube of Dataset first), the last row marked and printed with the
-        // printer in use.
-        void MarkReadTubeAndPrint(params string[] others)
+        // A new tally's tubes read with the camera, the tube of Dataset first; the rows given (the last tube read is row 1)
+        // marked and printed with the printer in use.
+        void MarkReadTubesAndPrint(string[] others, params int[] rows)
         {
             NewTally();
             ScanWith("CAMERA");
@@ -64,7 +64,7 @@ namespace PipeTracer.Tests
                 _app.Do("camera " + dataset);
                 WaitFor("== CammeraScannerPage ==");
             }
-            _app.Do("back", "pick " + (others.Length + 1), "tap " + T("LabelPrint"));
+            _app.Do(rows.Select(row => "pick " + row).Prepend("back").Append("tap " + T("LabelPrint")).ToArray());
         }
 
         // Taps the control shown next to a label (before it at -1, after it at 1), whose text tells the choice in use and
@@ -111,7 +111,7 @@ namespace PipeTracer.Tests
                 _app.Do("back", "back");
                 Assert.Contains("picker MyPicker: Zebra One", Printer("Zebra One"));
                 _app.Do("tap sidebarbutton.svg");
-                MarkReadTubeAndPrint();
+                MarkReadTubesAndPrint(new string[0], 1);
 
                 WaitFor(T("LabelPrintSucces"));
                 Assert.True(AppFixture.WaitUntil(() => AppFixture.ConsoleText().Contains("Zebra prints: ")));
@@ -130,14 +130,7 @@ namespace PipeTracer.Tests
                 Printer("ZEBRA-BT");
                 AppFixture.ListenToConsole();
                 _app.Do("tap sidebarbutton.svg");
-                NewTally();
-                ScanWith("CAMERA");
-                foreach (string dataset in new[] { Dataset, Dataset.Replace(Urc, "101000012346") })
-                {
-                    _app.Do("camera " + dataset);
-                    WaitFor("== CammeraScannerPage ==");
-                }
-                _app.Do("back", "pick 1", "pick 2", "tap " + T("LabelPrint"));
+                MarkReadTubesAndPrint(new[] { Header + "101000012346" + "11980" }, 1, 2);
                 WaitFor(T("LabelPrintSucces"));
                 foreach (string urc in new[] { Urc, "101000012346" })
                     Assert.True(AppFixture.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(AppFixture.ConsoleText(), "Zebra prints: [^\n]*\\^XA[^\n]*" + urc)));
@@ -164,7 +157,7 @@ namespace PipeTracer.Tests
                 _app.Do("tap sidebarbutton.svg");
                 Assert.Contains("picker MyPicker: CYNENIA Printer", Printer("CYNENIA Printer"));
                 _app.Do("tap sidebarbutton.svg");
-                MarkReadTubeAndPrint(Header + "101000012346" + "11980", Header + "102000054321" + "12010");
+                MarkReadTubesAndPrint(new[] { Header + "101000012346" + "11980", Header + "102000054321" + "12010" }, 3);
                 WaitFor("-- popup GenericList2Page --");
                 _app.Do("tap CYNENIA");
                 WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));

@@ -371,7 +371,7 @@ namespace PipeTracer.Tests
             _app.Do("tap Drift");
             Assert.Contains("[x] | Drift", _app.Do(""));
             Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
-            _app.Do("tap Product Type");
+            Assert.Contains("== HomePage ==", _app.Do("tap Product Type", "back"));
             // A tally read by the DPM reader's wedge (as a run sets it): a row's detail, then the same tube read again.
             Settings.Put("SELECTED_INPUT_DEVICE", "4");
             _app.Home();

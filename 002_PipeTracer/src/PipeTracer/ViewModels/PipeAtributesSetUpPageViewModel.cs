@@ -96,6 +96,7 @@ namespace PipeTracer.ViewModels
 
         public override void OnNavigatedTo(INavigationParameters parameters)
         {
+            base.OnNavigatedTo(parameters);
         }
 
         private void FillAtributes()
