@@ -10,7 +10,7 @@ INSERT INTO db_version VALUES ('1.0.0', 'PipeTracer', '2026-12-18 00:00:00', 'In
 -- Code versions (the first 3 characters of a dataset) and the fields a dataset is cut into, in
 -- field_order. A field of length 0 is calculated. Version 999 is a bare 12-digit URC.
 CREATE TABLE codes (id INTEGER PRIMARY KEY, version TEXT NOT NULL);
-INSERT INTO codes VALUES (1, '001'), (2, '009'), (3, '999');
+INSERT INTO codes VALUES (1, '001'), (2, '009'), (3, '999'), (4, '014');
 
 CREATE TABLE units (id INTEGER PRIMARY KEY, description TEXT NOT NULL);
 INSERT INTO units VALUES (1, 'Length'), (2, 'Diameter'), (3, 'Weight'), (4, 'Mass density'), (5, 'Torque'), (6, 'Make-up loss');
@@ -71,6 +71,22 @@ INSERT INTO code_fields (code, field_order, name, table_name, field_type, length
  (3, 1, 'Version', '', 'raw', 3, 0, 1, NULL, 0, 0, 0, 'Version', NULL, 'Version'),
  (3, 2, 'URC', '', 'raw', 12, 1, 2, NULL, 0, 1, 0, 'URC', 'UniqueReferenceCode', 'UniqueReferenceCode'),
  (3, 3, 'Origin Mill', 'origin_mill', 'origin_mill', 0, 0, 3, NULL, 0, 1, 0, 'Mill', 'OriginMill', 'OriginMill');
+
+-- 014: a sub-assembly, as CreationSubAssemblyPageModel.BuildDatasetSubAssembly writes it: URC, product type,
+-- total overall length, then configuration end, connection and make-up loss of its top and of its bottom; the
+-- running length is calculated (Code.FillCode sets it).
+INSERT INTO code_fields (code, field_order, name, table_name, field_type, length, isidentifier, sort_order, units, optional, visible, header_order, header_name, export_field_id, alias) VALUES
+ (4, 1, 'Version', '', 'raw', 3, 0, 1, NULL, 0, 0, 0, 'Version', NULL, 'Version'),
+ (4, 2, 'URC', '', 'raw', 12, 1, 2, NULL, 0, 1, 0, 'URC', 'UniqueReferenceCode', 'UniqueReferenceCode'),
+ (4, 3, 'Product Type', 'product_family', 'database', 2, 0, 3, NULL, 0, 1, 0, 'Product', 'ProductType', 'ProductType'),
+ (4, 4, 'Overall Length', '', 'overall_length', 5, 0, 4, 1, 0, 1, 6, 'Length', 'OverallLength', 'OverallLength'),
+ (4, 5, 'Configuration End', 'configuration_end', 'database', 1, 0, 5, NULL, 0, 1, 0, 'End', 'ConfigurationEnd', 'ConfigurationEnd'),
+ (4, 6, 'Connection', 'type_of_thread', 'database', 4, 0, 6, NULL, 0, 1, 5, 'Connection', 'Connection', 'Connection'),
+ (4, 7, 'Make Up Loss', '', 'make_up_loss', 3, 0, 7, 6, 0, 1, 0, 'MUL', 'MakeUpLoss', 'MakeUpLoss'),
+ (4, 8, 'Configuration End 2', 'configuration_end', 'database', 1, 0, 8, NULL, 0, 1, 0, 'End 2', 'ConfigurationEnd2', 'ConfigurationEnd2'),
+ (4, 9, 'Connection 2', 'type_of_thread', 'database', 4, 0, 9, NULL, 0, 1, 0, 'Connection 2', 'Connection2', 'Connection2'),
+ (4, 10, 'Make Up Loss 2', '', 'make_up_loss', 3, 0, 10, 6, 0, 1, 0, 'MUL 2', 'MakeUpLoss2', 'MakeUpLoss2'),
+ (4, 11, 'Running Length', '', 'running_length', 0, 0, 11, 1, 0, 1, 7, 'Running', 'RunningLength', 'RunningLength');
 
 -- Unit systems and their units. A unit id is a kind of measure (1 length, 2 diameter, 3 weight,
 -- 4 mass density, 5 torque, 6 make-up loss); factor turns a dataset's raw value (mm, 1/100 mm,

@@ -98,9 +98,11 @@ namespace PipeTracer.Tests
         {
             string baptism = $$$"""
                 {"ViewURCList": [{"ViewURC": {"URC": "{{{CloudUrc}}}", "Dataset": "{{{CloudDataset}}}"}},
-                 {"ViewURC": {"URC": "{{{SubaUrc}}}", "Dataset": "014{{{SubaUrc}}}13243021004433210044332", "AdditionalData": [
+                 {"ViewURC": {"URC": "{{{SubaUrc}}}", "Dataset": "014{{{SubaUrc}}}13121902000100010001110", "AdditionalData": [
                   {"AdditionalDataName": "SubAssNumber", "AdditionalDataValue": "SA-1"},
-                  {"AdditionalDataName": "SubAssDescription", "AdditionalDataValue": "TWO JOINTS"}]}}]}
+                  {"AdditionalDataName": "SubAssDescription", "AdditionalDataValue": "TWO JOINTS"},
+                  {"AdditionalDataName": "Dataset", "AdditionalDataUM": "1", "AdditionalDataValue": "999{{{SubaPart1}}}"},
+                  {"AdditionalDataName": "Dataset", "AdditionalDataUM": "2", "AdditionalDataValue": "999{{{SubaPart2}}}"}]}}]}
                 """;
             using (var http = new HttpClient())
                 http.PostAsync(_app.UseCloud() + "/Aggregator/BaptismSave", new StringContent(baptism)).Result.EnsureSuccessStatusCode();
@@ -280,22 +282,32 @@ namespace PipeTracer.Tests
             Assert.All(Stored(tally), t => Assert.Equal(0, t.StandNumber));
         }
 
+        // The two components the cloud's sub-assembly lists ('999' and their URC) beside its 014 dataset: BOX and BUTTRESS
+        // at the top, PIN and BUTTRESS with a make-up loss at the bottom, 12.19 m over all.
+        static readonly string SubaPart1 = Urc("01500000221"), SubaPart2 = Urc("01500000222");
+
         // J22: a sub-assembly the cloud holds (made by the URC creation, which only the activation's URC creator permission
-        // offers) is read: its row is marked Sub-assembly, which opens SubAssembliesDetailsPage with its number and
-        // description; breaking it needs that permission too: Break is not offered.
+        // offers) is read: it is stored with its components linked to it; its row is marked Sub-assembly, which opens
+        // SubAssembliesDetailsPage with its number, description and the fields of its dataset; breaking it needs that
+        // permission too: Break is not offered. Refresh then runs through.
         [Fact]
         public void J22_SubAssemblyReadShowsItsDetails()
         {
             PipesOnCloud();
             var tally = NewTally();
             Assert.Contains("Sub-assembly", Read(SubaUrc));
-            Assert.Equal((true, "SA-1"), Stored(tally).Select(t => (t.IsSubAssembly, t.SubAssemblyNumber)).Single());
+            var stored = Stored(tally);
+            Assert.Equal((SubaUrc, "SA-1"), stored.Where(t => t.IsSubAssembly).Select(t => (t.Id, t.SubAssemblyNumber)).Single());
+            Assert.Equal(new[] { SubaPart1, SubaPart2 }.OrderBy(u => u), stored.Where(t => t.SubAssemblyId == SubaUrc).Select(t => t.Id).OrderBy(u => u));
             _app.Do("tap Sub-assembly");
             string details = WaitFor("== SubAssembliesDetailsPage ==");
             Assert.Contains("label: SA-1", details);
             Assert.Contains("\"TWO JOINTS\"", details);
+            Assert.Matches(@"SUB-ASSEMBLIES(.|\n)*Overall Length \| \((ft|m)\) \| (39\.993|12\.190)(.|\n)*End TOP \| BOX(.|\n)*Connection TOP \| BUTTRESS"
+                + @"(.|\n)*End BOTTOM \| PIN(.|\n)*Connection BOTTOM \| BUTTRESS", details);
             Assert.DoesNotContain(AppFixture.T("LabelBreakSuba"), details);
             _app.Do("back");
+            Assert.DoesNotContain("-- ", _app.Do("tap " + AppFixture.T("LabelRefresh")));
         }
 
         // J23: in a running tally's SortTubesPage the first tube read is moved up; TallyPage lists it first and the new
