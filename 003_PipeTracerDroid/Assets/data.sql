@@ -35,12 +35,12 @@ INSERT INTO code_fields (code, field_order, name, table_name, field_type, length
  (1, 11, 'Drift', '', 'length', 5, 0, 11, 2, 0, 1, 0, 'Drift', 'Drift', 'Drift'),
  (1, 12, 'Make Up Loss', '', 'make_up_loss', 3, 0, 12, 6, 0, 1, 0, 'MUL', 'MakeUpLoss', 'MakeUpLoss'),
  (1, 13, 'Dope', 'recommended_thread_compound', 'database', 3, 0, 13, NULL, 0, 1, 0, 'Dope', 'Dope', 'Dope'),
- (1, 14, 'Heat Number', '', 'raw', 8, 0, 14, NULL, 0, 1, 1, 'Heat', 'HeatNumber', 'HeatNumber'),
+ (1, 14, 'Heat #', '', 'raw', 8, 0, 14, NULL, 0, 1, 1, 'Heat', 'HeatNumber', 'HeatNumber'),
  (1, 15, 'URC', '', 'raw', 12, 1, 15, NULL, 0, 1, 0, 'URC', 'UniqueReferenceCode', 'UniqueReferenceCode'),
  (1, 16, 'Overall Length', '', 'overall_length', 5, 0, 16, 1, 0, 1, 6, 'Length', 'OverallLength', 'OverallLength'),
  (1, 17, 'Running Length', '', 'running_length', 0, 0, 17, 1, 0, 1, 7, 'Running', 'RunningLength', 'RunningLength'),
  (1, 18, 'Origin Mill', 'origin_mill', 'origin_mill', 0, 0, 18, NULL, 0, 1, 0, 'Mill', 'OriginMill', 'OriginMill'),
- (1, 19, 'Former Code', '', 'raw', 4, 0, 19, NULL, 1, 1, 0, 'Former Code', 'FormerCode', 'FormerCode');
+ (1, 19, 'Former Code (Reference)', '', 'raw', 4, 0, 19, NULL, 1, 1, 0, 'Former Code', 'FormerCode', 'FormerCode');
 
 -- 009: one tube of a bundle tag, as DataSetParser splits the bundle (61-character header:
 -- version, the common fields, bundle code; then length, heat number and URC of the tube).
@@ -61,7 +61,7 @@ INSERT INTO code_fields (code, field_order, name, table_name, field_type, length
  (2, 14, 'Custom Field 1', '', 'raw', 8, 0, 14, NULL, 0, 0, 0, 'Custom 1', 'CustomField1', 'CustomField1'),
  (2, 15, 'Bundle', '', 'raw', 10, 0, 15, NULL, 0, 1, 0, 'Bundle', 'Bundle', 'Bundle'),
  (2, 16, 'Overall Length', '', 'overall_length', 5, 0, 16, 1, 0, 1, 6, 'Length', 'OverallLength', 'OverallLength'),
- (2, 17, 'Heat Number', '', 'raw', 8, 0, 17, NULL, 0, 1, 1, 'Heat', 'HeatNumber', 'HeatNumber'),
+ (2, 17, 'Heat #', '', 'raw', 8, 0, 17, NULL, 0, 1, 1, 'Heat', 'HeatNumber', 'HeatNumber'),
  (2, 18, 'URC', '', 'raw', 12, 1, 18, NULL, 0, 1, 0, 'URC', 'UniqueReferenceCode', 'UniqueReferenceCode'),
  (2, 19, 'Running Length', '', 'running_length', 0, 0, 19, 1, 0, 1, 7, 'Running', 'RunningLength', 'RunningLength'),
  (2, 20, 'Origin Mill', 'origin_mill', 'origin_mill', 0, 0, 20, NULL, 0, 1, 0, 'Mill', 'OriginMill', 'OriginMill');
@@ -90,21 +90,21 @@ INSERT INTO code_fields (code, field_order, name, table_name, field_type, length
 
 -- Unit systems and their units. A unit id is a kind of measure (1 length, 2 diameter, 3 weight,
 -- 4 mass density, 5 torque, 6 make-up loss); factor turns a dataset's raw value (mm, 1/100 mm,
--- kg, 1/100 kg/m, N.m, mm) into the unit.
+-- kg, 1/100 kg/m, N.m, mm) into the unit; a make-up loss is shown 100 times its value (FieldMakeUpLoss).
 CREATE TABLE units_systems (id INTEGER PRIMARY KEY, name TEXT NOT NULL);
 INSERT INTO units_systems VALUES (1, 'Metric'), (2, 'Imperial'), (3, 'Mixed');
 
 CREATE TABLE metric_units (id INTEGER NOT NULL, name TEXT NOT NULL, abbreviation TEXT NOT NULL, factor REAL NOT NULL, system_id INTEGER NOT NULL);
 INSERT INTO metric_units VALUES
  (1, 'Meters', 'm', 0.001, 1), (2, 'Millimeters', 'mm', 0.01, 1), (3, 'Kilograms', 'kg', 1, 1),
- (4, 'Kilograms per meter', 'kg/m', 0.01, 1), (5, 'Newton meters', 'N.m', 1, 1), (6, 'Millimeters', 'mm', 1, 1),
+ (4, 'Kilograms per meter', 'kg/m', 0.01, 1), (5, 'Newton meters', 'N.m', 1, 1), (6, 'Millimeters', 'mm', 0.01, 1),
  (1, 'Meters', 'm', 0.001, 3), (2, 'Inches', 'in', 0.000393700787, 3), (3, 'Kilograms', 'kg', 1, 3),
- (4, 'Pounds per foot', 'ppf', 0.0067197, 3), (5, 'Foot-pounds', 'ft.lb', 0.737562, 3), (6, 'Millimeters', 'mm', 1, 3);
+ (4, 'Pounds per foot', 'ppf', 0.0067197, 3), (5, 'Foot-pounds', 'ft.lb', 0.737562, 3), (6, 'Millimeters', 'mm', 0.01, 3);
 
 CREATE TABLE imperial_units (id INTEGER NOT NULL, name TEXT NOT NULL, abbreviation TEXT NOT NULL, factor REAL NOT NULL, system_id INTEGER NOT NULL);
 INSERT INTO imperial_units VALUES
  (1, 'Feet', 'ft', 0.00328083990, 2), (2, 'Inches', 'in', 0.000393700787, 2), (3, 'Pounds', 'lb', 2.20462262, 2),
- (4, 'Pounds per foot', 'ppf', 0.0067197, 2), (5, 'Foot-pounds', 'ft.lb', 0.737562, 2), (6, 'Inches', 'in', 0.0393700787, 2);
+ (4, 'Pounds per foot', 'ppf', 0.0067197, 2), (5, 'Foot-pounds', 'ft.lb', 0.737562, 2), (6, 'Inches', 'in', 0.000393700787, 2);
 
 CREATE TABLE data_labels (id TEXT NOT NULL, label TEXT NOT NULL, [order] INTEGER NOT NULL);
 INSERT INTO data_labels VALUES ('DATA SET', 'Dataset', 1), ('MANUAL LENGTH', 'Manual Length', 2);

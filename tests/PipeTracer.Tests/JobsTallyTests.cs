@@ -287,9 +287,9 @@ namespace PipeTracer.Tests
         static readonly string SubaPart1 = Urc("01500000221"), SubaPart2 = Urc("01500000222");
 
         // J22: a sub-assembly the cloud holds (made by the URC creation, which only the activation's URC creator permission
-        // offers) is read: it is stored with its components linked to it; its row is marked Sub-assembly, which opens
-        // SubAssembliesDetailsPage with its number, description and the fields of its dataset; breaking it needs that
-        // permission too: Break is not offered. Refresh then runs through.
+        // offers) is read: it is stored with its components linked to it, whose rows it unfolds; its row is marked
+        // Sub-assembly, which opens SubAssembliesDetailsPage with its number, description and the fields of its dataset;
+        // breaking it needs that permission too: Break is not offered. Refresh then runs through.
         [Fact]
         public void J22_SubAssemblyReadShowsItsDetails()
         {
@@ -299,6 +299,9 @@ namespace PipeTracer.Tests
             var stored = Stored(tally);
             Assert.Equal((SubaUrc, "SA-1"), stored.Where(t => t.IsSubAssembly).Select(t => (t.Id, t.SubAssemblyNumber)).Single());
             Assert.Equal(new[] { SubaPart1, SubaPart2 }.OrderBy(u => u), stored.Where(t => t.SubAssemblyId == SubaUrc).Select(t => t.Id).OrderBy(u => u));
+            // Its arrow unfolds its components' rows and folds them again.
+            Assert.Contains(SubaPart1, _app.Do("tap pickerarrow.svg"));
+            Assert.DoesNotContain(SubaPart1, _app.Do("tap pickerarrow.svg"));
             _app.Do("tap Sub-assembly");
             string details = WaitFor("== SubAssembliesDetailsPage ==");
             Assert.Contains("label: SA-1", details);
