@@ -362,7 +362,11 @@ namespace PipeTracer.Tests
             NewTally("tap " + AppFixture.T("LabelRunningTally"), "tap " + AppFixture.T("LabelReceptionTally"), "type Rig rig 25", "type Well well 1");
             foreach (var urc in new[] { Urc2, Urc3, Urc4 })
                 Read(urc);
+            // The app keeps the material reference an earlier tally set (a running tally doesn't clear it): where the
+            // tubes differ from it, the user goes on with them.
             _app.Do("tap Save Tally");
+            if (WaitFor("-- popup ConfirmationDialog").Contains(AppFixture.T("Text_confirm_save_tally_wity_multiple_items")))
+                _app.Do("tap Yes");
             WaitFor(AppFixture.T("Text_confirm_archive"));
             _app.Do("tap Yes");
             WaitFor("try sending");
