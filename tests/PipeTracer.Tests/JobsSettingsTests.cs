@@ -80,8 +80,8 @@ namespace PipeTracer.Tests
         }
 
         // A tally made as a user makes it from HomePage (the header commands, Create tally), a tube read by the DPM
-        // reader's keyboard wedge, saved and archived, not sent. Gives the archived tally, found by its header value.
-        Tally Archived(string value, params string[] header)
+        // reader's keyboard wedge. Gives the screen.
+        string TallyWithATube(params string[] header)
         {
             // The phone's DPM reader, as a run sets it (--set): Android's scan-method list leaves it out.
             Settings.Put("SELECTED_INPUT_DEVICE", "4");
@@ -90,7 +90,13 @@ namespace PipeTracer.Tests
             _app.Do("tap Create tally");
             WaitFor("== TallyPage ==");
             _app.Do("key " + Header001 + "701000012345" + "12150");
-            WaitFor("1. [");
+            return WaitFor("1. [");
+        }
+
+        // That tally saved and archived, not sent. Gives the archived tally, found by its header value.
+        Tally Archived(string value, params string[] header)
+        {
+            TallyWithATube(header);
             _app.Do("tap Save Tally");
             WaitFor("ConfirmationDialog");
             _app.Do("tap Yes");
@@ -372,13 +378,8 @@ namespace PipeTracer.Tests
             Assert.Contains("[x] | Drift", _app.Do(""));
             Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
             Assert.Contains("== HomePage ==", _app.Do("tap Product Type", "back"));
-            // A tally read by the DPM reader's wedge (as a run sets it): a row's detail, then the same tube read again.
-            Settings.Put("SELECTED_INPUT_DEVICE", "4");
-            _app.Home();
-            _app.Do("tap Yard Operations", "type Unit Name is required KEYS", "type Final location LOC-1", "tap Create tally");
-            WaitFor("== TallyPage ==");
-            _app.Do("key " + Header001 + "701000012345" + "12150");
-            Assert.DoesNotContain("Product Type", WaitFor("1. ["));
+            // A tally's row detail, then the same tube read again.
+            Assert.DoesNotContain("Product Type", TallyWithATube("tap Yard Operations", "type Unit Name is required KEYS", "type Final location LOC-1"));
             string row = _app.Do("tap arrorright.svg #2").Split('\n').Single(l => l.StartsWith("  1. "));
             Assert.Contains("| Product Type | CASING", row);
             Assert.Matches(@"\| Drift \| \d+[.,]\d+", row);
