@@ -144,7 +144,8 @@ namespace PipeTracer.Tests
         }
 
         // J33: the marked tube's dataset written as the EPC of the tag in the reader's range: the side bar's CYNENIA
-        // printer, the last of three tubes marked and Print, the reader picked among the paired devices, Print again.
+        // printer, the last of three tubes marked and Print, the reader picked among the paired devices, Print again with
+        // no tag in range, then with the tag.
         [Fact]
         public void J33_RfidTagWrittenWithTheMarkedTube()
         {
@@ -152,7 +153,7 @@ namespace PipeTracer.Tests
             try
             {
                 AppFixture.ListenToConsole();
-                _app.Do(Reader, "reader tags E28011606000020800001234");
+                _app.Do(Reader, "reader tags");
                 _app.Home();
                 _app.Do("tap sidebarbutton.svg");
                 Assert.Contains("picker MyPicker: CYNENIA Printer", Printer("CYNENIA Printer"));
@@ -161,7 +162,13 @@ namespace PipeTracer.Tests
                 WaitFor("-- popup GenericList2Page --");
                 _app.Do("tap CYNENIA");
                 WaitFor(string.Format(T("Text_connected_to"), "CYNENIA"));
+                // No tag in range: the read ends with its message, and the page can be used again.
                 _app.Do("tap " + T("LabelPrint"));
+                WaitFor(T("LabelCyneniaMultipleTags"));
+                _app.Do("tap Ok");
+                Assert.DoesNotContain("(busy)", WaitFor("== TallyPage =="));
+                Assert.DoesNotContain("wrote EPC", AppFixture.ConsoleText());
+                _app.Do("reader tags E28011606000020800001234", "tap " + T("LabelPrint"));
 
                 WaitFor(T("LabelPrintSucces"));
                 _app.Do("tap background");

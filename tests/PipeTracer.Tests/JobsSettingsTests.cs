@@ -374,15 +374,15 @@ namespace PipeTracer.Tests
 
             _app.Home();
             Assert.Contains("Former Code(Default)", _app.Do("tap sidebarbutton.svg", "tap Pipe Key Attributes"));
-            _app.Do("tap Drift");
-            Assert.Contains("[x] | Drift", _app.Do(""));
-            Assert.Equal("Drift", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
-            Assert.Contains("== HomePage ==", _app.Do("tap Product Type", "back"));
+            _app.Do("tap Drift type");
+            Assert.Contains("[x] | Drift type", _app.Do(""));
+            Assert.Equal("Drift type", Settings.GetString("SECOND_SELECTED_RELEVANT_ATRIBUTE"));
+            Assert.Contains("== HomePage ==", _app.Do("tap Norm", "back"));
             // A tally's row detail, then the same tube read again.
-            Assert.DoesNotContain("Product Type", TallyWithATube("tap Yard Operations", "type Unit Name is required KEYS", "type Final location LOC-1"));
+            Assert.DoesNotContain("Norm", TallyWithATube("tap Yard Operations", "type Unit Name is required KEYS", "type Final location LOC-1"));
             string row = _app.Do("tap arrorright.svg #2").Split('\n').Single(l => l.StartsWith("  1. "));
-            Assert.Contains("| Product Type | CASING", row);
-            Assert.Matches(@"\| Drift \| \d+[.,]\d+", row);
+            Assert.Contains("| Norm | API 5CT", row);
+            Assert.Contains("| Drift type | STANDARD", row);
             _app.Do("key " + Header001 + "701000012345" + "12150");
             WaitFor(T("TextDuplicateTubeAlert"));
             _app.Do("tap Ok");

@@ -116,8 +116,8 @@ namespace PipeTracer.Tests
         {
             PipesOnCloud();
             var tally = NewTally();
-            // The cloud's overall length, 12.15 m, in the units the phone shows.
-            Assert.Matches(@"\b(39\.862|12\.150?)\b", Read(CloudUrc));
+            // The row shows the cloud's overall length, 12.15 m, then the running length, in the units the phone shows.
+            Assert.Matches(CloudUrc + @" \| (39\.862|12\.150) \| Running \((ft|m)\) \| (39\.501|12\.040) \|", Read(CloudUrc));
             Assert.Equal(CloudDataset, Stored(tally).Single().Dataset);
 
             ChooseScanMethod("CAMERA");
@@ -130,7 +130,7 @@ namespace PipeTracer.Tests
             Assert.True(AppFixture.WaitUntil(() => Stored(tally).Count == 2));
             WaitFor("camera Camera: (scanning)");
             _app.Do("back");
-            WaitFor(Urc2);
+            Assert.Matches(Urc2 + @" \| (39\.304|11\.980) \| Running \((ft|m)\) \| (38\.944|11\.870) \|", WaitFor(Urc2));
             Assert.Equal(new[] { CloudDataset, Header001 + Urc2 + "11980" }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Dataset));
 
             _app.Do("pair CYNENIA 00:11:22:33:44:55", "tap " + AppFixture.T("Text_using_camera"), "tap RFID READER");
@@ -295,7 +295,7 @@ namespace PipeTracer.Tests
         {
             PipesOnCloud();
             var tally = NewTally();
-            Assert.Contains("Sub-assembly", Read(SubaUrc));
+            Assert.Matches(SubaUrc + @" \| Sub-assembly \| (39\.993|12\.190) \| Running \((ft|m)\) \| (39\.633|12\.080) \|", Read(SubaUrc));
             var stored = Stored(tally);
             Assert.Equal((SubaUrc, "SA-1"), stored.Where(t => t.IsSubAssembly).Select(t => (t.Id, t.SubAssemblyNumber)).Single());
             Assert.Equal(new[] { SubaPart1, SubaPart2 }.OrderBy(u => u), stored.Where(t => t.SubAssemblyId == SubaUrc).Select(t => t.Id).OrderBy(u => u));

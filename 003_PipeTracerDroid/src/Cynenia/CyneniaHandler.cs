@@ -103,13 +103,17 @@ namespace PipeTracer.Droid.Cynenia
                 throw new CyneniaException("The reader is not connected");
             lock (_transponders)
                 _transponders.Clear();
+            var receiver = new TransponderReceiver(this);
             var command = new InventoryCommand
             {
                 OutputPower = _readPower,
                 IncludeTransponderRssi = TriState.Yes,
-                TransponderReceivedDelegate = new TransponderReceiver(this)
+                TransponderReceivedDelegate = receiver
             };
             Commander.ExecuteCommand(command);
+            // The reader calls the delegate once per transponder and not at all when there is none.
+            if (!receiver.Received)
+                Listener?.SetCyneniaReadError("No transponder was read");
         }
 
         public void ReadBarcode()
@@ -200,7 +204,13 @@ namespace PipeTracer.Droid.Cynenia
                 _handler = handler;
             }
 
-            public void TransponderReceived(TransponderData transponder, bool moreAvailable) => _handler.OnTransponder(transponder, moreAvailable);
+            public bool Received { get; private set; }
+
+            public void TransponderReceived(TransponderData transponder, bool moreAvailable)
+            {
+                Received = true;
+                _handler.OnTransponder(transponder, moreAvailable);
+            }
         }
     }
 }

@@ -196,6 +196,7 @@ namespace PipeTracer.ViewModels
                     s = errorMessage;
                     break;
             }
+            IsBusy = false;
             await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, s);
         }
        
