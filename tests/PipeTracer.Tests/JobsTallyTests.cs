@@ -76,12 +76,26 @@ namespace PipeTracer.Tests
             return WaitFor(urc);
         }
 
-        // The scan method picked in the list its label opens (the DPM reader, given by the run, shows as its label).
-        string ChooseScanMethod(string method)
+        // The scan method picked in the list its label opens: the label of the method in use (by default the DPM reader,
+        // given by the run).
+        string ChooseScanMethod(string method, string inUse = null)
         {
-            _app.Do("tap " + AppFixture.T("Text_using_zebra_scanner"));
+            _app.Do("tap " + (inUse ?? AppFixture.T("Text_using_zebra_scanner")));
             WaitFor("-- popup GenericList2Page");
             return _app.Do("tap " + method);
+        }
+
+        // The RFID reader paired with the phone, picked as scan method and then among the paired devices. Gives the
+        // label the connected reader shows.
+        string ConnectReader(string inUse = null)
+        {
+            _app.Do("pair CYNENIA 00:11:22:33:44:55");
+            ChooseScanMethod("RFID READER", inUse);
+            WaitFor("CYNENIA");
+            _app.Do("tap CYNENIA");
+            string connected = string.Format(AppFixture.T("Text_connected_to"), "CYNENIA");
+            WaitFor(connected);
+            return connected;
         }
 
         // The tally's tubes as the app stored them, with their URC.
@@ -133,11 +147,7 @@ namespace PipeTracer.Tests
             Assert.Matches(Urc2 + @" \| (39\.304|11\.980) \| Running \((ft|m)\) \| (38\.944|11\.870) \|", WaitFor(Urc2));
             Assert.Equal(new[] { CloudDataset, Header001 + Urc2 + "11980" }, Stored(tally).OrderBy(t => t.Sequential).Select(t => t.Dataset));
 
-            _app.Do("pair CYNENIA 00:11:22:33:44:55", "tap " + AppFixture.T("Text_using_camera"), "tap RFID READER");
-            WaitFor("CYNENIA");
-            _app.Do("tap CYNENIA");
-            string connected = string.Format(AppFixture.T("Text_connected_to"), "CYNENIA");
-            WaitFor(connected);
+            string connected = ConnectReader(AppFixture.T("Text_using_camera"));
             foreach (var urc in new[] { Urc3, Urc4 })
             {
                 WaitFor("tap-area (tap): qrcode.svg");
@@ -145,9 +155,7 @@ namespace PipeTracer.Tests
                 WaitFor(urc);
             }
             Assert.Equal(new[] { Urc3, Urc4 }, Stored(tally).OrderBy(t => t.Sequential).Skip(2).Select(t => t.Id));
-            _app.Do("tap " + connected);
-            WaitFor("-- popup GenericList2Page");
-            _app.Do("tap CAMERA");
+            ChooseScanMethod("CAMERA", connected);
             WaitFor("camera Camera: (scanning)");
             _app.Do("back");
             Assert.DoesNotContain("qrcode.svg", WaitFor("== TallyPage =="));
@@ -160,11 +168,7 @@ namespace PipeTracer.Tests
         public void J16_MassiveReadingAddsEveryTagRead()
         {
             var tally = NewTally();
-            _app.Do("pair CYNENIA 00:11:22:33:44:55");
-            ChooseScanMethod("RFID READER");
-            WaitFor("CYNENIA");
-            _app.Do("tap CYNENIA");
-            WaitFor(string.Format(AppFixture.T("Text_connected_to"), "CYNENIA"));
+            ConnectReader();
             _app.Do("tap Massive Reading");
             foreach (var urc in new[] { Urc2, Urc3, Urc2 })
                 _app.Do("reader tags " + urc, "reader trigger");
