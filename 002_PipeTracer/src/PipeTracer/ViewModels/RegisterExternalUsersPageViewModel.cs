@@ -849,6 +849,7 @@ namespace PipeTracer.ViewModels
                     await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, "Group is not valid.");
 
                 }
+                IsBusy = false;
             }
         }
 
