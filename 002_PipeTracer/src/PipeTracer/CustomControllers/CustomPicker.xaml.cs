@@ -104,7 +104,12 @@ namespace PipeTracer.CustomControllers
             }
         }
 
-        void OnItemsSourceChanged(IList list) => MyPicker.ItemsSource = list;
+        void OnItemsSourceChanged(IList list)
+        {
+            MyPicker.ItemsSource = list;
+            if (ItemDisplayBinding != null)
+                MyPicker.ItemDisplayBinding = new Binding(ItemDisplayBinding);
+        }
 
         void OnSelectedItemChanged(object obj) => MyPicker.SelectedItem = obj;
         
