@@ -64,7 +64,7 @@ namespace PipeTracer.CustomControllers
         }
 
         public static readonly BindableProperty CommandProperty =
-            BindableProperty.Create("CommandProperty ", typeof(System.Windows.Input.ICommand), typeof(PipeList), null, BindingMode.OneWay, null, null, null, null, null);
+            BindableProperty.Create("Command", typeof(System.Windows.Input.ICommand), typeof(PipeList), null, BindingMode.OneWay, null, null, null, null, null);
 
         public System.Windows.Input.ICommand Command
         {
@@ -210,7 +210,7 @@ namespace PipeTracer.CustomControllers
         static void JointNumberTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.jointNumberLabel.Text = newValue.ToString();
+            pipe.jointNumberLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty URCTextProperty =
@@ -237,7 +237,7 @@ namespace PipeTracer.CustomControllers
         static void URCTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.uRCNumberLabel.Text = newValue.ToString();
+            pipe.uRCNumberLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty FormerCodeTextProperty =
@@ -292,7 +292,7 @@ namespace PipeTracer.CustomControllers
         static void HeatTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.heatLabel.Text = newValue.ToString();
+            pipe.heatLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty RnLengthPrimaryTextProperty =
@@ -319,7 +319,7 @@ namespace PipeTracer.CustomControllers
         static void RnLengthPrimaryTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.rnLengthPrimaryLabel.Text = newValue.ToString();
+            pipe.rnLengthPrimaryLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty RnLengthSecondaryTextProperty =
@@ -346,7 +346,7 @@ namespace PipeTracer.CustomControllers
         static void RnLengthSecondaryTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.rnLengthSecondaryLabel.Text = newValue.ToString();
+            pipe.rnLengthSecondaryLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty OvLengthPrimaryTextProperty =
@@ -373,7 +373,7 @@ namespace PipeTracer.CustomControllers
         static void OvLengthPrimaryTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.ovLengthPrimaryLabel.Text = newValue.ToString();
+            pipe.ovLengthPrimaryLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty OvLengthSecondaryTextProperty =
@@ -400,7 +400,7 @@ namespace PipeTracer.CustomControllers
         static void OvLengthSecondaryTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.ovLengthSecondaryLabel.Text = newValue.ToString();
+            pipe.ovLengthSecondaryLabel.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty OdTextProperty =
@@ -427,7 +427,7 @@ namespace PipeTracer.CustomControllers
         static void OdTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.od.Text = newValue.ToString();
+            pipe.od.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty MassDensityTextProperty =
@@ -454,7 +454,7 @@ namespace PipeTracer.CustomControllers
         static void MassDensityTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.massDensity.Text = newValue.ToString();
+            pipe.massDensity.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty GradeTextProperty =
@@ -481,7 +481,7 @@ namespace PipeTracer.CustomControllers
         static void GradeTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.grade.Text = newValue.ToString();
+            pipe.grade.Text = newValue?.ToString();
         }
 
         public static readonly BindableProperty ConnectionTextProperty =
@@ -508,7 +508,7 @@ namespace PipeTracer.CustomControllers
         static void ConnectionTextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
         {
             var pipe = (PipeList)bindable;
-            pipe.connection.Text = newValue.ToString();
+            pipe.connection.Text = newValue?.ToString();
         }
 
         void checkBox_CheckedChanged(object sender, CheckedChangedEventArgs e)
