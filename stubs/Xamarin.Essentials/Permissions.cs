@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
 {
-    public enum PermissionStatus { Denied, Granted }
+    public enum PermissionStatus { Denied, Granted, Unknown }
 
     public static class Permissions
     {

@@ -1,6 +1,6 @@
 /*
  * Checks and, where needed, requests device permissions through Xamarin.Essentials, returning a
- * bool for each check. Denied is the only status that triggers a request. Granted returns true at
+ * bool for each check. Denied triggers a request (for the camera, Unknown does too). Granted returns true at
  * once, and every other status returns false without asking. After a request, a refusal of camera
  * or storage-read permission is reported to the user through the injected dialog service, so that
  * service must be set before those paths run.
@@ -32,9 +32,9 @@ namespace PipeTracer.Utilities
         {
             var cameraStatus = await Permissions.CheckStatusAsync<Permissions.Camera>();
 
-            // Only Denied leads to a request; Unknown, Restricted or Disabled skip straight to the
+            // Denied or Unknown leads to a request; Restricted or Disabled skip straight to the
             // final false.
-            if(cameraStatus == PermissionStatus.Denied)
+            if(cameraStatus == PermissionStatus.Denied || cameraStatus == PermissionStatus.Unknown)
             {
                 var newStatus = await Permissions.RequestAsync<Permissions.Camera>();
                 if (newStatus == PermissionStatus.Denied)
