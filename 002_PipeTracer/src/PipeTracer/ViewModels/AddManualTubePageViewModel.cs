@@ -414,12 +414,14 @@ namespace PipeTracer.ViewModels
                 if (!string.IsNullOrEmpty(Fields.OverallLengthSubAssembly))
                 {
                     // Validate the overall length using regex for the format '##.###'
-                    areFieldsValid = Regex.IsMatch(Fields.OverallLengthSubAssembly, @"^\d{1,2}(\.\d{1,3})?$");
+                    var isLengthValid = Regex.IsMatch(Fields.OverallLengthSubAssembly, @"^\d{1,2}(\.\d{1,3})?$");
 
-                    if (!areFieldsValid)
+                    if (!isLengthValid)
                     {
                         _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.TextIncorrectlyFormattedOverall_Lenght);
                     }
+
+                    areFieldsValid = areFieldsValid && isLengthValid;
                 }
 
                 return areFieldsValid;
