@@ -456,9 +456,9 @@ namespace PipeTracer.ViewModels
                 alrinorRead = alrinorRead.Replace(",", ".");
                 alrinorRead = alrinorRead.Substring(0, Math.Min(6, alrinorRead.Length));
 
-                if (double.TryParse(alrinorRead, out var num) && num < 10)
+                if (double.TryParse(alrinorRead, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var num) && num < 10)
                 {
-                    alrinorRead = num.ToString("F3");
+                    alrinorRead = num.ToString("F3", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 Length.Value = alrinorRead;
             });
@@ -539,7 +539,6 @@ namespace PipeTracer.ViewModels
                     HeatNumber.Value = OriginPipe.Code.Fields.First(x => x.Alias == "HeatNumber").ToString();
                 }
                 CreateNewTube(HeatNumber.Value, Bundle, Length.Value, FormerCode.Value, OriginUrc.Value, action);
-                IsBusy = false;
             }
             catch (Exception e)
             {
