@@ -648,6 +648,8 @@ namespace PipeTracer.ViewModels
                         $"PipeTracer® afterwards you will need to " +
                         $"register as a new user.", "Yes", "No"))
             {
+                try
+                {
                 //Get the user in BD.
                 var jsonUser = await WSClient.GetOutSystemUser((await AuthProvider.GetUserAsync(SessionToken.SESSION_TOKEN)).LocalId);
                 jsonUser.Replace("\"", "'");
@@ -672,6 +674,12 @@ namespace PipeTracer.ViewModels
                 // Redirect to Login
                 await _navigationService.NavigateAsync("myapp:///NavigationPage/LogInPage");
                 await _dialogService.ShowInformationDialogAsync(LenguageResource.TitleAttention, "Your account has been succesfully deleted.");
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("DeleteUser", ex.Message);
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, "Your account could not be deleted. Please try again.");
+                }
             }
         }
 
