@@ -287,7 +287,12 @@ namespace PipeTracer.ViewModels
                 await _navigationService.NavigateAsync("MenuOptionsArchivedTalliesPage");
                 IsBusy = false;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                Logger.Error("OpenMenuOptions", ex.ToString());
+                IsBusy = false;
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
+            }
         }
 
         private async Task GoToTally(Tally tally)
@@ -353,7 +358,7 @@ namespace PipeTracer.ViewModels
             catch (Exception ex)
             {
                 // The user canceled or something went wrong
-                throw ex;
+                Logger.Error("OpenFileBrowser", ex.ToString());
             }
 
         }
@@ -383,7 +388,7 @@ namespace PipeTracer.ViewModels
                         var tallyName = new TallyPipeOverview().Name;
                         tally = new TallyPipeOverview(tallyId, tallyName, tmStmp, 1, tmStmp,
                                                     Tally.MIN_USER_SEQUENTIAL, pocalId, 0, String.Empty, false);
-                        AddedTubesToTallyPipeDisplay(urcs, tally, tmStmp);
+                        await AddedTubesToTallyPipeDisplay(urcs, tally, tmStmp);
                         bool done = Tallys.AddNewTally(tally) && tally.ApplyChanges(false);
                         if (!done)
                         {
@@ -403,7 +408,7 @@ namespace PipeTracer.ViewModels
             });
         }
 
-        private async void AddedTubesToTallyPipeDisplay(string[] urcs, Tally tally, DateTime currentDate)
+        private async Task AddedTubesToTallyPipeDisplay(string[] urcs, Tally tally, DateTime currentDate)
         {
             int sequential = 0;
             for (int i = 0; i < urcs.Length; i++)
@@ -505,6 +510,7 @@ namespace PipeTracer.ViewModels
                     if (tally.Delete())
                     {
                         ArchivedTalliesList.Remove(tally);
+                        ArchivedTalliesListUnfiltered.Remove(tally);
                     }
 
                 });
@@ -667,12 +673,19 @@ namespace PipeTracer.ViewModels
                             }
                             else
                             {
-                                var request = new ShareFileRequest();
-                                request.Title = "Share Files Quadebex Pipe Tracer";
+                                try
+                                {
+                                    var request = new ShareFileRequest();
+                                    request.Title = "Share Files Quadebex Pipe Tracer";
 
-                                // Local file
-                                request.File = new ShareFile(fileToSend, "/");
-                                await Share.RequestAsync(request);
+                                    // Local file
+                                    request.File = new ShareFile(fileToSend, "/");
+                                    await Share.RequestAsync(request);
+                                }
+                                catch (Exception exception)
+                                {
+                                    Logger.Error("ShareFile", exception.Message);
+                                }
                             }
                         }
                         else
@@ -680,10 +693,7 @@ namespace PipeTracer.ViewModels
                         {
                             try
                             {
-                                var toRecipients = new List<string>
-                                    {
-                                        Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS")
-                                    };
+                                var toRecipients = (Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS") ?? string.Empty).Split(',').ToList();
                                 var message = new EmailMessage
                                 {
                                     To = toRecipients,
@@ -825,7 +835,11 @@ namespace PipeTracer.ViewModels
                     
                 }
             }
-            catch {
+            catch (Exception ex)
+            {
+                Logger.Error("GetTalliesFromPhone", ex.ToString());
+                MainThread.BeginInvokeOnMainThread(async () =>
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message));
             }
         }
         #endregion
