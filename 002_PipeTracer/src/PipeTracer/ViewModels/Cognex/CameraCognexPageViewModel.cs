@@ -146,7 +146,7 @@ namespace PipeTracer.ViewModels.Cognex
         #region override methods
         public override void OnNavigatedTo(INavigationParameters parameters)
         {
-            if ((bool)parameters["IsTallyView"]) {
+            if (parameters.ContainsKey("IsTallyView") && (bool)parameters["IsTallyView"]) {
                 IsTallyView = (bool)parameters["IsTallyView"];
                 TotalOv = ((string)parameters["TotalOvLength"]).Replace(Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1 ? "." : ",", Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1 ? "," : ".");
                 TotalRn = ((string)parameters["TotalORnLength"]).Replace(Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1 ? "." : ",", Settings.GetInt("EXCEL_DECIMAL_SEPARATOR") == 1 ? "," : ".");
