@@ -392,6 +392,9 @@ namespace PipeTracer.ViewModels
             }
             
             OnSelectedChange();
+
+            if (!string.IsNullOrEmpty(DeviceMacAddress))
+                BluetoothIsEnabled = true;
         }
 
         #endregion
@@ -479,7 +482,7 @@ namespace PipeTracer.ViewModels
                         }
 
                     }
-                    else if (SaveZebraBluetoothConnection())
+                    else if (ValidateBluetooth() && SaveZebraBluetoothConnection())
                     {
                         ActivityIndicatiorMessage = LenguageResource.LabelTestingZebraConnection;
                         IsBusy = true;
@@ -521,7 +524,7 @@ namespace PipeTracer.ViewModels
         {
             var nameIsValid = ConnectionName.Validate();
 
-            return nameIsValid;
+            return nameIsValid && !string.IsNullOrEmpty(DeviceMacAddress);
         }
 
         private bool ValidateEBSControls()
@@ -537,7 +540,12 @@ namespace PipeTracer.ViewModels
         {
             _reaJetConnection.Name = ConnectionName.Value;
             _reaJetConnection.Address = Address.Value;
-            _reaJetConnection.Port = int.Parse(Port.Value);
+            if (!int.TryParse(Port.Value, out var portNumber))
+            {
+                _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.LabelPortRequired);
+                return false;
+            }
+            _reaJetConnection.Port = portNumber;
             _reaJetConnection.IsSelected = true;
 
             if (!DbAdapter.Instance.UpdateREAJetConnection(_reaJetConnection))
@@ -573,7 +581,12 @@ namespace PipeTracer.ViewModels
         private bool SaveZebraNetworkConnection()
         {
             _zebraConnection.Address = Address.Value;
-            _zebraConnection.Port = int.Parse(Port.Value);
+            if (!int.TryParse(Port.Value, out var portNumber))
+            {
+                _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.LabelPortRequired);
+                return false;
+            }
+            _zebraConnection.Port = portNumber;
             _zebraConnection.ConnectionType = ConnectionType.Network;
 
             return SaveZebraConnection();
@@ -622,7 +635,7 @@ namespace PipeTracer.ViewModels
 
             IsBusy = true;
 
-            var success = await EBSHandler.Instance.Validate(Address.Value);
+            var success = await EBSHandler.Instance.Validate(BluetoothIsEnabled ? DeviceMacAddress : Address.Value);
 
             ShowTestConnectionResult(success);
 
