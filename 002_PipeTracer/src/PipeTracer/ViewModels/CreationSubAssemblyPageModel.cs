@@ -384,6 +384,7 @@ namespace PipeTracer.ViewModels
                         if (!resultSavedata)
                         {
                             IsBusy = false;
+                            BackButtonIsVisible = true;
                             return;
                         }
                     }
@@ -393,6 +394,7 @@ namespace PipeTracer.ViewModels
                 else
                 {
                     IsBusy = false;
+                    BackButtonIsVisible = true;
                 }
             }
         }
@@ -575,7 +577,7 @@ namespace PipeTracer.ViewModels
                 CreatedByApp = "PipeTracer",
                 CreatedByGroupID = FirebaseUser.CurrentUser.GROUP_ASSIGNED,
                 CreatedByUser = FirebaseUser.CurrentUser.EMAIL,
-                CreatedByLocation = $"{location.Latitude},{location.Longitude}",
+                CreatedByLocation = $"{location.Latitude.ToString(CultureInfo.InvariantCulture)},{location.Longitude.ToString(CultureInfo.InvariantCulture)}",
                 CreatedByImei = CrossDeviceInfo.Current.Id,
                 CreatedDateUtcPT = date, //yyyy-MM-dd HH:mm:ss format
                 AdditionalData = new List<AdditionalDatum>
