@@ -349,7 +349,7 @@ namespace PipeTracer.ViewModels
                     ContextData.FillContextDataTallyIn(TallyPageViewModel.Tally, ContextData);
                     InboundTallyVisible = true;
                     ContextData.UnitName.Value = ContextData.ContextDataValue_One;
-                    ContextData.TransportListSelected = ContextData.TransportList.Where(u => u.Name.Equals(ContextData.ContextDataValue_Two.ToLower())).FirstOrDefault();
+                    ContextData.TransportListSelected = ContextData.TransportList.Where(u => u.Name.ToLower().Equals(ContextData.ContextDataValue_Two.ToLower())).FirstOrDefault();
                     ContextData.FinalLocation.Value = ContextData.ContextDataValue_Three;
                     CurrentTally = TypeTally.InboudTally;
                     break;
