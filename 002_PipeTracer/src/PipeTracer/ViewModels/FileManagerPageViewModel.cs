@@ -173,12 +173,15 @@ namespace PipeTracer.ViewModels
                 Groups.Add(group);
             });
             AllGroups = Groups;
+            if (ExpandedGroups != null)
+                UpdateListContent();
         }
         public override void Initialize(INavigationParameters parameters)
         {
             base.Initialize(parameters);
             ExpandedGroups = new ObservableCollection<ManagedFileGroup>();
-            UpdateListContent();
+            if (AllGroups != null)
+                UpdateListContent();
 
         }
         private void OpenRepository(ManagedFileGroup repository)
@@ -311,7 +314,8 @@ namespace PipeTracer.ViewModels
                 {
                     group.ForEach(file =>
                     {
-                        file.IsFileChecked = isActiveChecked;
+                        if (activeGroup == null || (activeGroup.Count == 0 && isActiveChecked))
+                            file.IsFileChecked = isActiveChecked;
                         file.ButtonIsVisible = true;
                         switch (file.StateFile)
                         {
