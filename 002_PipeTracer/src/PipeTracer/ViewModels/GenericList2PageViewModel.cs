@@ -94,10 +94,7 @@ namespace PipeTracer.ViewModels
                     {
                         try
                         {
-                            List<string> ToRecipients = new List<string>
-                            {
-                                Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS")
-                            };
+                            List<string> ToRecipients = (Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS") ?? string.Empty).Split(',').ToList();
                             await Email.ComposeAsync(new EmailMessage
                             {
                                 To = ToRecipients,
@@ -115,22 +112,26 @@ namespace PipeTracer.ViewModels
                     }
                     else
                     {
-                        var sendPdfReq = new ShareFileRequest
+                        try
                         {
-                            Title = "Share Files Quadebex Pipe Tracer",
-                            File = new ShareFile(_filePath, "/")
-                        };
-                        await Share.RequestAsync(sendPdfReq);
+                            var sendPdfReq = new ShareFileRequest
+                            {
+                                Title = "Share Files Quadebex Pipe Tracer",
+                                File = new ShareFile(_filePath, "/")
+                            };
+                            await Share.RequestAsync(sendPdfReq);
+                        }
+                        catch (Exception exception)
+                        {
+                            Logger.Error("ShareFile", exception.Message);
+                        }
                     }
                 }
                 else if (Device.RuntimePlatform == "Android")
                 {
                     try
                     {
-                        List<string> ToRecipients = new List<string>
-                        {
-                            Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS")
-                        };
+                        List<string> ToRecipients = (Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS") ?? string.Empty).Split(',').ToList();
 
                         await Email.ComposeAsync(new EmailMessage
                         {
