@@ -35,6 +35,7 @@ namespace PipeTracer.ViewModels
 		private int RowHeigth = 30;
 		private int HeaderRowHeigth = 40;
 		readonly int maxImagesAllowed = 5;
+		private int imageCounter;
 
 		private const string ATTACHMENT_FILE_NAME_TEMPLATE = "IR_{0}.zip";
 
@@ -410,7 +411,11 @@ namespace PipeTracer.ViewModels
 
 			if (await permissionsManager.IsCameraPermissionGranted())
 			{
-				if (!await CanAddMorePhotos()) return;
+				if (!await CanAddMorePhotos())
+				{
+					CanNavigate = true;
+					return;
+				}
 				string resultImagePath = CreateImagePath();
 
 				var fullImagePath = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions
@@ -430,6 +435,7 @@ namespace PipeTracer.ViewModels
 				{
 					if (CopyImage(fileStream, resultImagePath))
 						AddImageToList(resultImagePath);
+					fileStream.Dispose();
 				}
 
 				fullImagePath.Dispose();
@@ -437,6 +443,7 @@ namespace PipeTracer.ViewModels
 			}
 			else
 			{
+				CanNavigate = true;
 				await _dialogService.ShowOkDialogAsync("Camera permissions", "Camera permissions were not granted.");
 			}
 		}
@@ -454,7 +461,7 @@ namespace PipeTracer.ViewModels
 
 		private string CreateImagePath()
 		{
-			string file = string.Concat(reportId, "_", TakenImages.Count, ".jpg");
+			string file = string.Concat(reportId, "_", imageCounter++, ".jpg");
 			return  Path.Combine(FileSystem.AppIncidentReportFolderPath, file);
 		}
 
@@ -592,6 +599,7 @@ namespace PipeTracer.ViewModels
 			catch (Exception e)
 			{
 				Logger.Error("SendEmail", e.Message);
+				await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, e.Message);
 				return false;
 			}
 		}
@@ -661,8 +669,8 @@ namespace PipeTracer.ViewModels
 
 			var json = new Dictionary<string, string>
 			{
-				{ LATITUDE_PROPERTY, Latitude.ToString()},
-				{ LONGITUDE_PROPERTY, Longitude.ToString()},
+				{ LATITUDE_PROPERTY, Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},
+				{ LONGITUDE_PROPERTY, Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},
 				{ LOCATION_NAME_PROPERTY, TalratoText},
 				{ PIPE_WITH_PROBLEM_PROPERTY, ptsUrc},
 				{ DATASET_PROPERTY, TubeDataset},
