@@ -1,6 +1,8 @@
 using Prism.Navigation;
 using System;
 using BelreTo.Controls.CustomDialogs.Services;
+using PipeTracer.Globalization;
+using PipeTracerShared.Utilities;
 
 namespace PipeTracer.ViewModels
 {
@@ -31,11 +33,14 @@ namespace PipeTracer.ViewModels
                 {
                     parameters.Add("RemoveFromStack", true);
                     IsBusy = false;
-                    await _navigationService.NavigateAsync("TallyPage", parameters);
+                    var result = await _navigationService.NavigateAsync("TallyPage", parameters);
+                    if (!result.Success)
+                        throw result.Exception;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Logger.Error("ReloadTallyView", ex.Message);
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
                 }
             }
         }
