@@ -444,12 +444,12 @@ namespace PipeTracer.ViewModels
             string status;
             string validEmail = await SecureStorage.GetAsync("validEmail");
             lastAccess = await SecureStorage.GetAsync("lastAccess");
-            lastAccess = addFormatDate(lastAccess);
+            lastAccess = lastAccess == null ? null : addFormatDate(lastAccess);
             status = await SecureStorage.GetAsync("status");
             var currentLastAccess = DateTime.Now; currentLastAccess = currentLastAccess.AddDays(-(180));
             var date = currentLastAccess.ToString();
             var parsedcurrentLastAccess = addFormatDate(date);
-            var parseDateLastAccessSecureStorage = DateTime.ParseExact(lastAccess, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.GetCultureInfo("en-US"));
+            var parseDateLastAccessSecureStorage = lastAccess == null ? DateTime.MinValue : DateTime.ParseExact(lastAccess, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.GetCultureInfo("en-US"));
             var parseDate = DateTime.ParseExact(parsedcurrentLastAccess, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.GetCultureInfo("en-US"));
             if (validEmail == null && lastAccess == null && status == null || validEmail != "TRUE" || (status != FirebaseUsetState.Approved.ToString().ToUpper() && status != "MIGRATION") || parseDateLastAccessSecureStorage < parseDate)
             {
@@ -551,7 +551,7 @@ namespace PipeTracer.ViewModels
             var isStorageWritePermisionGranted = await permissionsManager.IsStorageWritePermissionGranted();
             if (!isStorageReadPermisionGranted || !isStorageWritePermisionGranted)
             {
-                Process.GetCurrentProcess().CloseMainWindow();
+                Process.GetCurrentProcess().Kill();
             }
             await RequestLocationPermisions("RequestPermisions");
         }
@@ -736,7 +736,7 @@ namespace PipeTracer.ViewModels
                     {
                         var Domain = domain.ToString();
                         Domain = Domain.Split('@')[1].Replace('"', ' ');
-                        if (mail.Contains(Domain.Trim()))
+                        if (mail.EndsWith("@" + Domain.Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             return compdata.ToObject<Company>().GROUPID;
                         }
