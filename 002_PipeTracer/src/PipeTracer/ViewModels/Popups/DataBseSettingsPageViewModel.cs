@@ -244,7 +244,7 @@ namespace PipeTracer.ViewModels.Popups
             }
             catch (Exception ex)
             {
-                SetUpdateDbResult(false);
+                SetRestoreDbResult(false);
             }
         }
 
@@ -262,6 +262,7 @@ namespace PipeTracer.ViewModels.Popups
 
     
                 Settings.Put("LAST_DATE_DB_UPDATED", val.ToString());
+                LastUpdateDate = string.Format(LenguageResource.LabelLastUpdateDate, val.ToString("MM/dd/yyyy"));
                 await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_database_update_ok);
             }
 
@@ -272,6 +273,7 @@ namespace PipeTracer.ViewModels.Popups
                 if (isConfirm)
                 {
                     UpdateDataBase();
+                    return;
                    
                 }
             }
