@@ -798,11 +798,11 @@ namespace PipeTracer.ViewModels.Popups
                 (sender, alrinorRead) =>
                 {
                     alrinorRead = alrinorRead.Replace(",", ".").Substring(0, 6);
-                    if (double.TryParse(alrinorRead, out double doubleRead))
+                    if (double.TryParse(alrinorRead, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double doubleRead))
                     {
                         if (doubleRead < 10.0)
                         {
-                            alrinorRead = doubleRead.ToString("F3");
+                            alrinorRead = doubleRead.ToString("F3", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
 
@@ -812,11 +812,11 @@ namespace PipeTracer.ViewModels.Popups
             MessagingCenter.Instance.Subscribe<TallyPageViewModel, string>(this, "AlrinorRead", (sender, alrinorRead) =>
             {
                 alrinorRead = alrinorRead.Replace(",", ".").Substring(0, 6);
-                if (double.TryParse(alrinorRead, out double doubleRead))
+                if (double.TryParse(alrinorRead, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double doubleRead))
                 {
                     if (doubleRead < 10.0)
                     {
-                        alrinorRead = doubleRead.ToString("F3");
+                        alrinorRead = doubleRead.ToString("F3", System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
 
@@ -1098,11 +1098,8 @@ namespace PipeTracer.ViewModels.Popups
             }
 
             newLength = newLength.Replace(".", "").PadLeft(5, '0');
-            await WSClient.EventUpdate_Azure(newLength, Tube.Id, isRethreading, newConnection, connectionBottom, configurationEndTop, configurationEndBottom, newMakeUpLoss, newMakeUpLossBottom, "","", "", "", location.Latitude.ToString (), location.Longitude.ToString (), async (success) =>
+            await WSClient.EventUpdate_Azure(newLength, Tube.Id, isRethreading, newConnection, connectionBottom, configurationEndTop, configurationEndBottom, newMakeUpLoss, newMakeUpLossBottom, "","", "", "", location.Latitude.ToString (System.Globalization.CultureInfo.InvariantCulture), location.Longitude.ToString (System.Globalization.CultureInfo.InvariantCulture), async (success) =>
             {
-                Tube.HasCorrectedLength = true;
-                await TallyPageViewModel.Tally.FillTubesWithCloudData_Azure(new List<Tube>() { Tube }, true);
-                await TallyPageViewModel.Tally.UpdateTube(Tube);
                 PipesDataModel responseBody = JsonConvert.DeserializeObject<PipesDataModel>(success);
 
                 if (responseBody.statusCode != 200)
@@ -1127,6 +1124,9 @@ namespace PipeTracer.ViewModels.Popups
                 }
                 else
                 {
+                    Tube.HasCorrectedLength = true;
+                    await TallyPageViewModel.Tally.FillTubesWithCloudData_Azure(new List<Tube>() { Tube }, true);
+                    await TallyPageViewModel.Tally.UpdateTube(Tube);
                     taskSource.TrySetResult(true);
                 }
             }, async (error) =>
@@ -1189,7 +1189,7 @@ namespace PipeTracer.ViewModels.Popups
                 MULValue = UnitsSystems.Instance.ConvertToSystemUnits(
                     double.Parse(NewMakeUpLoss, System.Globalization.CultureInfo.InvariantCulture), 
                     MULCodeField.GetUnit().Id, 
-                    MULCodeField.GetUnitsSystemToUse()).ToString();
+                    MULCodeField.GetUnitsSystemToUse()).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if ((!string.IsNullOrEmpty(MakeUpLossBottom)))
@@ -1199,16 +1199,12 @@ namespace PipeTracer.ViewModels.Popups
                 MULValueBottom = UnitsSystems.Instance.ConvertToSystemUnits(
                     double.Parse(MakeUpLossBottom, System.Globalization.CultureInfo.InvariantCulture),
                     MULCodeField.GetUnit().Id,
-                    MULCodeField.GetUnitsSystemToUse()).ToString();
+                    MULCodeField.GetUnitsSystemToUse()).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             newLength = newLength.Replace(".", "").PadLeft(5, '0');
-            await WSClient.EventUpdate_Azure(newLength, Tube.Id, isRethreading, NewConnection.Code, ConnectionBottom.Code, ConfigurationEndTop.Code, ConfigurationEndBottom.Code, MULValue.ToString (), MULValueBottom.ToString (), "", "", "", "", location.Latitude.ToString (), location.Longitude.ToString(), async (success) =>
+            await WSClient.EventUpdate_Azure(newLength, Tube.Id, isRethreading, NewConnection.Code, ConnectionBottom.Code, ConfigurationEndTop.Code, ConfigurationEndBottom.Code, MULValue.ToString (), MULValueBottom.ToString (), "", "", "", "", location.Latitude.ToString (System.Globalization.CultureInfo.InvariantCulture), location.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture), async (success) =>
             {
-                Tube.HasCorrectedLength = true;
-                await TallyPageViewModel.Tally.FillTubesWithCloudData_Azure(new List<Tube>() { Tube }, true);
-                await TallyPageViewModel.Tally.UpdateTube(Tube);
-                Rethreading_modified = isRethreading;
                 PipesDataModel responseBody = JsonConvert.DeserializeObject<PipesDataModel>(success);
 
                 if (responseBody.statusCode != 200)
@@ -1233,6 +1229,10 @@ namespace PipeTracer.ViewModels.Popups
                 }
                 else
                 {
+                    Tube.HasCorrectedLength = true;
+                    await TallyPageViewModel.Tally.FillTubesWithCloudData_Azure(new List<Tube>() { Tube }, true);
+                    await TallyPageViewModel.Tally.UpdateTube(Tube);
+                    Rethreading_modified = isRethreading;
                     taskSource.TrySetResult(true);
                 }
             }, async (error) =>
