@@ -286,9 +286,9 @@ namespace PipeTracer.ViewModels.Popups
             {
                 alrinorRead = alrinorRead.Replace(",", ".").Substring(0, 6);
                 double result;
-                if (double.TryParse(alrinorRead, out result) && result < 10)
+                if (double.TryParse(alrinorRead, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result) && result < 10)
                 {
-                    alrinorRead = result.ToString("F3");
+                    alrinorRead = result.ToString("F3", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 NewOvLenLengthValue = alrinorRead;
             });
@@ -297,9 +297,9 @@ namespace PipeTracer.ViewModels.Popups
             {
                 alrinorRead = alrinorRead.Replace(",", ".").Substring(0, 6);
                 double result;
-                if (double.TryParse(alrinorRead, out result) && result < 10)
+                if (double.TryParse(alrinorRead, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out result) && result < 10)
                 {
-                    alrinorRead = result.ToString("F3");
+                    alrinorRead = result.ToString("F3", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 NewOvLenLengthValue = alrinorRead;
             });
@@ -430,7 +430,7 @@ namespace PipeTracer.ViewModels.Popups
                 Logger.Info("UpdateDataTube()", "Ready to call OrderUpdate, FormerCode value: '"+ formerCode + "'");
                 await WSClient.OrderUpdate_Azure(formerCode, Tube.HeatNumber.OriginalData, AdditionalDataTube, newLength, Tube.Id, true,
                     Connection, string.Empty, string.Empty, string.Empty, MakeUpLoss, string.Empty, 
-                    Order,Item,ManufacturingNorm, RecommendedThreadCompound, location.Latitude.ToString(), location.Longitude.ToString(), async (success) =>
+                    Order,Item,ManufacturingNorm, RecommendedThreadCompound, location.Latitude.ToString(CultureInfo.InvariantCulture), location.Longitude.ToString(CultureInfo.InvariantCulture), async (success) =>
                 {
                     Logger.Info("UpdateDataTube()", "OrderUpdate_Azure success!");
                     var pipesDataUpdate = Newtonsoft.Json.JsonConvert.DeserializeObject<PipesDataModel>(success);
