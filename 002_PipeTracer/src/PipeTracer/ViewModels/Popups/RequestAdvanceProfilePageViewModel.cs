@@ -263,6 +263,7 @@ namespace PipeTracer.ViewModels.Popups {
         /// also shows pending advance profiles.
         /// </summary>
         public async void InitializeApp() {
+            try {
             string localUser = await WSClient.GetOutSystemUser((await AuthProvider.GetUserAsync(SessionToken.SESSION_TOKEN)).LocalId);
             _ = localUser.Replace("\"", "'");
             FirebaseUser.SetCurrentUser(JsonConvert.DeserializeObject<UserDataModel>(localUser).dataModel[0]);
@@ -326,14 +327,20 @@ namespace PipeTracer.ViewModels.Popups {
                 PipeTransformationEnable = true;
                 InspectionEnable = false;
             }
+            } catch (Exception ex) {
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
+            }
         }
 
         /// <summary>
         /// Requests the advance profile and shows a success message
         /// </summary>
         public async void SendRequest() {
+            try {
             string user = SessionToken.SESSION_TOKEN;
             if (string.IsNullOrEmpty(FirebaseUser.CurrentUser.ADVANCE_PROFILE_REQUIRED) || FirebaseUser.CurrentUser.ADVANCE_PROFILE_REQUIRED == "MATERIAL TRANSFORMATION" || FirebaseUser.CurrentUser.ADVANCE_PROFILE_REQUIRED == "INSPECTION") {
+                if (!IsURCGenerationCheck && !IsPipeTransformationCheck && !IsInspectionCheck)
+                    return;
                 if (IsURCGenerationCheck)
                     FirebaseUser.CurrentUser.ADVANCE_PROFILE_REQUIRED = "URC CREATION";
                 if (IsPipeTransformationCheck)
@@ -349,6 +356,9 @@ namespace PipeTracer.ViewModels.Popups {
             } else if (FirebaseUser.CurrentUser.ADVANCE_PROFILE_REQUIRED == "URC CREATION" && FirebaseUser.CurrentUser.ADVANCE_PROFILE_ASSIGNED == "") {
                 await _navigationService.GoBackAsync();
                 await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, "You have already require an advance profile.");
+            }
+            } catch (Exception ex) {
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
             }
         }
         /// <summary>
