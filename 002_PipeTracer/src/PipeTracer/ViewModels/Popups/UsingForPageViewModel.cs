@@ -120,6 +120,7 @@ namespace PipeTracer.ViewModels.Popups
         public UsingForPageViewModel(INavigationService navigationService, IStyleManager styleManager, IDialogService dialogService) : base(navigationService, styleManager)
         {
             _navigationService = navigationService;
+            _styleManager = styleManager;
             _dialogService = dialogService;
             ConfirmCommand = new Command(Confirm);
             AuthProvider = new FirebaseAuthProvider(new FirebaseConfig(Settings.GetString("FIREBASE_API_KEY")));
@@ -200,8 +201,10 @@ namespace PipeTracer.ViewModels.Popups
                 catch (Exception ex)
                 {
                     Logger.Error("Confirm", ex.Message);
+                    await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, ex.Message);
                 }
             }
+            IsBusy = false;
         }
         public class UsingForQuadebexUserList
         {
