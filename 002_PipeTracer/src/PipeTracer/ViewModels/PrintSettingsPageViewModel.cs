@@ -304,11 +304,20 @@ namespace PipeTracer.ViewModels
 
         private async void Confirm()
         {
-            Settings.Put("ZEBRA_SELECTED_FORMAT", _zebraFormatListSelected.Id.ToString());
+            if (_zebraFormatListSelected != null)
+            {
+                Settings.Put("ZEBRA_SELECTED_FORMAT", _zebraFormatListSelected.Id.ToString());
+            }
             Settings.Put("ZEBRA_PRINT_COPIES", _zebraPrintCopies.ToString());
             Settings.Put("ZEBRA_SELECTED_PRINT_TYPE", _zebraPrintTypeSelectedSegment.ToString());
-            Settings.Put("REA_JET_SELECTED_FORMAT", _reaJetFormatListSelected.Id.ToString());
-            Settings.Put("REA_JET_FONT", _reaJetFontListSelected.Id.ToString());
+            if (_reaJetFormatListSelected != null)
+            {
+                Settings.Put("REA_JET_SELECTED_FORMAT", _reaJetFormatListSelected.Id.ToString());
+            }
+            if (_reaJetFontListSelected != null)
+            {
+                Settings.Put("REA_JET_FONT", _reaJetFontListSelected.Id.ToString());
+            }
             Settings.Put("CYNENIA_POWER_WRITE", CYNENIAWritePower.ToString());
             Settings.Put("RFID_SELECTED_USER_BANK", MemoryBankSelectedsegment.ToString());
             await _navigationService.GoBackAsync();
