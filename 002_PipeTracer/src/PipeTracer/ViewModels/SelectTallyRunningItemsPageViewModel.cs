@@ -192,7 +192,7 @@ namespace PipeTracer.ViewModels
                 if (ReverseJoint)
                 {
                     ordered.AddRange(item.Where(t => !t.IsStandHeader));
-                    ordered.Add(item.First(t => t.IsStandHeader));
+                    ordered.AddRange(item.Where(t => t.IsStandHeader).Take(1));
                 }
                 else
                     ordered.AddRange(item.Reverse());
