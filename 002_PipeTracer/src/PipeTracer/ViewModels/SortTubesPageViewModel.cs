@@ -213,6 +213,8 @@ namespace PipeTracer.ViewModels
                 int actualSubAssemblyPosition = Tubes.IndexOf(subAssembly);
 
                 List<Tube> accesories = GetAccesoriesBySubAssembly(subAssembly.Id);
+                if (accesories.Count == 0)
+                    continue;
                 int newSubAssemblyPosition = Tubes.IndexOf(accesories.First());
 
                 if (newSubAssemblyPosition == -1)
