@@ -105,7 +105,7 @@ namespace PipeTracer.ViewModels
 
             TubesList.RemoveAll(x => x.IsSurplus);
 
-            ReindexTubes();
+            await ReindexTubesAsync();
 
             FinishProcessTubes();
 
@@ -473,8 +473,9 @@ namespace PipeTracer.ViewModels
             }
             catch (Exception ex)
             {
+                _dynamicFields.Clear();
                 await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention,
-                   SecureHttpConstants.NetworkConnectionError);
+                   ex.Message);
                 Logger.Error("LoadDynamicAttributes", ex.Message);
             }
         }
