@@ -46,8 +46,7 @@ namespace PipeTracer.ViewModels
 					if (Guid.TryParse(tube.Dataset, out Guid guidValue))
 					{
 						await RefreshCloudData();
-						var TubeSearch = TubesList.FirstOrDefault(t => t.Id == tube.Id);
-						return !IsGuid(TubeSearch.Dataset);
+						return TubesList.All(t => !String.IsNullOrWhiteSpace(t.Dataset) && !IsGuid(t.Dataset));
 					}
 				}
 			}
@@ -77,7 +76,7 @@ namespace PipeTracer.ViewModels
 					var tubesIds = TubeUtils.GetTubeIds(tubes);
 					foreach (var urcItem in tubesIds)
 					{
-						string subaAssemblyTag = dataSetData?.dataModel?.First().urc == urcItem ? dataSetData?.dataModel?.FirstOrDefault()?.dataSet_merge : null;
+						string subaAssemblyTag = dataSetData?.dataModel?.FirstOrDefault(x => x.urc == urcItem)?.dataSet_merge;
 						if(subaAssemblyTag != null && Code.GetCodeVersion(subaAssemblyTag) == "014")
 						{
 							await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Label_urc_already_subassembly);
