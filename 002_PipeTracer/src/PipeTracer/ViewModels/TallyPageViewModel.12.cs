@@ -95,8 +95,9 @@ namespace PipeTracer.ViewModels
             }
             catch (Exception e)
             {
-                Logger.Error("TallyPageViewModel", $"AddRepairAndRethreadingTube");
+                Logger.Error("TallyPageViewModel", $"AddRepairAndRethreadingTube: {e.Message}");
                 Plugin.FirebaseCrashlytics.CrossFirebaseCrashlytics.Current.RecordException(e);
+                await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, e.Message);
             }
         }
         #endregion
@@ -128,13 +129,14 @@ namespace PipeTracer.ViewModels
                     var urcList = TubeUtils.GetTubeIds(tubes);
                     foreach (var urcItem in urcList)
                     {
-                        if (pipedata.dataModel?.First().urc == urcItem && Code.GetCodeVersion(pipedata.dataModel?.FirstOrDefault().dataSet_merge) == "014")
+                        var urcRecord = pipedata?.dataModel?.FirstOrDefault(x => x.urc == urcItem);
+                        if (urcRecord != null && Code.GetCodeVersion(urcRecord.dataSet_merge) == "014")
                         {
                             await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Label_urc_already_subassembly);
                             return null;
                         }
 
-                        string suba_id = pipedata.dataModel?.FirstOrDefault(x => x.urc == urcItem)?.additionalData?.FirstOrDefault(x => x.additionalDataName == "suba_id")?.additionalDataValue;
+                        string suba_id = urcRecord?.additionalData?.FirstOrDefault(x => x.additionalDataName == "suba_id")?.additionalDataValue;
                         if (!string.IsNullOrEmpty(suba_id))
                         {
                             await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, string.Format(URC_BELONGS_SUBA, suba_id));
@@ -147,24 +149,24 @@ namespace PipeTracer.ViewModels
             }
             catch (InvalidVersionException e)
             {
-                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
+                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", e.Message);
                 throw;
             }
             catch (InvalidCodeException e)
             {
-                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
+                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", e.Message);
                 throw;
             }
             catch (IgnoreCodeException e)
             {
-                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
+                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", e.Message);
             }
             catch (Exception e)
             {
-                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
+                FirebaseLogger.SendReadErrorEvent(dataset, e.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", e.Message);
                 throw new Exception(LenguageResource.Text_wrong_code_field);
             }
