@@ -297,7 +297,7 @@ namespace PipeTracer.ViewModels
                 {
                     message = tubes[0].JointNumber > 0 ? $"{LenguageResource.TubeNumberIsEqual} Jt#{tubes[0].JointNumber}." : "";
                     if (Tally.Type.Equals(PipeTracerShared.RepositoryPaths.PATH_TALLY_OUT_FOR_BROACHING) &&
-                        TubesList[1].IsStandHeader)
+                        TubesList.Count > 2 && TubesList[1].IsStandHeader)
                     {
                         message = $"{LenguageResource.JointNumberMessage} Jt#{TubesList[2].JointNumber}";
                     }
@@ -378,7 +378,7 @@ namespace PipeTracer.ViewModels
                     number1 = TubesList[0].JointNumber;
                     number2 = TubesList[1].JointNumber;
 
-                    if (TubesList[1].IsStandHeader) // If second tube it's a stand..
+                    if (TubesList.Count > 2 && TubesList[1].IsStandHeader) // If second tube it's a stand..
                     {
                         number2 = TubesList[2].JointNumber; // ...take third one.
                     }
