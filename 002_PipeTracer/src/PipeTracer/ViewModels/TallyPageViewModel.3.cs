@@ -186,7 +186,7 @@ namespace PipeTracer.ViewModels
                     iosNavigationParams.Add("ReloadTallyView", this);
                     await _navigationService.NavigateAsync("HomePage", iosNavigationParams);
                 }
-                await Task.Run(LoadTubesData);
+                await LoadTubesData();
             }
             if (parameters.ContainsKey("TubesToImport"))
             {
@@ -317,7 +317,7 @@ namespace PipeTracer.ViewModels
                         await _navigationService.NavigateAsync("OrderJoinNumberSubassemblyPage", navigationParams);
                     }
 
-                    ReindexTubes();
+                    await ReindexTubesAsync();
                     FillGeneralTubeList();
                     CalculateTotals();
                 }
@@ -685,8 +685,10 @@ namespace PipeTracer.ViewModels
                 Directory.CreateDirectory(templatesFolder);
             }
 
-            var stream = typeof(TallyPageViewModel).GetTypeInfo().Assembly.GetManifestResourceStream("PipeTracer.Resources.files.template_baptizer.csv");
-            CopyStream(stream, copyToPath);
+            using (var stream = typeof(TallyPageViewModel).GetTypeInfo().Assembly.GetManifestResourceStream("PipeTracer.Resources.files.template_baptizer.csv"))
+            {
+                CopyStream(stream, copyToPath);
+            }
             var request = new ShareFileRequest
             {
                 Title = "Send template .csv baptizer",
