@@ -30,7 +30,7 @@ namespace PipeTracer.ViewModels
                 return;
             }
             var allTallyRunnings = DbAdapter.Instance.GetAllTallyRunningArchivedByType(Tally.Id, ((TallyRunning)Tally).TallyRunningTypesToImportAllowed());
-            if (!allTallyRunnings.Any(x => x.Tubes_by_Stand == ((TallyRunning)Tally).Tubes_by_Stand) && allTallyRunnings is null)
+            if (allTallyRunnings is null || !allTallyRunnings.Any(x => x.Tubes_by_Stand == ((TallyRunning)Tally).Tubes_by_Stand))
             {
                 await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_tally_running_not_found_any);
                 return;
@@ -83,6 +83,10 @@ namespace PipeTracer.ViewModels
                 if (result.Count == 0 || result.Where(item => item.Status == false).Any())
                 {
                     IsBusy = false;
+                    if (result.Count == 0)
+                    {
+                        result.Add(new DataFileCsvBaptizer { Status = false, Observation = "File is empty." });
+                    }
                     if (result.Where(item => item.Status == false).Count() >= 10)
                     {
                         await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_more_10_errors_load_file_baptizer);
@@ -96,10 +100,6 @@ namespace PipeTracer.ViewModels
                             sms += item.Observation + "\n";
                         }
                         await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, sms);
-                    }
-                    if (result.Count == 0)
-                    {
-                        result.Add(new DataFileCsvBaptizer { Status = false, Observation = "File is empty." });
                     }
                     return;
                 }
@@ -201,7 +201,7 @@ namespace PipeTracer.ViewModels
 
                 Tally.CheckTubesDifferencesWithMaterialReference(TubesList.Concat(SurplusList).ToList(), ReferenceTube);
             }
-            ReindexTubes();
+            await ReindexTubesAsync();
             IsRearrangeEnabled = SurplusList.Count == 0;
             FillGeneralTubeList();
             CalculateTotals();
