@@ -27,7 +27,7 @@ namespace PipeTracer.ViewModels
         {
             if (TubesList.GroupBy(t => t.GetURCinAllVariables()).Any(g => g.Count() > 1) || SurplusList.GroupBy(t => t.GetURCinAllVariables()).Any(g => g.Count() > 1))
             {
-                List<Tube> repeatedTubes = TubesList.GroupBy(t => t.GetURCinAllVariables()).Where(g => g.Count() > 1).SelectMany(g => g).ToList().GroupBy(t => t.GetURCinAllVariables()).Select(g => g.First()).ToList();
+                List<Tube> repeatedTubes = TubesList.GroupBy(t => t.GetURCinAllVariables()).Where(g => g.Count() > 1).Concat(SurplusList.GroupBy(t => t.GetURCinAllVariables()).Where(g => g.Count() > 1)).SelectMany(g => g).ToList().GroupBy(t => t.GetURCinAllVariables()).Select(g => g.First()).ToList();
                 if (!repeatedTubes.Any(t => string.IsNullOrEmpty(t.GetURCinAllVariables())))
                 {
                     string repeatedURCs = string.Join(", ", repeatedTubes.Select(t => t.GetURCinAllVariables()));
@@ -216,6 +216,7 @@ namespace PipeTracer.ViewModels
             catch (Exception ex)
             {
                 Logger.Error("SendTallyToCloud", ex.Message);
+                throw new SendTallyCloudException();
             }
         }
         private async Task<TallySendRequest> GenerateTallyToSendCloud()
@@ -290,10 +291,17 @@ namespace PipeTracer.ViewModels
 
             _ = ThreadPool.QueueUserWorkItem(async o =>
             {
-                var isSaved = await SaveOnCloudAsync();
+                try
+                {
+                    var isSaved = await SaveOnCloudAsync();
 
-                if (isSaved)
-                    await ArchiveTally();
+                    if (isSaved)
+                        await ArchiveTally();
+                }
+                catch (SendTallyCloudException)
+                {
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.TallyErrorSendingCloud);
+                }
             });
         }
 
@@ -329,7 +337,7 @@ namespace PipeTracer.ViewModels
             {
                 if (error)
                 {
-                    FirebaseLogger.SendArchiveTallyEvent("Error " + error.ToString(), Tally.Type, TubesList.ToList().Count.ToString(), Tally.Name);
+                    FirebaseLogger.SendArchiveTallyEvent("Error " + result, Tally.Type, TubesList.ToList().Count.ToString(), Tally.Name);
                     if (!_activityIsPaused)
                     {
                         await Task.Delay(100);
@@ -357,8 +365,8 @@ namespace PipeTracer.ViewModels
                                 if(Tally.DateCreated < DateTime.Now.AddDays(-1))
                                 {
                                     var oldTallyMessage = LenguageResource.LabelTallyCreateDateOld;
-                                    var rig = Tally.ContextData.FirstOrDefault(c => c.Name == "Rig").Value;
-                                    var well = Tally.ContextData.FirstOrDefault(c => c.Name == "Well").Value;
+                                    var rig = Tally.ContextData.Where(c => c.Name == "Rig").Select(c => c.Value).FirstOrDefault();
+                                    var well = Tally.ContextData.Where(c => c.Name == "Well").Select(c => c.Value).FirstOrDefault();
                                     var description = $"Rig: {rig}\nWell: {well}\nDate: {Tally.DateCreated}";
                                     if(string.IsNullOrEmpty(rig) || string.IsNullOrEmpty(well))
                                         description = $"Date: {Tally.DateCreated}";
@@ -401,18 +409,25 @@ namespace PipeTracer.ViewModels
                                         }
                                         else
                                         {
-                                            await Share.RequestAsync(new ShareFileRequest
+                                            try
                                             {
-                                                Title = "Share Files Quadebex Pipe Tracer",
-                                                File = new ShareFile(ViewModelBase._filePath, "/")
-                                            });
+                                                await Share.RequestAsync(new ShareFileRequest
+                                                {
+                                                    Title = "Share Files Quadebex Pipe Tracer",
+                                                    File = new ShareFile(ViewModelBase._filePath, "/")
+                                                });
+                                            }
+                                            catch (Exception exception)
+                                            {
+                                                Logger.Error("ShareFile", exception.Message);
+                                            }
                                         }
                                     }
                                     else if (Xamarin.Forms.Device.RuntimePlatform == "Android")
                                     {
                                         try
                                         {
-                                            var recipients = new List<string> { Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS") };
+                                            var recipients = new List<string>(Settings.GetString("DEFAULT_SEND_MAIL_ADDRESS").Split(','));
                                             var message = new Xamarin.Essentials.EmailMessage
                                             {
                                                 To = recipients,
