@@ -102,7 +102,7 @@ namespace PipeTracer.ViewModels
                     }
 
                     FillGeneralTubeList();
-                    ReindexTubes();
+                    await ReindexTubesAsync();
                     CalculateTotals();
                     MarkAllTubes = false;
 
@@ -114,6 +114,11 @@ namespace PipeTracer.ViewModels
         }
 
         private async void ReindexTubes()
+        {
+            await ReindexTubesAsync();
+        }
+
+        private async Task ReindexTubesAsync()
         {
             List<Tube> tubes = TubesList.ToList();
             Dictionary<string, int> modifiedTubes = new Dictionary<string, int>();
@@ -306,7 +311,7 @@ namespace PipeTracer.ViewModels
         private async void OpenTubeDetail(Tube tube)
         {
             IsBusy = true;
-            string lastTubeURC = TubesList.LastOrDefault().Id;
+            string lastTubeURC = TubesList.LastOrDefault()?.Id;
 
             NavigationParameters p = new NavigationParameters
             {
@@ -320,7 +325,7 @@ namespace PipeTracer.ViewModels
 
         private async Task ChangeInformationLength()
         {
-            await Task.Run(() =>
+            await MainThread.InvokeOnMainThreadAsync(() =>
             {
                 ContextData.IsRnLengthPrimaryType = !ContextData.IsRnLengthPrimaryType;
                 ContextData.TotalRnOvLengthTitle = ContextData.IsRnLengthPrimaryType ? LenguageResource.LabelRunningLengthShort : LenguageResource.LabelOverallLengthShort;
