@@ -81,7 +81,7 @@ namespace PipeTracer.ViewModels
             {
                 int jn = NextJointNumber;
 
-                TubesList.Where(t => string.IsNullOrEmpty(t.SubAssemblyId)).Reverse().ForEach(async tube =>
+                foreach (Tube tube in TubesList.Where(t => string.IsNullOrEmpty(t.SubAssemblyId)).Reverse().ToList())
                 {
                     if (DirectionJointNumber.Equals("Up"))
                     {
@@ -105,7 +105,7 @@ namespace PipeTracer.ViewModels
                     }
 
                     await Tally.UpdateTube(tube);
-                });
+                }
             }
         }
 
@@ -343,6 +343,11 @@ namespace PipeTracer.ViewModels
 
                 List <PrintConnection> printConnections = DbAdapter.Instance.GetPrinterConnections();
                 _selectedPrintConnection = printConnections.Where(device => device.Id.Equals(Settings.GetString("SELECTED_PRINTER"))).FirstOrDefault();
+                if (_selectedPrintConnection == null)
+                {
+                    ShowPrintResult(false);
+                    return;
+                }
                 
                 switch (_selectedPrintConnection.PrinterType)
                 {
@@ -460,11 +465,12 @@ namespace PipeTracer.ViewModels
             try
             {
                 List<Tube> tubes = TubesList.Where(x => x.IsMarked).ToList();
-                bool success = false;
+                bool success = tubes.Count > 0;
                 foreach (Tube tube in tubes)
                 {
-                    success = await PipeTracerShared.ReaJet.REAJetHandler.Instance.Print(new List<Tube> { tube});
-                    tube.IsPrinted = success;
+                    bool printed = await PipeTracerShared.ReaJet.REAJetHandler.Instance.Print(new List<Tube> { tube});
+                    tube.IsPrinted = printed;
+                    success &= printed;
                 }
 
                 ShowPrintResult(success);
@@ -490,11 +496,12 @@ namespace PipeTracer.ViewModels
 
                 tubesToPrint.RemoveAll(tube => tube.SubAssemblyId != string.Empty && !tube.IsSubAssembly);
 
-                bool success = false;
+                bool success = tubesToPrint.Count > 0;
                 foreach (Tube tube in tubesToPrint)
                 {
-                    success = await EBSHandler.Instance.Print(tube);
-                    tube.IsPrinted = success;
+                    bool printed = await EBSHandler.Instance.Print(tube);
+                    tube.IsPrinted = printed;
+                    success &= printed;
                 }
 
                 ShowPrintResult(success);
