@@ -20,6 +20,7 @@ using RedCorners;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
@@ -153,14 +154,15 @@ namespace PipeTracer.ViewModels
                 TubesList.InsertRange(maxTubeIndex, stand);
                 StandNumber = GetNextStandNumber();
                 selectedItems.Clear();
-                ReindexTubes();
+                await ReindexTubesAsync();
                 FillGeneralTubeList();
                 ContextData.StandsCount = TubesList.Where(x => x.IsStandHeader).ToList().Count;
                 BuildPipeStandsCountText();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                IsBusy = false;
+                throw;
             }
             IsBusy = false;
         }
@@ -256,8 +258,8 @@ namespace PipeTracer.ViewModels
                 });
                 if ((standHeaderOverallLength != actualTotalOverallLength) || (standHeaderRunningLength != actualTotalRunningLength))
                 {
-                    standHeaderTube.OverallLengthField.SetData("" + actualTotalOverallLength);
-                    standHeaderTube.RunningLengthField.SetData("" + actualTotalRunningLength);
+                    standHeaderTube.OverallLengthField.SetData(actualTotalOverallLength.ToString(CultureInfo.InvariantCulture));
+                    standHeaderTube.RunningLengthField.SetData(actualTotalRunningLength.ToString(CultureInfo.InvariantCulture));
                     await Tally.UpdateTube(standHeaderTube);
                 }
             }
@@ -309,7 +311,10 @@ namespace PipeTracer.ViewModels
             IsBusy = true;
             _lastKeyDownDetected = DateTime.Now;
             ToggleKeyTimer(true);
-            _currentCodeDetected += ((char)unicodeChar).ToString();
+            lock (syncLock)
+            {
+                _currentCodeDetected += ((char)unicodeChar).ToString();
+            }
             _keyDownTimer.Interval = 500;
         }
         private void InitializeKeyDownDetectorTimer()
@@ -326,8 +331,11 @@ namespace PipeTracer.ViewModels
                 {
                     _lastKeyDownDetected = DateTime.Now;
                     ToggleKeyTimer(false);
-                    _lastCodeDetected = _currentCodeDetected;
-                    _currentCodeDetected = string.Empty;
+                    lock (syncLock)
+                    {
+                        _lastCodeDetected = _currentCodeDetected;
+                        _currentCodeDetected = string.Empty;
+                    }
                     if (_lastCodeDetected.Length > 0)
                     {
                         Logger.Info("ProcessReadResult DPM", _lastCodeDetected);
