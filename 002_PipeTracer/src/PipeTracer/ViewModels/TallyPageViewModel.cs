@@ -943,7 +943,7 @@ namespace PipeTracer.ViewModels
                     return;
                 }
 
-                _isRearrangeEnabled = SurplusList.Count == 0;
+                _isRearrangeEnabled = value;
                 RaisePropertyChanged();
             }
         }
