@@ -740,6 +740,7 @@ namespace PipeTracer.ViewModels
                         if (response)
                         {
                             DownloadFile(Tube.RunningManual);
+                            return;
                         }
                     }
                     OpenDocument(Tube.RunningManual.LocalFilePath);
@@ -801,6 +802,7 @@ namespace PipeTracer.ViewModels
                 {
                     if (Tube.Dataset.Contains("-") && (Tube.Manual || Tube.Dataset.Length <= 12))
                     {
+                        callCount = 0;
                         await _dialogService.ShowOkDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_dataset_not_found);
                         return;
                     }
@@ -832,6 +834,11 @@ namespace PipeTracer.ViewModels
         {
             List<PrintConnection> printers = DbAdapter.Instance.GetPrinterConnections();
             _selectedPrintConnection = printers.Where(device => device.Id.Equals(Settings.GetString("SELECTED_PRINTER"))).FirstOrDefault();
+            if (_selectedPrintConnection == null)
+            {
+                ShowPrintResult(false);
+                return;
+            }
             switch (_selectedPrintConnection.PrinterType) {
                 case PrintDeviceTypes.ZebraPrinter:
                     PrintWithZebra();
@@ -978,7 +985,7 @@ namespace PipeTracer.ViewModels
                 CreatedByApp = "PipeTracer",
                 CreatedByGroupID = FirebaseUser.CurrentUser.GROUP_ASSIGNED,
                 CreatedByUser = FirebaseUser.CurrentUser.EMAIL,
-                CreatedByLocation = $"{location.Latitude},{location.Longitude}",
+                CreatedByLocation = $"{location.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},{location.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture)}",
                 CreatedByImei = CrossDeviceInfo.Current.Id,
                 CreatedDateUtcPT = today,
                 AdditionalData = new List<AdditionalDatum>()
