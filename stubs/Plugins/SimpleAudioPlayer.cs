@@ -7,6 +7,7 @@ namespace Plugin.SimpleAudioPlayer
 {
     public interface ISimpleAudioPlayer : IDisposable
     {
+        event EventHandler PlaybackEnded;
         bool Load(Stream audioStream);
         void Play();
     }
@@ -19,6 +20,8 @@ namespace Plugin.SimpleAudioPlayer
     internal class SimpleAudioPlayerImplementation : ISimpleAudioPlayer
     {
         byte[] sound;
+
+        public event EventHandler PlaybackEnded;
 
         public bool Load(Stream audioStream)
         {
@@ -37,6 +40,7 @@ namespace Plugin.SimpleAudioPlayer
         {
             if (sound != null)
                 Console.WriteLine($"[audio] play ({sound.Length} bytes)");
+            PlaybackEnded?.Invoke(this, EventArgs.Empty);
         }
 
         public void Dispose()

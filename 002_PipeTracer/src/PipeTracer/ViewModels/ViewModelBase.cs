@@ -230,9 +230,15 @@ namespace PipeTracer.ViewModels
             if (!IsBusy)
             {
                 IsBusy = true;
-                await Task.Delay(500);
-                await method.Invoke().ConfigureAwait(false);
-                IsBusy = false;
+                try
+                {
+                    await Task.Delay(500);
+                    await method.Invoke().ConfigureAwait(false);
+                }
+                finally
+                {
+                    IsBusy = false;
+                }
             }
         }
 
@@ -440,24 +446,24 @@ namespace PipeTracer.ViewModels
             }
             catch (InvalidVersionException iv)
             {
-                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, iv.Message, ScanMethodSelected.Name, tubes.First().UniqueRefCode.ToString());
+                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, iv.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", iv.Message);
                 throw;
             }
             catch (InvalidCodeException ice)
             {
-                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, ice.Message, ScanMethodSelected.Name, tubes.First().UniqueRefCode.ToString());
+                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, ice.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", ice.Message);
                 throw;
             }
             catch (IgnoreCodeException ici)
             {
-                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, ici.Message, ScanMethodSelected.Name, tubes.First().UniqueRefCode.ToString());
+                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, ici.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", ici.Message);
             }
             catch (Exception e)
             {
-                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, e.Message, ScanMethodSelected.Name, tubes.First().UniqueRefCode.ToString());
+                PipeTracerShared.Services.FirebaseLogger.SendReadErrorEvent(data, e.Message, ScanMethodSelected?.Name, tubes.FirstOrDefault()?.UniqueRefCode.ToString());
                 Logger.Error("ProcessReadResult", e.Message);
             }
 
@@ -475,6 +481,7 @@ namespace PipeTracer.ViewModels
                     string beep = isError ? "beep-error.mp3" : "beep-ok.mp3";
                     Stream audioStream = assembly.GetManifestResourceStream($"{nameof(PipeTracer)}.Resources.Audios.{beep}");
                     var player = CrossSimpleAudioPlayer.CreateSimpleAudioPlayer();
+                    player.PlaybackEnded += (s, e) => player.Dispose();
                     player.Load(audioStream);
                     player.Play();
                     audioStream.Close();
@@ -851,10 +858,11 @@ namespace PipeTracer.ViewModels
                 {
                     //Load from local assets folder
                     var assembly = typeof(AdvanceSettingsPageViewModel).GetTypeInfo().Assembly;
-                    Stream stream = assembly.GetManifestResourceStream($"{nameof(PipeTracer)}.{fileName}");
-
                     MemoryStream memoryStream = new MemoryStream();
-                    stream.CopyTo(memoryStream);
+                    using (Stream stream = assembly.GetManifestResourceStream($"{nameof(PipeTracer)}.{fileName}"))
+                    {
+                        stream.CopyTo(memoryStream);
+                    }
 
                     await DependencyService.Get<IPDFSaveAndOpen>().SaveAndOpenFile("Pipe_Tracer_User_Manual.pdf", "application/pdf", memoryStream);
                 }
