@@ -151,6 +151,10 @@ namespace PipeTracer.Tests
             SapOrdersOnCloud(SapOrders);
             YardTally("LabelOutboundTally");
             _app.Do("tap " + T("LabelYes"));
+            // A code with an empty order is refused with the scan error and fills no order field.
+            string refused = Scan(T("LabelThirdPartyYard"), "DOC1,,10");
+            Assert.Contains(T("ThirdPartyScanCodeError"), refused);
+            Assert.DoesNotContain("DOC1", _app.Do("tap btnOk"));
             string scanned = Scan(T("LabelThirdPartyYard"), "DOC-9, 3000123, 10");
             Assert.Contains("\"DOC-9\"", scanned);
             _app.Do("tap " + T("ButtonCreateTally"));

@@ -839,39 +839,46 @@ namespace PipeTracer.ViewModels
 
         private async void SetScannResultToProperty(string data)
         {
-            if (data.Equals("NO READ")) //COGNEX
+            try
             {
-                return;
+                if (data.Equals("NO READ")) //COGNEX
+                {
+                    return;
+                }
+
+                await PlayOkSound(false);
+
+                switch (ContextDataToScann)
+                {
+                    case nameof(ContextData.UnitName):
+                        ContextData.UnitName.Value = data;
+                        break;
+                    case nameof(ContextData.FinalLocation):
+                        ContextData.FinalLocation.Value = data;
+                        break;
+                    case nameof(ContextData.DestinationName):
+                        ContextData.DestinationName.Value = data;
+                        break;
+                    case "OriginalLocation":
+                        ContextData.OriginLocation.Value = data;
+                        break;
+                    case nameof(ContextData.OrderItem):
+                        ContextData.OrderItem.Value = data;
+                        break;
+                    case "MaterialReference":
+                        await BuildMaterialReference(_dialogService, data, null);
+                        break;
+                    case "ThirdParty":
+                        if (!await ParseThirdPartyForm(data))
+                        {
+                            await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.ThirdPartyScanCodeError);
+                        }
+                        break;
+                }
             }
-
-            await PlayOkSound(false);
-
-            switch (ContextDataToScann)
+            catch (Exception)
             {
-                case nameof(ContextData.UnitName):
-                    ContextData.UnitName.Value = data;
-                    break;
-                case nameof(ContextData.FinalLocation):
-                    ContextData.FinalLocation.Value = data;
-                    break;
-                case nameof(ContextData.DestinationName):
-                    ContextData.DestinationName.Value = data;
-                    break;
-                case "OriginalLocation":
-                    ContextData.OriginLocation.Value = data;
-                    break;
-                case nameof(ContextData.OrderItem):
-                    ContextData.OrderItem.Value = data;
-                    break;
-                case "MaterialReference":
-                    await BuildMaterialReference(_dialogService, data, null);
-                    break;
-                case "ThirdParty":
-                    if (!await ParseThirdPartyForm(data))
-                    {
-                        await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.ThirdPartyScanCodeError);
-                    }
-                    break;
+                PlayErrorSound();
             }
         }
 
@@ -907,10 +914,12 @@ namespace PipeTracer.ViewModels
                 return false;
             if (!sapOrderItem.All(char.IsDigit))
                 return false;
+            if (!int.TryParse(sapOrder, out var sapOrderValue) || !int.TryParse(sapOrderItem, out var sapOrderItemValue))
+                return false;
 
             ContextData.ShipmentDocument.Value = shipmentDocument;
-            ContextData.SapOrder.Value = int.Parse(sapOrder);
-            ContextData.SapOrderItem.Value = int.Parse(sapOrderItem);
+            ContextData.SapOrder.Value = sapOrderValue;
+            ContextData.SapOrderItem.Value = sapOrderItemValue;
 
             return true;
         }
