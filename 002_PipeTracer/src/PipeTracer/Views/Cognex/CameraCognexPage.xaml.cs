@@ -62,6 +62,10 @@ namespace PipeTracer.Views.Cognex
                         if (await Permissions.CheckStatusAsync<Permissions.Camera>() == PermissionStatus.Granted)
                             ConnectToScannerDevice();
                     }
+                    else
+                    {
+                        ConnectToScannerDevice();
+                    }
                 }
                 
                 Vm = BindingContext as ViewModels.Cognex.CameraCognexPageViewModel;
@@ -217,7 +221,8 @@ namespace PipeTracer.Views.Cognex
                  RequestCameraPermission();
             }
 
-            scannerControl.StartScanning();
+            if (ex == ScannerExceptions.Success)
+                scannerControl.StartScanning();
         }
 
         private async void RequestCameraPermission()
