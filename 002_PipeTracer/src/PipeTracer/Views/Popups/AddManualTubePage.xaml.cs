@@ -49,10 +49,10 @@ namespace PipeTracer.Views.Popups
         {
             if ((sender as Entry)?.Text?.Length > 0)
             {
-                UrcField.IsEnabled = false;
                 UrcField.Text = "";
-                ReferenceField.IsEnabled = false;
                 ReferenceField.Text = "";
+                UrcField.IsEnabled = false;
+                ReferenceField.IsEnabled = false;
                 return;
             }
             if (HasToEnableUrcField())
@@ -79,10 +79,10 @@ namespace PipeTracer.Views.Popups
 
         private bool HasToEnableUrcField()
         {
-            bool ovLength = OvLengthField.Text?.Length == 0;
-            bool rnLength = RnLengthField.Text?.Length == 0;
-            bool odField = ODField.Text?.Length == 0;
-            bool formerCode = FormerCodeField.Text?.Length == 0;
+            bool ovLength = string.IsNullOrEmpty(OvLengthField.Text);
+            bool rnLength = string.IsNullOrEmpty(RnLengthField.Text);
+            bool odField = string.IsNullOrEmpty(ODField.Text);
+            bool formerCode = string.IsNullOrEmpty(FormerCodeField.Text);
 
             return ovLength && rnLength && odField && formerCode;
         }
