@@ -187,7 +187,8 @@ namespace PipeTracer.Tests
             using var config = new RemoteConfig("NO");
             string email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
             ExternalLogIn();
-            Register("Bob Example", email, "Secret-456", "tap GroupIdCheckBox", "type GroupIdCustomEntry G-OLD");
+            // The user first ticks manual approval, then changes to the group id.
+            Register("Bob Example", email, "Secret-456", "tap ManualApprovalCheckBox", "tap GroupIdCheckBox", "type GroupIdCustomEntry G-OLD");
             Assert.Contains("Group is not valid.", WaitFor("Group is not valid."));
             string screen = Do("tap Ok");
             Assert.Contains("== RegisterExternalUsersPage ==", screen);

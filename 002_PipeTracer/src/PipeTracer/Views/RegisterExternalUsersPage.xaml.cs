@@ -16,19 +16,19 @@ namespace PipeTracer.Views
 			QuadebexRefEmailCustomEntry.Text = string.Empty;
 			GroupIdCustomEntry.Text = string.Empty;
 
-			if (ManualApprovalCheckBox.IsChecked)
+			if (e.Value && sender == ManualApprovalCheckBox)
 			{
 				GroupIdCheckBox.IsChecked = false;
 				QuadebexRefEmailCheckBox.IsChecked = false;
 			}
 
-			if (GroupIdCheckBox.IsChecked)
+			if (e.Value && sender == GroupIdCheckBox)
 			{
 				ManualApprovalCheckBox.IsChecked = false;
 				QuadebexRefEmailCheckBox.IsChecked = false;
 			}
 
-			if (QuadebexRefEmailCheckBox.IsChecked)
+			if (e.Value && sender == QuadebexRefEmailCheckBox)
 			{
 				ManualApprovalCheckBox.IsChecked = false;
 				GroupIdCheckBox.IsChecked = false;
