@@ -173,11 +173,9 @@ namespace PipeTracer.Views
             Xamarin.Forms.View view = (Xamarin.Forms.View)sender;
             Tube tube = (Tube)view.BindingContext;
             Grid grid = (Grid)view.Parent;
-            StackLayout container = (StackLayout)grid.Parent;
-            StackLayout father = (StackLayout)container.Parent;
-            Grid fatherCenter = (Grid)father.Parent;
-            Frame framefather = (Frame)fatherCenter.Parent;
-            var entry = (Entry)framefather.Children.Where(x => x.StyleId == "StandSequentialEntry").FirstOrDefault();
+            var entry = grid.Children.OfType<Grid>().SelectMany(g => g.Children).OfType<StackLayout>()
+                .SelectMany(s => s.Children).OfType<Frame>().Select(f => f.Content).OfType<Entry>()
+                .Where(x => x.StyleId == "StandSequentialEntry").FirstOrDefault();
             entry.Unfocus();
         }
 
@@ -198,13 +196,12 @@ namespace PipeTracer.Views
                 entry.Text = entry.Text.Trim();
             if (entry.Text != sequential)
             {
-                Grid grid = (Grid)entry.Parent;
-                Frame frame = (Frame)grid.Parent;
+                Frame frame = (Frame)entry.Parent;
                 StackLayout stack = (StackLayout)frame.Parent;
                 Grid secundaryGrid = (Grid)stack.Parent;
                 Grid mainGrid = (Grid)secundaryGrid.Parent;
-                StackLayout stackContainer = (StackLayout)mainGrid.Parent;
-                var header = (StackLayout)stackContainer.Children.Where(x => x.StyleId == "HeaderStack").FirstOrDefault();
+                StackLayout stackContainer = mainGrid.Parent as StackLayout;
+                var header = (StackLayout)stackContainer?.Children.Where(x => x.StyleId == "HeaderStack").FirstOrDefault();
             }
 
             sequential = null;
