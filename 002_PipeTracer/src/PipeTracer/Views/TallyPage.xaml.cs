@@ -140,7 +140,7 @@ namespace PipeTracer.Views
 
             if (property != null)
             {
-                ((property.GetValue(sender) as ITemplatedItemsList<Cell>).FirstOrDefault() as ViewCell).ForceUpdateSize();
+                ((property.GetValue(sender) as ITemplatedItemsList<Cell>).FirstOrDefault(c => c.BindingContext == tube) as ViewCell).ForceUpdateSize();
             }
         }
 
