@@ -23,13 +23,13 @@ namespace PipeTracerShared.EBS
 
 		public override bool Equals(object obj)
 		{
-			var item = (EBSConnection)obj;
-			return Id.Equals(item.Id);
+			var item = obj as EBSConnection;
+			return item != null && string.Equals(Id, item.Id);
 		}
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Id?.GetHashCode() ?? 0;
 		}
 	}
 }
