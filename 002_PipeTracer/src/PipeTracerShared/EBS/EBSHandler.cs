@@ -81,7 +81,8 @@ namespace PipeTracerShared.EBS
 				{
 					await SendFiles(string.Format(PRINTER_URL_TO_WRITE_FILES, CurrentConnection.Address), ebsFile);
 				}
-				await RestartPrint(CurrentConnection.Address);
+				if (!await RestartPrint(CurrentConnection.Address))
+					throw new Exception("Restart print failed.");
 				Logger.Debug("EBSHandler.Print", "SUCCESS!");
 
 				FirebaseLogger.SendWriteSuccessEvent(tube.Dataset, "EBS");
