@@ -66,7 +66,7 @@ namespace PipeTracerShared.Model
                         continue;
                     }
 
-                    if (string.IsNullOrEmpty(row[1]) || double.Parse(row[1]) != double.Parse(Settings.GetString("BAPTIZER_CSV_VERSION")))
+                    if (string.IsNullOrEmpty(row[1]) || !double.TryParse(row[1], out double csvVersion) || csvVersion != double.Parse(Settings.GetString("BAPTIZER_CSV_VERSION")))
                     {
                         tubeResult.Status = false;
                         tubeResult.Observation = $"Record {row[0]} - Invalid version.";
