@@ -27,7 +27,7 @@ namespace PipeTracerShared.Model.Cloud.WellView
                     var details = ExportFormats.Instance.Formats.FirstOrDefault(f => f.Id.Equals(FORMAT_WELLVIEW)).Export(tally, tubes, deviceId);
                     details.RemoveAt(0);
 
-                    var tag = "Import From Quadebex PipeTracer " + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss");
+                    var tag = "Import From Quadebex PipeTracer " + DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                     request = new InfoWellViewRequest() { Wvcas = new List<Wvcas>(), Wvcascomp = new List<Wvcascomp>(), Wvcascomptally = new List<Wvcascomptally>() };
 
                     var casing = new Wvcas()
@@ -36,7 +36,7 @@ namespace PipeTracerShared.Model.Cloud.WellView
                         Idrec = GenerateNewGuid(),
                         Des = description,
                         Depthbtm = depth,
-                        Dttmrun = DateTime.ParseExact(dateRun, "MM/dd/yyyy", dutchCultureInfo).ToString("MM/dd/yyyy HH:mm:ss"),
+                        Dttmrun = DateTime.ParseExact(dateRun, "MM/dd/yyyy", dutchCultureInfo).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
                         Systag = tag
                     };
 
