@@ -487,7 +487,7 @@ namespace PipeTracerShared.Model
                 if (field.Alias.Equals("RunningLength"))
                 {
                     RunningLength = field;
-                    RunningLength.SetData(runningLength.ToString());
+                    RunningLength.SetData(runningLength.ToString().Replace(',', '.'));
                 }
 
                 if (field.IsCalculated) continue;
@@ -501,7 +501,7 @@ namespace PipeTracerShared.Model
                         break;
                     case "OverallDiameter":
                         OD = field;
-                        OD.SetData(od.ToString());
+                        OD.SetData(od.ToString().Replace(',', '.'));
                         break;
                     case "HeatNumber":
                         HeatNumber = field;
@@ -1334,7 +1334,7 @@ namespace PipeTracerShared.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id.GetHashCode();
         }
 
         public static bool Validate(string code)
