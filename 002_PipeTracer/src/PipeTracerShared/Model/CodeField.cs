@@ -534,7 +534,10 @@ namespace PipeTracerShared.Model
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				return ((Code != null ? Code.GetHashCode() : 0) * 397) ^ FieldOrder.GetHashCode();
+			}
 		}
 
 		public override string ToString()
