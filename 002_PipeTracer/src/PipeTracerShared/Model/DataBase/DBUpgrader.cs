@@ -61,9 +61,9 @@ namespace PipeTracerShared.Model.DataBase
                     return false;
                 
                 List<string> sortedScriptsPath = Directory.GetFiles(UpgradeScriptsTempPath).ToList();
-                // This is a textual sort of full paths in one folder, so it orders the scripts by
-                // file name, and that is the order in which they are joined and run.
-                sortedScriptsPath.Sort();
+                // This orders the scripts by the numeric version at the start of the file name,
+                // and that is the order in which they are joined and run.
+                sortedScriptsPath.Sort(CompareScriptPaths);
 
                 IList<string> filteredScriptsPath;
 
@@ -213,6 +213,23 @@ namespace PipeTracerShared.Model.DataBase
             {
                 Logger.Error(nameof(RestoreDatabaseBackup), ex.Message);
             }
+        }
+
+        private static int CompareScriptPaths(string first, string second)
+        {
+            string[] firstParts = Path.GetFileName(first.Replace("-UnifiedScript", "")).Split('.');
+            string[] secondParts = Path.GetFileName(second.Replace("-UnifiedScript", "")).Split('.');
+
+            for (int i = 0; i < 3 && i < firstParts.Length && i < secondParts.Length; i++)
+            {
+                if (!int.TryParse(firstParts[i], out int firstValue) || !int.TryParse(secondParts[i], out int secondValue))
+                    break;
+
+                if (firstValue != secondValue)
+                    return firstValue.CompareTo(secondValue);
+            }
+
+            return string.Compare(first, second);
         }
 
         private static readonly object syncLock = new object();
