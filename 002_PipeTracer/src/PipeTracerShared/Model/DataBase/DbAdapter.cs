@@ -128,7 +128,7 @@ public class DbAdapter
     /// </summary>
     public bool ExistsDBVersionTable()
     {
-        var query = "SELECT count(1) FROM sqlite_master WHERE type = 'table' AND name = '@db_version'";
+        var query = "SELECT name FROM sqlite_master WHERE type = 'table' AND name = @db_version";
         var parameters = new Dictionary<string, object> {{ "@db_version", "db_version" }};
         return ExecuteReader(query, x => new { }, parameters).Any();
     }
@@ -943,7 +943,7 @@ public class DbAdapter
             // that match no row are treated alike.
             if (this.ExecuteNonQuery(querie) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major");
+                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -972,7 +972,7 @@ public class DbAdapter
 
             if (ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major");
+                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -981,7 +981,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major");
+                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -990,7 +990,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major");
+                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -999,7 +999,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major");
+                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -1039,7 +1039,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                this.ExecuteNonQuery("rollback to savepoint major");
+                this.ExecuteNonQuery("rollback to savepoint major; release savepoint major");
 
                 return false;
             }
@@ -2099,8 +2099,8 @@ public class DbAdapter
     /// <summary>
     /// Deletes a tally and everything under it: cloud data, tubes, the subtype row chosen by
     /// tally.Type, and finally the base row. The results of the cloud and tube deletes are ignored,
-    /// so a tally with no tubes still deletes. pipe_overview and tallys_running get result true
-    /// without a subtype delete here, and an unknown type leaves result false.
+    /// so a tally with no tubes still deletes. pipe_overview gets result true without a subtype
+    /// delete here, and an unknown type leaves result false.
     /// </summary>
     public bool DeleteTally(Tally tally)
     {
@@ -2120,9 +2120,13 @@ public class DbAdapter
         {
             result = this.DeleteTallyIn(tally);
         }
-        else if (tally.Type.Equals("pipe_overview") || tally.Type.Equals("tallys_running"))
+        else if (tally.Type.Equals("pipe_overview"))
         {
             result = true;
+        }
+        else if (tally.Type.Equals("tallys_running"))
+        {
+            result = this.DeleteTallyRunning(tally);
         }
         else if (tally.Type.Equals("tallys_inspection"))
         {
@@ -2244,8 +2248,8 @@ public class DbAdapter
     /// Returns every tube of the tally, highest sequential first, and among equal sequentials the
     /// lowest order_surplus first.
     /// </summary>
-    // GetTubes(tallyId, filter) and FindMoreRecentTubeFromOtherTally select fewer columns than
-    // CreateTube reads: a column that is not selected reads as NULL.
+    // CreateTube reads its nullable columns through this: a column that is not selected reads as
+    // NULL.
     private static bool IsNullOrAbsent(IDataReader reader, string column)
     {
         for (int i = 0; i < reader.FieldCount; i++)
@@ -2270,7 +2274,7 @@ public class DbAdapter
     {
         var query = new StringBuilder();
         query.Append("select codified_code, tmstmp, manual, unique_ref_code, heat_number, od, length, " +
-                     "running_length, latitude, longitude, sequential, reference, former_code, is_surplus, order_surplus, joint_number, stand_number, is_stand_header, has_corrected_length, tally_id, is_subassembly, subassembly_id, subassembly_number, subassembly_description " +
+                     "running_length, latitude, longitude, sequential, reference, former_code, is_surplus, order_surplus, joint_number, stand_number, is_stand_header, has_corrected_length, tally_id, is_subassembly, subassembly_id, subassembly_number, subassembly_description, component_description " +
                      "from read_tubes where tally_id = @TallyId");
 
         // Any() and the loop each enumerate the filter, so a lazily built sequence runs twice.
@@ -2314,7 +2318,8 @@ public class DbAdapter
         builder.Append("read_tubes.heat_number, read_tubes.od, read_tubes.length, read_tubes.running_length, read_tubes.latitude, ");
         builder.Append("read_tubes.longitude, read_tubes.sequential, ");
         builder.Append("read_tubes.reference, read_tubes.former_code, read_tubes.is_surplus, read_tubes.joint_number, ");
-        builder.Append("read_tubes.stand_number, read_tubes.is_stand_header, ifnull(cloud_data.value, '') as cloud_data, read_tubes.tally_id, read_tubes.has_corrected_length ");
+        builder.Append("read_tubes.stand_number, read_tubes.is_stand_header, ifnull(cloud_data.value, '') as cloud_data, read_tubes.tally_id, read_tubes.has_corrected_length, ");
+        builder.Append("read_tubes.order_surplus, read_tubes.is_subassembly, read_tubes.subassembly_id, read_tubes.subassembly_number, read_tubes.subassembly_description, read_tubes.component_description ");
         builder.Append("from read_tubes ");
         builder.Append("join tally on tally.id = read_tubes.tally_id ");
         builder.Append("left join cloud_data on read_tubes.tally_id = cloud_data.tally_id ");
@@ -3676,16 +3681,16 @@ public class DbAdapter
     /// </summary>
     public bool BeginTransation()
     {
-        return (this.ExecuteNonQuery("savepoint major") > 1);
+        return (this.ExecuteReader("savepoint major; select 1") == 1);
     }
 
     /// <summary>
-    /// Undoes the changes made since the most recent major savepoint; the savepoint stays open
-    /// afterwards.
+    /// Undoes the changes made since the most recent major savepoint and then releases it, so no
+    /// transaction stays open afterwards.
     /// </summary>
     public bool RollbackTransation()
     {
-        return (this.ExecuteNonQuery("rollback to savepoint major") > 1);
+        return (this.ExecuteReader("rollback to savepoint major; release savepoint major; select 1") == 1);
     }
 
     /// <summary>
@@ -3694,7 +3699,7 @@ public class DbAdapter
     /// </summary>
     public bool CommitTransation()
     {
-        return (this.ExecuteNonQuery("release savepoint major") > 1);
+        return (this.ExecuteReader("release savepoint major; select 1") == 1);
     }
     #endregion
 
@@ -3783,7 +3788,8 @@ public class DbAdapter
         var firstVariableName = variables.Keys.FirstOrDefault();
         var firstVariableValue = variables.Values.FirstOrDefault();
 
-        variables.Remove(firstVariableName);
+        variables = new Dictionary<string, string>(variables, variables.Comparer);
+        variables.Remove(firstVariableName ?? string.Empty);
         var parameters = new Dictionary<string, object> { { "@FirstVariableName", firstVariableName}, { "@FirstVariableValue", firstVariableValue } };
         var index = 1;
 
