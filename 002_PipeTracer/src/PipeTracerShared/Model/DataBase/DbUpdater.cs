@@ -11,7 +11,8 @@ namespace PipeTracerShared.Model.DataBase
 {
     public abstract class DbUpdater : IUpdateDbListener
     {
-        private string[] _tables = new string[] { "manufacture_norm", "grade", "type_of_thread", "recommended_thread_compound", "product_family", "type_of_thread2" };
+        private static readonly string[] AllTables = new string[] { "manufacture_norm", "grade", "type_of_thread", "recommended_thread_compound", "product_family", "type_of_thread2" };
+        private string[] _tables = AllTables;
         private const string CsvFolder = "ProductAttribute2";
         private const string CsvCompressedFile = "ProductAttribute2.zip";
         private const string CsvFile = "ProductAttribute2.csv";
@@ -33,7 +34,10 @@ namespace PipeTracerShared.Model.DataBase
                     if (ProcessCSV(System.IO.Path.Combine(downloadsPath, CsvFolder, CsvFile)))
                     {
                         SetUpdateDbResult(true);
-                        listener.SetUpdateDbResult(true);
+                        if (listener != this)
+                        {
+                            listener.SetUpdateDbResult(true);
+                        }
                     } else
                     {
                         throw new Exception("Error while processing CSV");
@@ -46,7 +50,10 @@ namespace PipeTracerShared.Model.DataBase
             }, error => {
                 Logger.Error(nameof(UpdateDatabase), error);
                 SetUpdateDbResult(false);
-                listener.SetUpdateDbResult(false);
+                if (listener != this)
+                {
+                    listener.SetUpdateDbResult(false);
+                }
             });
         }
 
@@ -70,6 +77,7 @@ namespace PipeTracerShared.Model.DataBase
                 List<string> queries = new List<string>();
 
                 // remove type_of_thread2 table if no catalog_id = 6 is present
+                _tables = AllTables;
                 if (!productCatalogEntries.Any(e => e.CATALOG_ID == 6))
                 {
                     _tables = _tables.Where(table => table != "type_of_thread2").ToArray();
@@ -100,8 +108,9 @@ namespace PipeTracerShared.Model.DataBase
 
                 return DbAdapter.Instance.UpdateValues(queries.ToArray(), _tables);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.Error(nameof(ProcessCSV), ex.ToString());
                 return false;
             }
         }
@@ -143,7 +152,7 @@ namespace PipeTracerShared.Model.DataBase
                     // Handle escaped quotes ("")
                     if (inQuotes && i + 1 < line.Length && line[i + 1] == '"')
                     {
-                        current.Append("\"\"");
+                        current.Append('"');
                         i++;
                     }
                     else
