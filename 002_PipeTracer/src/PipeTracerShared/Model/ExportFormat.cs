@@ -47,7 +47,7 @@ namespace PipeTracerShared.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id != null ? Id.GetHashCode() : 0;
         }
 
         private List<FormatDetail> GetDetails()
@@ -295,7 +295,9 @@ namespace PipeTracerShared.Model
                 : 1;
             if (tubes.Any(x => x.IsSurplus))
             {
-                var sortedVisibleTubes = tubes.Where(t => t.IsVisible && !t.IsSurplus && !t.IsStandHeader).OrderBy(x => x.Sequential);
+                var sortedVisibleTubes = Format.SortDescending
+                    ? tubes.Where(t => t.IsVisible && !t.IsSurplus && !t.IsStandHeader).OrderByDescending(x => x.Sequential)
+                    : tubes.Where(t => t.IsVisible && !t.IsSurplus && !t.IsStandHeader).OrderBy(x => x.Sequential);
                 var sortedSurplusTubes = tubes.Where(t => t.IsVisible && t.IsSurplus && !t.IsStandHeader).OrderByDescending(x => x.OrderSurplus);
                 tubesToExport = sortedVisibleTubes.Concat(sortedSurplusTubes);
             }
@@ -412,6 +414,7 @@ namespace PipeTracerShared.Model
                         case "Pipe End Group 1":
                             fieldToFormat = new FormatDetail(fd);
                             fieldToFormat.Id = "Pipe End Group 1";
+                            fieldToFormat.Value = string.Empty;
                             codeField = tube?.Code?.Fields?.FirstOrDefault(x => x.Alias?.ToLowerInvariant().Replace(" ", "_") == "pipe_end_group_1");
                             if (codeField != null)
                             {
@@ -422,6 +425,7 @@ namespace PipeTracerShared.Model
                         case "Pipe End Group 1 UOM":
                             fieldToFormat = new FormatDetail(fd);
                             fieldToFormat.Id = "Pipe End Group 1 UOM";
+                            fieldToFormat.Value = string.Empty;
                             codeField = tube?.Code?.Fields?.FirstOrDefault(x => x.Alias?.ToLowerInvariant().Replace(" ", "_") == "pipe_end_group_1_uom");
                             if (codeField != null)
                             {
@@ -432,6 +436,7 @@ namespace PipeTracerShared.Model
                         case "Pipe End Group 2":
                             fieldToFormat = new FormatDetail(fd);
                             fieldToFormat.Id = "Pipe End Group 2";
+                            fieldToFormat.Value = string.Empty;
                             codeField = tube?.Code?.Fields?.FirstOrDefault(x => x.Alias?.ToLowerInvariant().Replace(" ", "_") == "pipe_end_group_2");
                             if (codeField != null)
                             {
@@ -442,6 +447,7 @@ namespace PipeTracerShared.Model
                         case "Pipe End Group 2 UOM":
                             fieldToFormat = new FormatDetail(fd);
                             fieldToFormat.Id = "Pipe End Group 2 UOM";
+                            fieldToFormat.Value = string.Empty;
                             codeField = tube?.Code?.Fields?.FirstOrDefault(x => x.Alias?.ToLowerInvariant().Replace(" ", "_") == "pipe_end_group_2_uom");
                             if (codeField != null)
                             {
@@ -693,7 +699,7 @@ namespace PipeTracerShared.Model
             else
             {
                 decimal number;
-                if (!decimal.TryParse(formattedValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number))
+                if (!decimal.TryParse(formattedValue, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, provider, out number))
                 {
                     newFormatDetail.Value = formattedValue;
                 }
