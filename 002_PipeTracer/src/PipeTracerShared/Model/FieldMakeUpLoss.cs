@@ -43,7 +43,7 @@ namespace PipeTracerShared.Model
 
         protected override string GetFormattedValue(string format, IFormatProvider provider)
         {			
-            return (GetValue() * 100).ToString(provider);
+            return (GetValue() * 100).ToString(format, provider);
         }
 
 		public override string GetFormattedValueToExport(IFormatProvider provider)
