@@ -34,7 +34,7 @@ namespace PipeTracerShared.Model
 				return String.Empty;
             }
 
-            return base.GetFormattedValue(FORMAT_NUMBER_THREE_DECIMALS, CultureInfo.InvariantCulture);
+            return base.GetFormattedValue(format, CultureInfo.InvariantCulture);
 		}
 
 		private bool HasToReturnDefaultValue()
