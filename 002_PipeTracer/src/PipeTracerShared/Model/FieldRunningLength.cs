@@ -27,7 +27,7 @@ namespace PipeTracerShared.Model
                 if (Code.MakeUpLoss == null)
                 {
                     double dValue;
-                    if (double.TryParse(data, out dValue))
+                    if (double.TryParse(data, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue))
                     {
                         DblData = dValue;
                     }
