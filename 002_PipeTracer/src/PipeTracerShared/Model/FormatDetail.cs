@@ -164,7 +164,7 @@ namespace PipeTracerShared.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id?.GetHashCode() ?? 0;
         }
     }
 }
