@@ -27,10 +27,10 @@ namespace PipeTracerShared.Model
         {
             ReleaseNote releaseNote = _releaseNotes.List.First((releaseNote) => releaseNote.Platform.Equals(platform, StringComparison.InvariantCultureIgnoreCase));
 
-            releaseNote.Notes = releaseNote.Notes.FindAll(note => VersionHelper.GreaterThan(note.Version, latestVersion));
+            var newerNotes = releaseNote.Notes.FindAll(note => VersionHelper.GreaterThan(note.Version, latestVersion));
 
             var notes = "";
-            foreach(var note in releaseNote.Notes)
+            foreach(var note in newerNotes)
             {
                 notes += String.Format("Version {0}: \n{1} \n\n", note.Version, note.Text);
             }
