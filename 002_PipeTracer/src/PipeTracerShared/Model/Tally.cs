@@ -968,15 +968,15 @@ namespace PipeTracerShared.Model
         {
             if (!tubes.Any()) return;
 
-            await Task.Run(() =>
+            await Task.Run(async () =>
             {
-                tubes.ForEach(async tube =>
+                foreach (var tube in tubes)
                 {
                     if (updateAllTubes || tube.CodeHasChanged || tube.CloudFieldsHasChanged)
                     {
                         await UpdateTube(tube);
                     }
-                });
+                }
             });
         }
 
@@ -1017,8 +1017,8 @@ namespace PipeTracerShared.Model
             if (tubesAttributes.statusCode == -1)
             {
                 var cognex = DependencyService.Resolve<ICognex>();
-                var error = tubesAttributes.errors?[0];
-                await dialogService.ShowStaticServiceError("Request Error - Server Failed", "An error has occurred in the communication with the server", error.errorDescription);
+                var error = tubesAttributes.errors?.Count > 0 ? tubesAttributes.errors[0] : null;
+                await dialogService.ShowStaticServiceError("Request Error - Server Failed", "An error has occurred in the communication with the server", error?.errorDescription ?? string.Empty);
             }
 
             else if(tubesAttributes.statusCode != 200)
