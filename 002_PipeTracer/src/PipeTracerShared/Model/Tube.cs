@@ -1139,7 +1139,7 @@ namespace PipeTracerShared.Model
                     {
                         structuredMassDensityDisplay = structuredMassDensityDisplay.ToString().Replace(".", ",");
                     }
-                    structuredMassDensityDisplay = structuredMassDensityDisplay.Substring(0, structuredMassDensityDisplay.IndexOf(",") + 3);
+                    structuredMassDensityDisplay = structuredMassDensityDisplay.IndexOf(",") < 0 ? structuredMassDensityDisplay : structuredMassDensityDisplay.Substring(0, Math.Min(structuredMassDensityDisplay.IndexOf(",") + 3, structuredMassDensityDisplay.Length));
                 }
             }
             else
@@ -1150,7 +1150,7 @@ namespace PipeTracerShared.Model
                     {
                         structuredMassDensityDisplay = structuredMassDensityDisplay.ToString().Replace(",", ".");
                     }
-                    structuredMassDensityDisplay = structuredMassDensityDisplay.Substring(0, structuredMassDensityDisplay.IndexOf(".") + 3);
+                    structuredMassDensityDisplay = structuredMassDensityDisplay.IndexOf(".") < 0 ? structuredMassDensityDisplay : structuredMassDensityDisplay.Substring(0, Math.Min(structuredMassDensityDisplay.IndexOf(".") + 3, structuredMassDensityDisplay.Length));
                 }
             }
 
@@ -1633,7 +1633,7 @@ namespace PipeTracerShared.Model
                         {
                             structuredMassDensityDisplay = structuredMassDensityDisplay.Replace(".", ",");
                         }
-                        structuredMassDensityDisplay = structuredMassDensityDisplay.Substring(0, structuredMassDensityDisplay.IndexOf(",") + 3);
+                        structuredMassDensityDisplay = structuredMassDensityDisplay.IndexOf(",") < 0 ? structuredMassDensityDisplay : structuredMassDensityDisplay.Substring(0, Math.Min(structuredMassDensityDisplay.IndexOf(",") + 3, structuredMassDensityDisplay.Length));
                     }
                 }
                 else
@@ -1644,7 +1644,7 @@ namespace PipeTracerShared.Model
                         {
                             structuredMassDensityDisplay = structuredMassDensityDisplay.Replace(",", ".");
                         }
-                        structuredMassDensityDisplay = structuredMassDensityDisplay.Substring(0, structuredMassDensityDisplay.IndexOf(".") + 3);
+                        structuredMassDensityDisplay = structuredMassDensityDisplay.IndexOf(".") < 0 ? structuredMassDensityDisplay : structuredMassDensityDisplay.Substring(0, Math.Min(structuredMassDensityDisplay.IndexOf(".") + 3, structuredMassDensityDisplay.Length));
                     }
                 }
 
