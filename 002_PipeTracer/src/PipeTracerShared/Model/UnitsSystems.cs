@@ -99,7 +99,7 @@ namespace PipeTracerShared.Model
                     case 1:
                         return value * 0.3048;
                     case 3:
-                        return value * 2.205;
+                        return value / 2.205;
                     case 4:
                         return value / 0.67197;
                     case 5:
