@@ -31,12 +31,13 @@ namespace PipeTracerShared.ReaJet
 
         public override bool Equals(object obj)
         {
-            return this.Id.Equals(((REAJetConnection)obj).Id);
+            var other = obj as REAJetConnection;
+            return other != null && string.Equals(this.Id, other.Id);
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id == null ? 0 : Id.GetHashCode();
         }
     }
 }
