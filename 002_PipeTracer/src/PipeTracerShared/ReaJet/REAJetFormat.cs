@@ -49,12 +49,13 @@ namespace PipeTracerShared.ReaJet
 
         public override bool Equals(object obj)
         {
-            return this.Id.Equals(((REAJetFormat)obj).Id);
+            REAJetFormat other = obj as REAJetFormat;
+            return other != null && string.Equals(this.Id, other.Id);
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Id == null ? 0 : this.Id.GetHashCode();
         }
 
         public virtual List<byte[]> GetFormattedMessage()
@@ -102,14 +103,14 @@ namespace PipeTracerShared.ReaJet
 
             //use the largest part to check the length
             var formattedLength = FillPlaceHolders(tube, formatPart1.Format, custom2Data);
-            int customPart1Size = _telegramChunkSize - (formattedLength.Length - custom2Data.Length - _telegramChunkSize);
+            int customPart1Size = _telegramChunkSize - (formattedLength.Length - custom2Data.Length);
 
             var part1 = FillPlaceHolders(tube, formatPart1.Format, custom2Data.Substring(0, customPart1Size));
             Logger.Debug("GetFormattedMessage", $"message1:{part1}");
             returnValue.Add(Encoding.UTF8.GetBytes(part1));
 
             var part2 = FillPlaceHolders(tube, formatPart2.Format, custom2Data.Substring(customPart1Size));
-            int customPart2Size = _telegramChunkSize - (part2.Length - custom2Data.Length - customPart1Size);
+            int customPart2Size = _telegramChunkSize - (part2.Length - custom2Data.Length + customPart1Size);
 
             Logger.Debug("GetFormattedMessage", $"message2:{part2}");
             part2 = FillPlaceHolders(tube, formatPart2.Format, custom2Data.Substring(customPart1Size, customPart2Size));
