@@ -79,7 +79,7 @@ namespace PipeTracerShared.Services
             }
             catch (InvalidVersionException e)
             {
-                dataMessage = e.ToString();
+                errorData = string.IsNullOrEmpty(errorData) ? e.ToString() : errorData + "; " + e.ToString();
             }
 
             var eventValues = new Dictionary<string, string>
