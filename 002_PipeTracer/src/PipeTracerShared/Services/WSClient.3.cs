@@ -348,8 +348,8 @@ namespace PipeTracerShared.Services
 			double dCurrentWeight = Math.Round(double.Parse(massDensity.ToString()), 2);
 			if(Settings.GetInt("UNITS_SYSTEM") != 2 && Settings.GetInt("UNITS_SYSTEM") != 3)
 			{
-				dCurrentWeight = Math.Round(dCurrentWeight * 0.672);
-				dOd = Math.Round(dOd * 0.0393701);
+				dCurrentWeight = dCurrentWeight * 0.672;
+				dOd = dOd * 0.0393701;
 			}
 			string sOd = dOd.ToString("0.000");
 			string sMassDensity = dCurrentWeight.ToString("0.00");
@@ -462,10 +462,10 @@ namespace PipeTracerShared.Services
 					$"<ORDER_ITEM>{item}</ORDER_ITEM>" +
 					$"<URC>{tube.Id}</URC>" +
 					$"<TUBE_ID>{tube.FormerCode}</TUBE_ID>" +
-					$"<LENGTH>{tube.Code.Fields.Where(o => o.Alias.Equals("OverallLength")).FirstOrDefault().ToString().Replace(',', '.')}</LENGTH>" +
+					$"<LENGTH>{tube.Code.Fields.Where(o => o.Alias.Equals("OverallLength")).FirstOrDefault()?.ToString().Replace(',', '.')}</LENGTH>" +
 					$"<UOM_LENGTH>{tube.UnitMeasurement}</UOM_LENGTH>" +
 					$"<HEAT>{tube.HeatNumber}</HEAT>" +
-					$"<BUNDLE>{tube.Code.CloudFields.Where(c => c.AliasName.Equals("Bundle")).FirstOrDefault().AliasValue}</BUNDLE>" +
+					$"<BUNDLE>{tube.Code.CloudFields.Where(c => c.AliasName.Equals("Bundle")).FirstOrDefault()?.AliasValue}</BUNDLE>" +
 					"</Detail>";
 			});
 
