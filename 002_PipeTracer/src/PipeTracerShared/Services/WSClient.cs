@@ -135,12 +135,13 @@ namespace PipeTracerShared.Services
                 // The base URL is read from Settings on every call, so a changed setting takes
                 // effect on the next request without a restart.
                 string link = Settings.GetString("URL_BASE_CYVAREL") + "/Aggregator/UpdateUsers";
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
                 List<KeyValuePair<string, string>> additionalHeaders = new List<KeyValuePair<string, string>>();
                 // A null token throws NullReferenceException here. The catch below logs it, and
                 // the caller's await still completes normally.
-                additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
 
                 Client.Post(link, photoURL, additionalHeaders, (success /*string*/) =>
                 {
@@ -170,10 +171,11 @@ namespace PipeTracerShared.Services
                 TaskCompletionSource<string> taskSource = new TaskCompletionSource<string>();
 
                 string link = Settings.GetString("URL_BASE_CYVAREL") + "/Aggregator/GetUsers";
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
                 List<KeyValuePair<string, string>> additionalHeaders = new List<KeyValuePair<string, string>>();
-                additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
 
                 var jsonData = new PipeTracerShared.Model.OutSystemUser { FirebaseUserUID = UID };
                 string json = JsonConvert.SerializeObject(jsonData); 
@@ -217,11 +219,19 @@ namespace PipeTracerShared.Services
         /// </summary>
         public static async void DownloadDBfile_Azure(string filePath, string fileName, Action<string> callbackSuccess, Action<string> callbackError)
         {
-            string url = Settings.GetString("URL_BASE_CYVAREL") + "/aggregator/GetDstProductAttributes";
-            var tokenResponse = await GetToken_CYVAREL();
-            var additionalHeaders = new List<KeyValuePair<string, string>>();
-            additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + tokenResponse.Access_token));
-            DownloadFilePost(url, filePath, fileName, callbackSuccess, callbackError, additionalHeaders);
+            try
+            {
+                string url = Settings.GetString("URL_BASE_CYVAREL") + "/aggregator/GetDstProductAttributes";
+                var tokenResponse = await GetToken_CYVAREL();
+                var additionalHeaders = new List<KeyValuePair<string, string>>();
+                additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + tokenResponse.Access_token));
+                DownloadFilePost(url, filePath, fileName, callbackSuccess, callbackError, additionalHeaders);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(nameof(DownloadDBfile_Azure), ex.Message);
+                callbackError?.Invoke(ex.Message);
+            }
 
         }
 
@@ -377,16 +387,17 @@ namespace PipeTracerShared.Services
             return Task.Run(new Action(async () => {
 
                 DateTime dateInit = DateTime.Now;
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
-                // When no token is obtained, nothing is posted and neither callback runs.
-                if (TokenCYVAREL != null)
+                // When no token is obtained, nothing is posted and the error callback runs.
+                if (token != null)
                 {
                     string dateLaunched = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
                     string url = Settings.GetString("URL_BASE_CYVAREL") + "/Aggregator/AdditionalDataSave";
 
                     var additionalHeaders = new List<KeyValuePair<string, string>>();
-                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
                     string json = JsonConvert.SerializeObject(additionDataRequest);
 
                     Client.Post(url, json, additionalHeaders,
@@ -413,6 +424,10 @@ namespace PipeTracerShared.Services
                     }
                     );
                 }
+                else
+                {
+                    callbackError?.Invoke("Authentication Incomplete");
+                }
             }));
         }
 
@@ -428,15 +443,16 @@ namespace PipeTracerShared.Services
             try
             {
                 Logger.Info("OrderUpdate_Azure()", "Init Method");
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
-                if (TokenCYVAREL != null)
+                if (token != null)
                 {
                     string dateLaunched = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
                     string url = Settings.GetString("URL_BASE_CYVAREL") + "/Aggregator/OrderUpdate";
 
                     var additionalHeaders = new List<KeyValuePair<string, string>>();
-                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
 
                     // FirebaseUser.CurrentUser must be set before this call, or a
                     // NullReferenceException is rethrown below. Location joins the two strings
@@ -597,6 +613,10 @@ namespace PipeTracerShared.Services
                     }
                     );
                 }
+                else
+                {
+                    callbackError?.Invoke("Authentication Incomplete");
+                }
             }
             catch(Exception e)
             {
@@ -613,17 +633,20 @@ namespace PipeTracerShared.Services
         public static Task EventUpdate_Azure(string newLength, string urc, bool isRethreading, string newConnection, string connectionBottom, string configurationEndTop, string configurationEndBottom, string newMakeUpLoss, string newMakeUpLossBottom, string order, string item, string manufacturingNorm, string recoThreadComp, string latitude, string longitude, Action<string> callbackSuccess, Action<string> callbackError) 
         {
             return Task.Run(new Action(async () => {
+                try
+                {
 
                 DateTime dateInit = DateTime.Now;
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
-                if (TokenCYVAREL != null)
+                if (token != null)
                 {
                     string dateLaunched = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
                     string url = Settings.GetString("URL_BASE_CYVAREL") + "/Aggregator/EventUpdate";
 
                     var additionalHeaders = new List<KeyValuePair<string, string>>();
-                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
 
                     EventUpdateRequest request = new EventUpdateRequest()
                     {
@@ -809,6 +832,16 @@ namespace PipeTracerShared.Services
                     }
                     );
                 }
+                else
+                {
+                    callbackError?.Invoke("Authentication Incomplete");
+                }
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error(nameof(EventUpdate_Azure), ex.Message);
+                    callbackError?.Invoke(ex.Message);
+                }
             }));
         }
 
@@ -835,9 +868,10 @@ namespace PipeTracerShared.Services
                 Logger.Info("GetPipesData_Azure()", "Init Method.");
                 TaskCompletionSource<PipesDataModel> taskSource = new TaskCompletionSource<PipesDataModel>();
 
-                TokenCYVAREL = await GetToken_CYVAREL();
+                var token = await GetToken_CYVAREL();
+                TokenCYVAREL = token;
 
-                if (TokenCYVAREL != null)
+                if (token != null)
                 {
                     // An empty list returns a new PipesDataModel without calling the service. A
                     // null list throws in Any and ends in the catch, which returns null.
@@ -867,7 +901,7 @@ namespace PipeTracerShared.Services
                     string link = Settings.GetString("URL_BASE_CYVAREL") + "/aggregator/GetPipes";
 
                     var additionalHeaders = new List<KeyValuePair<string, string>>();
-                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + TokenCYVAREL.Access_token));
+                    additionalHeaders.Add(new KeyValuePair<string, string>("Authorization", "Bearer " + token.Access_token));
                     string json = JsonConvert.SerializeObject(URCList);
                     Logger.Info("GetPipesData_Azure()", "Ready to call GetPipes, urcList: " + json);
 
@@ -940,6 +974,10 @@ namespace PipeTracerShared.Services
 
                         taskSource.TrySetResult(pipesDataModel);
                     }, true);
+                }
+                else
+                {
+                    taskSource.TrySetResult(null);
                 }
 
                 // Awaiting rethrows any exception set by the success callback. The catch below
