@@ -426,6 +426,11 @@ namespace PipeTracerShared.Utilities
 
         private StringBuilder AppendDistintsHeatNumbers(StringBuilder bundleCode, List<string> distintsHeatNumbers)
         {
+            if (distintsHeatNumbers.Count > 9)
+            {
+                throw new BuildBundleException("A bundle tag cannot be printed with more than 9 distinct heat numbers");
+            }
+
             bundleCode.Append(distintsHeatNumbers.Count);
 
             foreach(var heatCode in distintsHeatNumbers)
