@@ -71,8 +71,8 @@ namespace PipeTracerShared.Utilities
                 try
                 {
                     string[] data = value.Split(' ');
-                    int integerPart = int.Parse(data[0], CultureInfo.InvariantCulture);
-                    string[] values = data[1].ToString().Split('/');
+                    int integerPart = data.Length > 1 ? int.Parse(data[0], CultureInfo.InvariantCulture) : 0;
+                    string[] values = data[data.Length - 1].ToString().Split('/');
                     double decPart = double.Parse(values[0], CultureInfo.InvariantCulture) / double.Parse(values[1], CultureInfo.InvariantCulture);
                     return (double)Math.Round((integerPart + decPart), NUMBER_OF_DECIMALS);
                 }
@@ -84,7 +84,7 @@ namespace PipeTracerShared.Utilities
             }
             else
             {
-                if (decimal.TryParse(value, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal result))
+                if (decimal.TryParse(value, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out decimal result))
                 {
                     return (double)result;
                 }
