@@ -40,7 +40,11 @@ namespace PipeTracerShared.Utilities
         public T Parse<T>(ResponseModifiedCodes jsonResponse)
         {
             var viewList = jsonResponse.viewlist.OrderBy(x => x.LastUpdatedDate).LastOrDefault();
-            var json = viewList?.ViewData.EventData.FirstOrDefault().AliasValue;
+            var json = viewList?.ViewData?.EventData?.FirstOrDefault()?.AliasValue;
+            if (json == null)
+            {
+                return default(T);
+            }
 
             return JsonConvert.DeserializeObject<T>(json);
         }
@@ -77,19 +81,30 @@ namespace PipeTracerShared.Utilities
                 TubeWithCodeFieldsModified tuple = null;
                 foreach (var viewList in jsonResponse.viewlist.OrderBy(x => x.LastUpdatedDate))
                 {
+                    List<CodeFieldModified> codeFields;
+                    try
+                    {
+                        codeFields = ParseCodeFields(viewList);
+                    }
+                    catch (Exception e)
+                    {
+                        Logger.Error("Cloud response list parser", e.Message);
+                        continue;
+                    }
+
                     tuple = tuples.FirstOrDefault(x => x.TubeId == viewList.TubeId);
                     if (tuple == null)
                     {
                         tuple = new TubeWithCodeFieldsModified
                         {
                             TubeId = viewList.TubeId,
-                            CodeFieldsModified = ParseCodeFields(viewList)
+                            CodeFieldsModified = codeFields
                         };
                         tuples.Add(tuple);
                     }
                     else
                     {
-                        foreach (var codeFieldModifiedNew in ParseCodeFields(viewList))
+                        foreach (var codeFieldModifiedNew in codeFields)
                         {
                             var codeFieldModifiedOld = tuple.CodeFieldsModified.FirstOrDefault(x => x.AliasName == codeFieldModifiedNew.AliasName);
                             if (codeFieldModifiedOld != null)
@@ -135,7 +150,7 @@ namespace PipeTracerShared.Utilities
                 else if(uom.Equals("TONS", StringComparison.InvariantCultureIgnoreCase))
                 {
                     uom = "Kg";
-                    value = (double.Parse(eventData.AliasValue, System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString();
+                    value = (double.Parse(eventData.AliasValue, System.Globalization.CultureInfo.InvariantCulture) * 1000).ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 codesFields.Add(new CodeFieldModified()
@@ -373,7 +388,7 @@ namespace PipeTracerShared.Utilities
         /// <summary>
         /// Assigns Tube fields to JSON tally
         /// </summary>
-        private async void EncodeTubesData(List<Tube> tubes, JObject jTally, bool forDataGathering = false, bool isTallyRunning = false)
+        private void EncodeTubesData(List<Tube> tubes, JObject jTally, bool forDataGathering = false, bool isTallyRunning = false)
         {
             JArray jTubes = new JArray();
             bool isJobIDActive = FirebaseUser.CurrentUser != null && LockedActions.JobIDEnabled();
