@@ -101,7 +101,7 @@ namespace PipeTracerShared.Utilities
                             ReorderTopMiddleButtomPositionUtils.SetTopMiddleBottomOrderSubAssembly(datasetIndex, componentTube, subaDataset.Count);
                             if (isNonQuadebex)
                             {
-                                componentTube.ComponentDescription = subaComponentDescriptions.TryGetValue(componentDesc, out var cd) ? cd : null;
+                                componentTube.ComponentDescription = componentDesc != null && subaComponentDescriptions.TryGetValue(componentDesc, out var cd) ? cd : null;
                             }
                         }
 
@@ -162,13 +162,13 @@ namespace PipeTracerShared.Utilities
 
                 tubes.RemoveAll(t => standsToRemove.Contains(t.StandNumber) && t.IsStandHeader);
 
-                foreach (var headerTube in headerTubesToDelete)
-                {
-                    await tally.DeleteTube(headerTube);
-                }
-
                 if (modifyDB)
                 {
+                    foreach (var headerTube in headerTubesToDelete)
+                    {
+                        await tally.DeleteTube(headerTube);
+                    }
+
                     var addedTubes = tubes.Where(t => t.SyncStatus == "Added").ToList();
 
                     foreach (var newTube in addedTubes)
