@@ -491,7 +491,7 @@ namespace PipeTracer.Tests
                 PlatformVersions = new
                 {
                     platforms = new[] { new { platform = "android", current_version = "2.0.0", min_version_allowed = "1.5.0", limit_date_allowed = limitDate } },
-                    release_notes = new[] { new { platform = "android", notes = new[] { new { version = "0.9.0", notes = "Old scanner" }, new { version = "1.0.0", notes = "File manager" } } } },
+                    release_notes = new[] { new { platform = "android", notes = new[] { new { version = "1.0.0", notes = "Old scanner" }, new { version = "2.0.0", notes = "File manager" } } } },
                 },
             });
             Settings.Put("SETTINGS_FIREBASE", "PlatformVersions");
@@ -504,7 +504,7 @@ namespace PipeTracer.Tests
         }
 
         // J45: after the limit date an installed version below the minimum is asked to update (Update alone) and the
-        // store opens; before it the user may go on (Later), and the release notes of the installed version show, once.
+        // store opens; before it the user may go on (Later), and the release notes of the versions above the installed one show, once.
         [Fact]
         public void J45_VersionUpdateAndReleaseNotes()
         {

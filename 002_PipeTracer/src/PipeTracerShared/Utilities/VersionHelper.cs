@@ -34,7 +34,7 @@ namespace PipeTracerShared.Utilities
             }
             if (appVersion.MayorVersion == otherVersion.MayorVersion &&
                 appVersion.MinorVersion == otherVersion.MinorVersion &&
-                appVersion.ReleaseVersion >= otherVersion.ReleaseVersion)
+                appVersion.ReleaseVersion > otherVersion.ReleaseVersion)
             {
                 return true;
             }
