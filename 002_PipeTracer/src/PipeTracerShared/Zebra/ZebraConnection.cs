@@ -34,12 +34,13 @@ namespace PipeTracerShared.Zebra
 
         public override bool Equals(object obj)
         {
-            return this.Id.Equals(((ZebraConnection)obj).Id);
+            var other = obj as ZebraConnection;
+            return other != null && string.Equals(this.Id, other.Id);
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.Id == null ? 0 : this.Id.GetHashCode();
         }
     }
 }
