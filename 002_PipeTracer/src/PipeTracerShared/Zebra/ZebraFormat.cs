@@ -224,12 +224,13 @@ namespace PipeTracerShared.Zebra
 
         public override bool Equals(object obj)
         {
-            return Id.Equals(((ZebraFormat)obj).Id);
+            var other = obj as ZebraFormat;
+            return other != null && string.Equals(Id, other.Id);
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id == null ? 0 : Id.GetHashCode();
         }
     }
 }
