@@ -25,7 +25,7 @@ namespace PipeTracer.Droid.Activities
         public override bool ShouldOverrideUrlLoading(WebView view, string url)
         {
             view.LoadUrl(url);
-            return false;
+            return true;
         }
 
         public override void OnPageStarted(WebView view, string url, Bitmap favicon)
