@@ -90,6 +90,10 @@ namespace PipeTracer.Droid.Activities
         {
             // Progress is read as a percentage, so 75 gives a scale of 0.75.
             var newScaleValue = e.Progress / 100.0f;
+            if (PairingBarCodeView == null)
+            {
+                return;
+            }
             var currentScaleValue = PairingBarCodeView.ScaleX;
 
             // User drags that change the scale by less than 0.1 are ignored, for example 0.75 to
