@@ -204,6 +204,8 @@ namespace PipeTracer.Droid.CustomRenders
         {
             ZebraScanner.Instance.SessionEstablished -= ZebraScanner_SessionEstablished;
             ZebraScanner.Instance.BarcodeDetected += ZebraScanner_BarCodeDetected;
+            ZebraScanner.Instance.SessionTerminated -= ZebraScanner_SessionTerminated;
+            ZebraScanner.Instance.SessionTerminated += ZebraScanner_SessionTerminated;
             ZebraScannerRefreshConnectionStateIcon(sender, e);
         }
 
@@ -568,11 +570,13 @@ namespace PipeTracer.Droid.CustomRenders
             }
             catch (CyneniaException ex)
             {
+                IsCYNENIAIntentToPrint = false;
                 TallyPageViewModel context = GetTallyPageContext();
                 context.ErrorMessageManager("", ex.Message);
             }
             catch (BuildBundleException ex)
             {
+                IsCYNENIAIntentToPrint = false;
 
                 TallyPageViewModel context = GetTallyPageContext();
                 context.ErrorMessageManager("", ex.Message);
@@ -594,14 +598,17 @@ namespace PipeTracer.Droid.CustomRenders
                     }
                     else { _cyneniaHandler.ReadRfid(); }
                 }
+                else { IsCYNENIAIntentToPrint = false; }
             }
             catch (CyneniaException ex)
             {
+                IsCYNENIAIntentToPrint = false;
                 TubeDetailPageViewModel context = GetTubeDetailContext();
                 context.ErrorMessageManager("", ex.Message);
             }
             catch (BuildBundleException ex)
             {
+                IsCYNENIAIntentToPrint = false;
 
                 TubeDetailPageViewModel context = GetTubeDetailContext();
                 context.ErrorMessageManager("", ex.Message);
@@ -635,6 +642,8 @@ namespace PipeTracer.Droid.CustomRenders
 
         private void ConnectCynenia(object sender, string addres)
         {
+            if (addres == null) { return; }
+
             TallyPageViewModel context = GetTallyPageContext();
             context.IsBusy = true;
 
