@@ -33,7 +33,7 @@ namespace PipeTracer.Droid.CustomRenders
                     Control.KeyListener = Android.Text.Method.DigitsKeyListener.GetInstance($"1234567890{CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator}");
                     // This is set after the key listener so that the decimal number keyboard is
                     // the one shown.
-                    Control.InputType = Android.Text.InputTypes.ClassNumber | Android.Text.InputTypes.NumberFlagDecimal;
+                    Control.SetRawInputType(Android.Text.InputTypes.ClassNumber | Android.Text.InputTypes.NumberFlagDecimal);
                 }
                 
             }

@@ -280,6 +280,7 @@ namespace Android.Widget
         public IKeyListener KeyListener { get; set; }
 
         public void SetTextIsSelectable(bool selectable) => IsTextSelectable = selectable;
+        public void SetRawInputType(InputTypes type) => InputType = type;
     }
 
     public partial class EditText : TextView
