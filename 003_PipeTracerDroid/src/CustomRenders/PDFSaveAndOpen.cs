@@ -33,10 +33,16 @@ namespace PipeTracer.Droid.CustomRenders
             try
             {
                 var outs = new Java.IO.FileOutputStream(file);
-                outs.Write(stream.ToArray());
+                try
+                {
+                    outs.Write(stream.ToArray());
 
-                outs.Flush();
-                outs.Close();
+                    outs.Flush();
+                }
+                finally
+                {
+                    outs.Close();
+                }
 
                 if (file.Exists() && contentType!= "application/html")
                 {
