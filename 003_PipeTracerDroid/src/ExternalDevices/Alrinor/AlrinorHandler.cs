@@ -23,6 +23,7 @@ namespace PipeTracer.Droid.ExternalDevices.Alrinor
         private Context context;
 
         bool reconnectionIsRunning = false;
+        private readonly object reconnectionLock = new object();
         Device currentDevice;
 
         public event EventHandler<DeviceFoundEventArgs> DeviceFound;
@@ -430,12 +431,22 @@ namespace PipeTracer.Droid.ExternalDevices.Alrinor
                     return;
                 }
 
-                if (!reconnectionIsRunning)
+                var helper = this.reconnectionHelper;
+                bool start = false;
+                lock (this.reconnectionLock)
                 {
-                    this.reconnectionIsRunning = true;
+                    if (!reconnectionIsRunning && helper != null)
+                    {
+                        this.reconnectionIsRunning = true;
+                        start = true;
+                    }
+                }
+
+                if (start)
+                {
                     Logger.Info($"{nameof(this.CheckForReconnection)}", "Start reconnecting...");
                     this.StartReconnect?.Invoke(this, new EventArgs());
-                    reconnectionHelper.StartReconnecting();
+                    helper.StartReconnecting();
                 }
 
                 Logger.Info($"{nameof(this.CheckForReconnection)}", "Finished");
