@@ -233,7 +233,7 @@ namespace PipeTracer.Droid
         {
             BluetoothAdapter adapter = BluetoothAdapter.DefaultAdapter;
             var device = (adapter.BondedDevices.Where(x => x.Name.ToUpper().Equals(deviceName.ToUpper()))).FirstOrDefault();
-            return device.Address;
+            return device?.Address;
         }
 
         Stream IBitmap.GetResizedImage(string fullPath)
