@@ -31,7 +31,7 @@ namespace PipeTracer.Droid
                 intent.AddFlags(ActivityFlags.ClearTop);
                 intent.PutExtra(title, message);
 
-                PendingIntent pendingIntent = PendingIntent.GetActivity(this.mContext, 0, intent, PendingIntentFlags.OneShot);
+                PendingIntent pendingIntent = PendingIntent.GetActivity(this.mContext, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.Immutable);
 
                 mBuilder = new NotificationCompat.Builder(this.mContext);
                 mBuilder.SetSmallIcon(smallIcon);
@@ -57,6 +57,7 @@ namespace PipeTracer.Droid
             }
             catch (Exception ex)
             { 
+                Android.Util.Log.Error("NotificationHelper", ex.ToString());
             }
         }
 
