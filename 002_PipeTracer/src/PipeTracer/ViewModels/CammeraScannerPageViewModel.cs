@@ -243,7 +243,7 @@ namespace PipeTracer.ViewModels
 
         public override void OnNavigatedTo(INavigationParameters parameters)
         {
-            if ((bool)parameters["IsTallyView"])
+            if (parameters.ContainsKey("IsTallyView") && (bool)parameters["IsTallyView"])
             {
                 IsTallyView = true;
                 TotalOv = (string)parameters["TotalOvLength"];
