@@ -1044,7 +1044,7 @@ namespace PipeTracer.ViewModels
                         string dominio = row.ToString();
                         dominio = dominio.Split('@')[1].Replace('"', ' ');
                         dominio = dominio.Replace("\n}", "").Trim();
-                        if (mail.Contains(dominio.Trim()))
+                        if (mail.EndsWith("@" + dominio.Trim(), StringComparison.OrdinalIgnoreCase))
                         {
                             return domainGroup.ToObject<Company>().GROUPID;
                         }
