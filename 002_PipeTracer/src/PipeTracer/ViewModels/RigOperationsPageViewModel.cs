@@ -532,28 +532,35 @@ namespace PipeTracer.ViewModels
 
         private async void SetScannResultToProperty(string scannResult)
         {
-            if (scannResult.Equals("NO READ"))
-                return;
-
-            await PlayOkSound(false);
-
-            switch (ElementToScan)
+            try
             {
-                case "Rig":
-                    ContextData.Rig.Value = scannResult;
-                    break;
+                if (scannResult.Equals("NO READ"))
+                    return;
 
-                case "Well":
-                    ContextData.Well.Value = scannResult;
-                    break;
+                await PlayOkSound(false);
 
-                case "Material reference":
-                    await BuildMaterialReference(_dialogService, scannResult);
-                    break;
+                switch (ElementToScan)
+                {
+                    case "Rig":
+                        ContextData.Rig.Value = scannResult;
+                        break;
 
-                case "FiseJobID":
-                    ContextData.FiseJobID.Value = scannResult;
-                    break;
+                    case "Well":
+                        ContextData.Well.Value = scannResult;
+                        break;
+
+                    case "Material reference":
+                        await BuildMaterialReference(_dialogService, scannResult);
+                        break;
+
+                    case "FiseJobID":
+                        ContextData.FiseJobID.Value = scannResult;
+                        break;
+                }
+            }
+            catch (Exception)
+            {
+                PlayErrorSound();
             }
         }
 
