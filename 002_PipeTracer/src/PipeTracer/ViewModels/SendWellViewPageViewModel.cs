@@ -427,7 +427,7 @@ namespace PipeTracer.ViewModels
                
                 if (await _wellViewModel.PrepareInfoWellView(WellSelected.IdWell, DescriptionListSelected.Name,
                     Double.Parse(DepthValue, CultureInfo.InvariantCulture),
-                    RunDate.ToString("MM/dd/yyyy"), TallyPageViewModel.Tally, tubes, DeviceId))
+                    RunDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), TallyPageViewModel.Tally, tubes, DeviceId))
                 {
                     Settings.Put("LastTallySendWellView", TallyPageViewModel.Tally.Id);
                     SuccessWellView();
