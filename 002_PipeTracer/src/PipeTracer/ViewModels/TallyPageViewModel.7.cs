@@ -156,7 +156,7 @@ namespace PipeTracer.ViewModels
                     Logger.Error("TallyActivity.HandleReadResult", e.Message);
                     PlayErrorSound();
 
-                    SendReadErrorEvent(result, e.Message, ScanMethodSelected.Name, "");
+                    SendReadErrorEvent(result, e.Message, ScanMethodSelected?.Name, "");
                     CrossFirebaseCrashlytics.Current.RecordException(e);
 
                     return await Task.FromResult(false);
