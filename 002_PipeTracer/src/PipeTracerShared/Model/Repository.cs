@@ -40,5 +40,10 @@ namespace PipeTracerShared.Model
 
             return repository.Id.Equals(Id);
         }
+
+        public override int GetHashCode()
+        {
+            return Id?.GetHashCode() ?? 0;
+        }
     }
 }
