@@ -70,7 +70,7 @@ namespace PipeTracerShared.Services
                         CreatedByApp = "PipeTracer",
                         CreatedByGroupID = FirebaseUser.CurrentUser.GROUP_ASSIGNED,
                         CreatedByUser = FirebaseUser.CurrentUser.EMAIL,
-                        CreatedByLocation = $"{location.Latitude},{location.Longitude}",
+                        CreatedByLocation = $"{location.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},{location.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture)}",
                         CreatedByImei = CrossDeviceInfo.Current.Id,
                         CreatedDateUtcPT = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss"),
                     };
@@ -548,7 +548,7 @@ namespace PipeTracerShared.Services
                         CreatedByApp = "PipeTracer",
                         CreatedByGroupID = FirebaseUser.CurrentUser.GROUP_ASSIGNED,
                         CreatedByUser = FirebaseUser.CurrentUser.EMAIL,
-                        CreatedByLocation = $"{location.Latitude},{location.Longitude}",
+                        CreatedByLocation = $"{location.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)},{location.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture)}",
                         CreatedByImei = CrossDeviceInfo.Current.Id,
                         CreatedDateUtcPT = currentDate
                     };
