@@ -164,6 +164,8 @@ namespace PipeTracer.Tests
             Assert.Contains(Tallys.GetArchivedTallys(), t => t.Id == tally.Id);
             Assert.DoesNotContain(tally.Name, _app.Do("tap Delete", "tap Yes"));
             Assert.DoesNotContain(Tallys.GetArchivedTallys(), t => t.Id == tally.Id);
+            // With the search cleared the deleted tally stays gone from the list.
+            Assert.DoesNotContain(tally.Name, _app.Do("type Search Pipes"));
 
             _app.Do("tap Import", "type file " + file, "tap Open");
             WaitFor(tally.Name);
@@ -404,6 +406,11 @@ namespace PipeTracer.Tests
             _app.Do("tap Print Setup", "tap Add New Connection", "type Name Printer " + zebra, "type Email Address 127.0.0.1", "type Port " + port, "tap Test Connection");
             WaitFor(T("Text_PrintConnectionTest_Ok"));
             _app.Do("tap background", "tap Connect");
+            // A port typed with decimals is refused with the port message, and no connection is kept.
+            _app.Do("tap Add New Connection", "type Name Printer " + zebra + "P", "type Email Address 127.0.0.1", "type Port 91.00", "tap Connect");
+            Assert.Contains(T("LabelPortRequired"), WaitFor("-- popup ErrorDialog"));
+            _app.Do("tap Ok", "back");
+            Assert.DoesNotContain(PipeTracerShared.Model.DataBase.DbAdapter.Instance.GetPrinterConnections(), c => c.Name == zebra + "P");
             _app.Do("tap Add New Connection", "tap Zebra Printer", "tap EBS Printer", "type Name Printer " + ebs, "type Email Address 127.0.0.1:" + ebsPort, "tap Test Connection");
             WaitFor(T("Text_PrintConnectionTest_Ok"));
             _app.Do("tap background", "tap Connect");
@@ -457,6 +464,8 @@ namespace PipeTracer.Tests
                 foreach (var item in Catalogs.GetItems(tables[i]))
                     csv.Append($"{i + 1},{item.Code},\"{item.Description}\",\n");
             csv.Append("2,99,\"Q125\",\n");
+            // A description with a doubled quote inside its quotes, as CSV writes a quote.
+            csv.Append("2,98,\"5\"\" PIPE\",\n");
             Directory.CreateDirectory(Path.Combine(AppFixture.CloudData, "db"));
             string zip = Path.Combine(AppFixture.CloudData, "db", "ProductAttribute2.zip");
             File.Delete(zip);
@@ -471,6 +480,7 @@ namespace PipeTracer.Tests
             WaitFor("btnOk");
             _app.Do("tap Ok");
             Assert.Contains(Catalogs.GetItems("grade"), g => g.Description == "Q125");
+            Assert.Contains(Catalogs.GetItems("grade"), g => g.Description == "5\" PIPE");
             Assert.Equal(families, Catalogs.GetItems("product_family").Count);
 
             Advanced();
