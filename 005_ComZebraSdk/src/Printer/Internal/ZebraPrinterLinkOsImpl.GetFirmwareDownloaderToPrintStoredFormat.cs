@@ -1,11 +1,12 @@
 /*
  * The part of the Java printer object's binding that lies between getFirmwareDownloader and
  * printStoredFormat in the Java method order (the other parts are ZebraPrinterLinkOsImpl.cs,
- * MELVARIO_API.cs, ZebraPrinterLinkOsImpl.2.cs, .3.cs and ZebraDevice.cs). Each method forwards
+ * ZebraPrinterLinkOsImpl.CalibrateToDownloadTtfFont.cs, ZebraPrinterLinkOsImpl.PrintStoredFormatWithVarGraphicsToRetrieveFormatFromPrinter.cs,
+ * ZebraPrinterLinkOsImpl.RetrieveObjectsPropertiesToUpdateFirmware.cs and ZebraDevice.cs). Each method forwards
  * to the Java method named in its Register attribute; each has a cached delegate and an n_ method
  * through which Java reaches a managed override. The callback fields are declared in
  * ZebraPrinterLinkOsImpl.cs. The last handler serves printStoredFormatWithVarGraphics(String, Map),
- * whose method is in ZebraPrinterLinkOsImpl.2.cs.
+ * whose method is in ZebraPrinterLinkOsImpl.PrintStoredFormatWithVarGraphicsToRetrieveFormatFromPrinter.cs.
  */
 using System;
 using Android.Runtime;

@@ -280,7 +280,7 @@ namespace PipeTracer.ViewModels
             }
         }
 
-#if REPEATED_MEMBER // built once: the current AddRepairAndRethreadingTube(bool, List<Tube>) in TallyPageViewModel.12.cs
+#if REPEATED_MEMBER // built once: the current AddRepairAndRethreadingTube(bool, List<Tube>) in TallyPageViewModel.ScrapsAndScannedTubes.cs
         private async Task AddRepairAndRethreadingTube(List<Tube> tubes, bool isManualScan)
         {
             await ProcessTubes(false, false, tubes, null, isManualScan);
@@ -351,7 +351,7 @@ namespace PipeTracer.ViewModels
             return false;
         }
 
-#if REPEATED_MEMBER // built once: the fuller AddManualTubeToTally in TallyPageViewModel.11.cs
+#if REPEATED_MEMBER // built once: the fuller AddManualTubeToTally in TallyPageViewModel.ManualTubes.cs
         private async Task AddManualTubeToTally(List<Tube> tubes)
         {
             var hasSubAssembly = tubes.Any(t => t.IsSubAssembly);

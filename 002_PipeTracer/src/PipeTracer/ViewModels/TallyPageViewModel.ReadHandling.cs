@@ -168,7 +168,7 @@ namespace PipeTracer.ViewModels
             });
         }
 
-#if REPEATED_MEMBER // built once: the current ProcessReadResult in TallyPageViewModel.12.cs
+#if REPEATED_MEMBER // built once: the current ProcessReadResult in TallyPageViewModel.ScrapsAndScannedTubes.cs
         async Task<List<Tube>> ProcessReadResult(string dataset, List<string> massiveResult = null)
         {
             List<Tube> tubes = null;
