@@ -943,7 +943,7 @@ public class DbAdapter
             // that match no row are treated alike.
             if (this.ExecuteNonQuery(querie) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
@@ -972,7 +972,7 @@ public class DbAdapter
 
             if (ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
@@ -981,7 +981,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
@@ -990,7 +990,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
@@ -999,7 +999,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
@@ -1039,7 +1039,7 @@ public class DbAdapter
 
             if (this.ExecuteNonQuery(query) < 1)
             {
-                this.ExecuteNonQuery("rollback to savepoint major; release savepoint major");
+                RollbackTransation();
 
                 return false;
             }
