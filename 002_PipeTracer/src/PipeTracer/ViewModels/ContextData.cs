@@ -585,6 +585,10 @@ namespace PipeTracer.ViewModels
                     }
                 }
 
+                // Assign type
+                data.IsRnLengthPrimaryType = data.TotalRnOvLengthTitle != LenguageResource.LabelOverallLengthShort;
+                Logger.Info("SetRnOvLengthTitleAndType", $"Assigned length type: IsRnLengthPrimaryType = {data.IsRnLengthPrimaryType}");
+
                 // Save the secure storage flag
                 try
                 {
@@ -595,10 +599,6 @@ namespace PipeTracer.ViewModels
                 {
                     Logger.Error("SetRnOvLengthTitleAndType", $"Error updating SecureStorage ('isFirstTimeRnOvLengthType'): {ssEx.Message}");
                 }
-
-                // Assign type
-                data.IsRnLengthPrimaryType = data.TotalRnOvLengthTitle != LenguageResource.LabelOverallLengthShort;
-                Logger.Info("SetRnOvLengthTitleAndType", $"Assigned length type: IsRnLengthPrimaryType = {data.IsRnLengthPrimaryType}");
 
                 Logger.Info("SetRnOvLengthTitleAndType", "Method completed.");
             }
