@@ -242,7 +242,7 @@ namespace PipeTracer.ViewModels
 
             if (!isStorageReadPermisionGranted || !isStorageWritePermisionGranted)
             {
-                Process.GetCurrentProcess().CloseMainWindow();
+                Process.GetCurrentProcess().Kill();
             }
 
             await RequestLocationPermisions("RequestPermisions");
