@@ -307,7 +307,7 @@ namespace PipeTracer.Tests
         // Advance Settings, makes a running tally on the rig page, reads three tubes and saves it, and picks "send to
         // WellView"; SendWellViewPage offers the user's profiles and that profile's libraries; a well WellView doesn't
         // hold gets the page's message, one it holds is picked and the tally sent: WellView holds the casing, its
-        // component and each tube's tally row.
+        // component and each tube's tally row; a depth that is no number is refused first.
         [Fact]
         public void J27_RunningTallySentToWellView()
         {
@@ -342,6 +342,10 @@ namespace PipeTracer.Tests
                 _app.Do("tap Ok", "type frame/entry well", "tap serchimage.svg");
                 WaitFor("-- popup GenericList2Page");
                 _app.Do("tap WELL 9");
+                // A depth that is no number is refused and nothing is sent.
+                _app.Do("type DephText 1.2.3", "tap " + T("LabelSendWellView"));
+                WaitFor(T("Text_deph_invalid"));
+                _app.Do("tap Ok");
                 _app.Do("type DephText 1200");
                 _app.Do("tap " + T("LabelSendWellView"));
 

@@ -447,7 +447,13 @@ namespace PipeTracer.ViewModels
                 return false;
             }
 
-            if (string.IsNullOrEmpty(DepthText))
+            if (DescriptionListSelected == null)
+            {
+                _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_wellview_error_gettingprofile);
+                return false;
+            }
+
+            if (!string.IsNullOrEmpty(DepthValue) && !double.TryParse(DepthValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _))
             {
                 _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, LenguageResource.Text_deph_invalid);
                 return false;
