@@ -198,6 +198,7 @@ namespace PipeTracer.ViewModels
             }
 
             ClearRecentReadMarks();
+            JointNumberErrorInScan = false;
 
             var processedTubes = new List<Tube>();
             try
@@ -253,7 +254,6 @@ namespace PipeTracer.ViewModels
         {
             Tube tempTube;
             bool isSurplus = false;
-            JointNumberErrorInScan = false;
             bool isTallyMarking = Tally.Type != "tallys_marking" || Tally.Type == "tallys_marking" && !((TallyMarking)Tally).IsSubAssemblies;
             tube.CheckDifferences(referenceTube, isTallyMarking);
 
@@ -328,6 +328,7 @@ namespace PipeTracer.ViewModels
                 }
                 catch (Exception e)
                 {
+                    lock (_lock) { TubesList.Remove(tube); }
                     if (nonManualScan)
                     {
                         JointNumberErrorInScan = true;
