@@ -45,14 +45,15 @@ namespace PipeTracer.Tests
             return http.PostAsync(_app.UseCloud() + "/Aggregator/GetUsers", new System.Net.Http.StringContent(body)).Result.Content.ReadAsStringAsync().Result;
         }
 
-        // The user fills RegisterExternalUsersPage, a yard user asking for manual approval (or for the approval steps
-        // given), and sends it.
+        // The user fills RegisterExternalUsersPage (the password left empty if none is given), a yard user asking for
+        // manual approval (or for the approval steps given), and sends it.
         string Register(string name, string email, string password, params string[] approval)
         {
             Assert.Contains("== RegisterExternalUsersPage ==", Do("tap Register"));
             Do("type Name " + name, "type Company EXAMPLE CO", "tap MyPicker", "pick 1",
-                "type Company's email address " + email, "type Confirm Email Address " + email,
-                "type Password " + password, "type Confirm Password " + password, "tap [ ] #1");
+                "type Company's email address " + email, "type Confirm Email Address " + email, "tap [ ] #1");
+            if (password != null)
+                Do("type Password " + password, "type Confirm Password " + password);
             Do(approval.Length > 0 ? approval : new[] { "tap ManualApprovalCheckBox" });
             return Do("tap Submit");
         }
@@ -176,8 +177,8 @@ namespace PipeTracer.Tests
             Assert.Contains("== LogInPage ==", screens[3]);
         }
 
-        // J5: an external user registers (RegisterExternalUsersPage): a group whose validity has passed is refused, and
-        // the page is not left busy; with the group corrected the account is made, its profile goes to the user
+        // J5: an external user registers (RegisterExternalUsersPage): the form sent with no password is refused; a group
+        // whose validity has passed is refused, and the page is not left busy; with the group corrected the account is made, its profile goes to the user
         // portal as pending, and the log-in then tells the user the account waits for approval; the same e-mail cannot
         // register again. J7: the portal then approves the account into a group whose validity has passed (in the
         // group configuration the app read as it registered the user): the log-in stops at GroupExpirationPage.
@@ -187,8 +188,10 @@ namespace PipeTracer.Tests
             using var config = new RemoteConfig("NO");
             string email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
             ExternalLogIn();
-            // The user first ticks manual approval, then changes to the group id.
-            Register("Bob Example", email, "Secret-456", "tap ManualApprovalCheckBox", "tap GroupIdCheckBox", "type GroupIdCustomEntry G-OLD");
+            // The user first sends the form with no password, then ticks manual approval, then changes to the group id.
+            Register("Bob Example", email, null, "tap ManualApprovalCheckBox");
+            Assert.Contains("Some fields are not valid.", WaitFor("Some fields are not valid."));
+            Do("tap Ok", "type Password Secret-456", "type Confirm Password Secret-456", "tap GroupIdCheckBox", "type GroupIdCustomEntry G-OLD", "tap Submit");
             Assert.Contains("Group is not valid.", WaitFor("Group is not valid."));
             string screen = Do("tap Ok");
             Assert.Contains("== RegisterExternalUsersPage ==", screen);

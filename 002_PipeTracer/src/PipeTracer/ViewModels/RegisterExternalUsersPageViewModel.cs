@@ -941,10 +941,10 @@ namespace PipeTracer.ViewModels
                     }
 
                     // Get firebase token.
-                    var authLink = AuthProvider.CreateUserWithEmailAndPasswordAsync(
+                    var authLink = await AuthProvider.CreateUserWithEmailAndPasswordAsync(
                         IntentMail.Value,
                         UserPassword.Value);
-                    token = authLink.Result.FirebaseToken;
+                    token = authLink.FirebaseToken;
 
                     // Send email verification.
                     await AuthProvider.SendEmailVerificationAsync(firebaseIdToken: token);
@@ -987,6 +987,10 @@ namespace PipeTracer.ViewModels
                     await _dialogService.ShowErrorDialogAsync(
                         LenguageResource.TitleAttention,
                         "Email already exists.");
+                }
+                else
+                {
+                    await _dialogService.ShowErrorDialogAsync(LenguageResource.TitleAttention, ex.Message);
                 }
             }
             finally
@@ -1366,7 +1370,7 @@ namespace PipeTracer.ViewModels
                 validationMessage = "Some fields are not valid.";
             }
 
-            return isUserNameValid && isUserCompanyValid && isEmailValid && IntentMail.IsValid && isCountryValid;
+            return isUserNameValid && isUserCompanyValid && isEmailValid && IntentMail.IsValid && isCountryValid && (!IsPasswordVisible || (isPasswordValid && isIntentPasswordValid));
         }
 
         private async void OnInfoIcon(object parameter)
