@@ -413,7 +413,7 @@ namespace PipeTracer.ViewModels
             {
                 IsBusy = true;
                 var items = new List<string>() { LenguageResource.LabelSendTallyFile, LenguageResource.LabelSendToWellView };
-                var dic = items.ToDictionary(k => k.Length, v => v.ToString().ToUpper());
+                var dic = items.ToDictionary(k => k, v => v.ToString().ToUpper());
                 var navParams = new NavigationParameters
                 {
                     { "ItemsList", JsonConvert.SerializeObject(dic) },
