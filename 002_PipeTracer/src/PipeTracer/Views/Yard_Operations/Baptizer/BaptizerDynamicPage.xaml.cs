@@ -173,7 +173,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
         private void PutMUL(object sender, FocusEventArgs e)
         {
-            if (string.IsNullOrEmpty(vm.mulValue))
+            if (!string.IsNullOrEmpty(vm.mulValue))
                 ((CustomEntry)_dynamicFields.FirstOrDefault(m => m.Alias == "MakeUpLoss").ControlEditText).Text = vm.mulValue;
         }
 
@@ -374,7 +374,7 @@ namespace PipeTracer.Views.Yard_Operations.Baptizer
 
                     if (dynamicField.ControlEditText != null)
                     {
-                        Task.Run(() =>
+                        Device.BeginInvokeOnMainThread(() =>
                         {
                             ((CustomEntry)dynamicField.ControlEditText).Text = formattedValue ?? string.Empty;
                             //On Edit mode NO Disabled input text with Sap Information
