@@ -56,9 +56,8 @@ namespace PipeTracerShared.ReaJet
 
             if (!_symbolsSent)
             {
-                _symbolsSent = true;
-                await SendApiLogo();
-                await SendBarLogo();
+                _symbolsSent = await SendApiLogo();
+                _symbolsSent &= await SendBarLogo();
             }
 
             REAJetFormat format = REAJetFormats.Instance.Current;
