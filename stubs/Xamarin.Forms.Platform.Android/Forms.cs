@@ -136,8 +136,10 @@ namespace Xamarin.Forms.Platform.Android
     internal class AndroidTicker : Ticker
     {
         private Timer _timer;
+        private readonly object _signalLock = new object();
 
-        protected override void EnableTimer() => _timer = new Timer(_ => SendSignals(), null, 16, 16);
+        // Android sends the ticks one after another on its UI thread: a tick that comes while one runs waits.
+        protected override void EnableTimer() => _timer = new Timer(_ => { lock (_signalLock) SendSignals(); }, null, 16, 16);
 
         protected override void DisableTimer()
         {
