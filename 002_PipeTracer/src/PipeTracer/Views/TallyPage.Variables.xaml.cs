@@ -21,7 +21,9 @@ using Prism.Services;
 
 namespace PipeTracer.Views
 {
+#if REPEATED_MEMBER // built once: the attribute in TallyPage.xaml.cs
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class TallyPage : ContentPage
     {
         #region variables

@@ -3,20 +3,25 @@ using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using PipeTracer.CustomControllers;
 using PipeTracer.Effects;
+#if REPEATED_MEMBER // namespaces that exist nowhere
 using PipeTracer.Singleton;
 using PipeTracer.ViewModels.Tally;
 using PipeTracer.Views.CustomControllers;
 using PipeTracer.Views.Tally.Mills;
 using PipeTracer.Views.Tally.Threading;
+#endif
 using RedCorners.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace PipeTracer.Views
 {
+#if REPEATED_MEMBER // built once: the attribute in TubeDetailPage.Ctor.xaml.cs, the constructor in TubeDetailPage.xaml.cs and CreateFieldItemView in TubeDetailPage.FieldItemView.xaml.cs; this constructor adds converters that mostly exist nowhere, and the page uses none
     [XamlCompilation(XamlCompilationOptions.Compile)]
+#endif
     public partial class TubeDetailPage : ContentPage
     {
+#if REPEATED_MEMBER
         public TubeDetailPage()
         {
             InitializeComponent();
@@ -28,11 +33,13 @@ namespace PipeTracer.Views
             Resources.Add("ThreadIdConverter", new ThreadIdConverter());
             Resources.Add("ImageColorConverter", new ImageColorConverter());
         }
+#endif
 
         Action OnImageCloudClick { get; set; }
 
         public Action OnImageCloudClick1 { get => OnImageCloudClick; set => OnImageCloudClick = value; }
 
+#if REPEATED_MEMBER
         View CreateFieldItemView()
         {
             var grid = new Grid
@@ -133,5 +140,6 @@ namespace PipeTracer.Views
 
             return grid;
         }
+#endif
     }
 }

@@ -8,10 +8,12 @@ namespace PipeTracer.Views
     public partial class TubeDetailPage : ContentPage
     {
         #region Constructor
+#if REPEATED_MEMBER // built once: the constructor in TubeDetailPage.xaml.cs
         public TubeDetailPage()
         {
             InitializeComponent();
         }
+#endif
         #endregion
     }
 }

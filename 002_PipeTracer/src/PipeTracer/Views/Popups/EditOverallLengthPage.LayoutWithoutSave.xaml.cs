@@ -1,8 +1,12 @@
 using Humanizer;
 using PipeTracer.CustomControllers;
+#if REPEATED_MEMBER // namespaces that exist nowhere
 using PipeTracer.Helpers.Conversions;
+#endif
 using PipeTracerShared.Model;
+#if REPEATED_MEMBER
 using PipeTracer.Helpers.Settings;
+#endif
 using PipeTracer.ViewModels.Popups;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Essentials;
@@ -13,6 +17,7 @@ namespace PipeTracer.Views.Popups
 {
     public partial class EditOverallLengthPage : PopupPage
     {   
+#if REPEATED_MEMBER // built once: the constructor in EditOverallLengthPage.xaml.cs and the view of EditOverallLengthPage.xaml; this layout has no Save changes, Print and Next buttons, so a length edited there would never be kept
         public EditOverallLengthPage()
         {    
             InitializeComponent();                                        
@@ -119,6 +124,7 @@ namespace PipeTracer.Views.Popups
                 }
             };
         }
+#endif
 
         private static DataTrigger HiddenForSubAssembly(System.Type targetType)
         {
